@@ -1,0 +1,26 @@
+using GRGEN_LIBGR = de.talvorix.ipd.grGen.libGr;
+using GRGEN_LGSP = de.talvorix.ipd.grGen.lgsp;
+using GRGEN_EXPR = de.talvorix.ipd.grGen.expression;
+using GRGEN_MODEL = de.talvorix.ipd.grGen.Model_Palladio;
+
+namespace de.talvorix.ipd.grGen.Action_Palladio
+{
+	/// <summary>
+	/// Action for the addExternalDoor rule; every call takes the north flag.
+	/// </summary>
+	public interface IAction_addExternalDoor
+	{
+		/// <summary>
+		/// The north flag is part of the search, so it has to match the value used when the match
+		/// is modified.
+		/// </summary>
+		GRGEN_LIBGR.IMatchesExact<Rule_addExternalDoor.IMatch_addExternalDoor> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, bool addExternalDoor_var_north);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, Rule_addExternalDoor.IMatch_addExternalDoor match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<Rule_addExternalDoor.IMatch_addExternalDoor> matches);
+		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, bool addExternalDoor_var_north);
+		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, bool addExternalDoor_var_north);
+		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, bool addExternalDoor_var_north);
+		bool ApplyPlus(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, bool addExternalDoor_var_north);
+		bool ApplyMinMax(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int min, int max, bool addExternalDoor_var_north);
+	}
+}
