@@ -118,7 +118,7 @@ namespace ElreRix
         /// <param name="ruleName">Name of the rule.</param>
         /// <param name="os"></param>
         /// <returns>Success of the rule declaration.</returns>
-        public bool setActiveRule(string ruleName, object[] os)
+        public bool setActiveRule(string ruleName, params object[] os)
         {
             // Resets the selection before the new matches are computed, so applyMatch starts at
             // the first match of the new rule.

@@ -7,14 +7,6 @@ using GRGEN_ACTIONS = de.talvorix.ipd.grGen.Action_Palladio;
 
 namespace de.talvorix.ipd.grGen.Action_Palladio
 {
-	public interface IAction_addEastWestDoors : GRGEN_LIBGR.IAction
-	{
-		GRGEN_LIBGR.IMatchesExact<Rule_addEastWestDoors.IMatch_addEastWestDoors> myMatch(GRGEN_LGSP.LGSPActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IXDirectionEdge addEastWestDoors_edge_xde1);
-		GRGEN_LIBGR.IMatchesExact<Rule_addEastWestDoors.IMatch_addEastWestDoors> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IXDirectionEdge addEastWestDoors_edge_xde1);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, Rule_addEastWestDoors.IMatch_addEastWestDoors match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<Rule_addEastWestDoors.IMatch_addEastWestDoors> matches);
-	}
-	
 	public class Action_addEastWestDoors : GRGEN_LGSP.LGSPAction, GRGEN_LIBGR.IAction, IAction_addEastWestDoors
 	{
 		public Action_addEastWestDoors() {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using GRGEN_LIBGR = de.talvorix.ipd.grGen.libGr;
 using GRGEN_EXPR = de.talvorix.ipd.grGen.expression;
 using GRGEN_LGSP = de.talvorix.ipd.grGen.lgsp;
-using GRGEN_EXEC = de.talvorix.ipd.grGen.lgsp.Execution;
 using GRGEN_MODEL = de.talvorix.ipd.grGen.Model_Palladio;
 using GRGEN_ACTIONS = de.talvorix.ipd.grGen.Action_Palladio;
 

@@ -5,7 +5,7 @@ using GRGEN_MODEL = de.talvorix.ipd.grGen.Model_Palladio;
 
 namespace de.talvorix.ipd.grGen.Action_Palladio
 {
-	public class Action_fillGrid : GRGEN_LGSP.LGSPAction, IAction_fillGrid
+	public class Action_fillGrid : GRGEN_LGSP.LGSPAction, GRGEN_LIBGR.IAction, IAction_fillGrid
 	{
 		/// <summary>
 		/// This is the shared instance handed out through Instance. The constructor stays public,
@@ -197,7 +197,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											}
 											// The north node must have the type check and also
 											// Direction NORTH.
-											if(((GRGEN_MODEL.IOrientationNode)candidate_north).@Direction != GRGEN_MODEL.ENUM_Direction.NORTH) {
+											if(((GRGEN_MODEL.IOrientationNode)candidate_north).@Direction != GRGEN_MODEL.ENUM_Directions.NORTH) {
 												continue;
 											}
 											int type_id_candidate_s = 1;

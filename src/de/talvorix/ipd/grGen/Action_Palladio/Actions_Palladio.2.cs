@@ -7,22 +7,6 @@ using GRGEN_ACTIONS = de.talvorix.ipd.grGen.Action_Palladio;
 
 namespace de.talvorix.ipd.grGen.Action_Palladio
 {
-	public interface IAction_deleteWallsFromLoggia : GRGEN_LIBGR.IAction
-	{
-		
-		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_deleteWallsFromLoggia.IMatch_deleteWallsFromLoggia> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, bool deleteWallsFromLoggia_var_north);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_deleteWallsFromLoggia.IMatch_deleteWallsFromLoggia match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_deleteWallsFromLoggia.IMatch_deleteWallsFromLoggia> matches);
-		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, bool deleteWallsFromLoggia_var_north);
-		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, bool deleteWallsFromLoggia_var_north);
-		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, bool deleteWallsFromLoggia_var_north);
-		bool ApplyPlus(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, bool deleteWallsFromLoggia_var_north);
-		bool ApplyMinMax(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int min, int max, bool deleteWallsFromLoggia_var_north);
-		new GRGEN_LIBGR.IMatches Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, object[] parameters);
-		new object[] Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatch match);
-		new object[] ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatches matches);
-	}
-
 	/// <summary>
 	/// A singleton action for the rule that matches a partition with a wall to an orientation
 	/// facing the requested side while the status is EXTENSIONS. The rewrite itself is done by the
@@ -62,7 +46,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// matching again.
 			matches.Clear();
 			bool var_north = (bool)deleteWallsFromLoggia_var_north;
-			// The search starts from every edge of type id 5, the type stored as HasWall below.
+			// The search starts from every edge of type id 5, the YDirectionEdge type.
 			// Each type list is a ring with a sentinel head, so the loop stops when it comes back
 			// to the head.
 			int type_id_candidate_edge__edge0 = 5;
@@ -102,10 +86,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						// A slot is taken from the reused buffer and filled field by field. It
 						// only counts once PositionWasFilledFixIt is called.
 						Rule_deleteWallsFromLoggia.Match_deleteWallsFromLoggia match = matches.GetNextUnfilledPosition();
-						match._node_o = (GRGEN_MODEL.@IOrientationNode)node_cur_node_o;
-						match._node_p = (GRGEN_MODEL.@IPartitionNode)node_cur_node_p;
-						match._node_s = (GRGEN_MODEL.@IStatusNode)candidate_node_s;
-						match._edge__edge0 = (GRGEN_MODEL.@HasWall)candidate_edge__edge0;
+						match._node_o = node_cur_node_o;
+						match._node_p = node_cur_node_p;
+						match._node_s = candidate_node_s;
+						match._edge__edge0 = candidate_edge__edge0;
 						match._var_north = (bool)var_north;
 						matches.PositionWasFilledFixIt();
 						// if enough matches were found, abort
@@ -259,22 +243,6 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		}
 	}
 
-	public interface IAction_addWallsToLoggia : GRGEN_LIBGR.IAction
-	{
-		
-		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_addWallsToLoggia.IMatch_addWallsToLoggia> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, bool addWallsToLoggia_var_north);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_addWallsToLoggia.IMatch_addWallsToLoggia match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_addWallsToLoggia.IMatch_addWallsToLoggia> matches);
-		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, bool addWallsToLoggia_var_north);
-		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, bool addWallsToLoggia_var_north);
-		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, bool addWallsToLoggia_var_north);
-		bool ApplyPlus(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, bool addWallsToLoggia_var_north);
-		bool ApplyMinMax(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int min, int max, bool addWallsToLoggia_var_north);
-		new GRGEN_LIBGR.IMatches Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, object[] parameters);
-		new object[] Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatch match);
-		new object[] ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatches matches);
-	}
-
 	/// <summary>
 	/// A singleton action for the rule that matches a partition with a window, a wall to an
 	/// orientation facing the requested side, and a status in EXTENSIONS state. The rewrite is done
@@ -312,7 +280,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// matching again.
 			matches.Clear();
 			bool var_north = (bool)addWallsToLoggia_var_north;
-			// The search starts from every edge of type id 4, the type stored as HasWindow below.
+			// The search starts from every edge of type id 4, the XDirectionEdge type.
 			// The loop walks the ring of that type until it returns to the sentinel head.
 			int type_id_candidate_edge__edge1 = 4;
 			for(GRGEN_LGSP.LGSPEdge head_candidate_edge__edge1 = graph.edgesByTypeHeads[type_id_candidate_edge__edge1], candidate_edge__edge1 = head_candidate_edge__edge1.lgspTypeNext; candidate_edge__edge1 != head_candidate_edge__edge1; candidate_edge__edge1 = candidate_edge__edge1.lgspTypeNext)
@@ -321,8 +289,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				for(int node_tgt = 0; node_tgt <= 1; ++node_tgt)
 				{
 					GRGEN_LGSP.LGSPNode node_cur__node0 = node_tgt == 0 ? candidate_edge__edge1.lgspSource : candidate_edge__edge1.lgspTarget;
-					// Two node type ids, 8 and 9, are accepted as the window end. Both are stored
-					// below as IWindowNode.
+					// Two node type ids, 8 and 9, are accepted as the window end: RoomNode and
+					// RoomCentreNode, both IRoomNode.
 					if(node_cur__node0.lgspType.TypeID != 8 && node_cur__node0.lgspType.TypeID != 9) {
 						continue;
 					}
@@ -372,12 +340,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										continue;
 									}
 									Rule_addWallsToLoggia.Match_addWallsToLoggia match = matches.GetNextUnfilledPosition();
-									match._node_o = (GRGEN_MODEL.@IOrientationNode)node_cur_node_o;
-									match._node_p = (GRGEN_MODEL.@IPartitionNode)node_cur_node_p;
-									match._node__node0 = (GRGEN_MODEL.@IWindowNode)node_cur__node0;
-									match._node_s = (GRGEN_MODEL.@IStatusNode)candidate_node_s;
-									match._edge__edge0 = (GRGEN_MODEL.@HasWall)candidate_edge__edge0;
-									match._edge__edge1 = (GRGEN_MODEL.@HasWindow)candidate_edge__edge1;
+									match._node_o = node_cur_node_o;
+									match._node_p = node_cur_node_p;
+									match._node__node0 = node_cur__node0;
+									match._node_s = candidate_node_s;
+									match._edge__edge0 = candidate_edge__edge0;
+									match._edge__edge1 = candidate_edge__edge1;
 									match._var_north = (bool)var_north;
 									matches.PositionWasFilledFixIt();
 									// if enough matches were found, abort

@@ -3,7 +3,7 @@ using System;
 using GRGEN_LIBGR = de.talvorix.ipd.grGen.libGr;
 using GRGEN_LGSP = de.talvorix.ipd.grGen.lgsp;
 using GRGEN_EXPR = de.talvorix.ipd.grGen.expression;
-using GRGEN_MODEL = de.talvorix.ipd.grGen.Model_Grappa;
+using GRGEN_MODEL = de.talvorix.ipd.grGen.Model_Palladio;
 
 namespace de.talvorix.ipd.grGen.Action_Palladio
 {

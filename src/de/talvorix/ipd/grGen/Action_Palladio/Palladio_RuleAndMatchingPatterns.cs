@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using GRGEN_LIBGR = de.talvorix.ipd.grGen.libGr;
 using GRGEN_LGSP = de.talvorix.ipd.grGen.lgsp;
 using GRGEN_EXPR = de.talvorix.ipd.grGen.expression;
-using GRGEN_MODEL = de.talvorix.ipd.grGen.Modell_Palladio;
+using GRGEN_MODEL = de.talvorix.ipd.grGen.Model_Palladio;
 
 namespace de.talvorix.ipd.grGen.Action_Palladio
 {

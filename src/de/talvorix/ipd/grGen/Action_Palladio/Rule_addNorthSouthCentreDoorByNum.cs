@@ -95,7 +95,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				new string[] {  },
 				new string[] {  },
 				new GRGEN_LIBGR.VarType[] {  } );
-			// Selects the X edge into the status node by the caller's fromAxisID.
+			// Selects the X edge at n1 by the caller's fromAxisID.
 			GRGEN_LGSP.PatternCondition cond_1 = new GRGEN_LGSP.PatternCondition(
 				new GRGEN_EXPR.EQ(new GRGEN_EXPR.Qualification("GRGEN_MODEL.IXDirectionEdge", "addNorthSouthCentreDoorByNum_edge_ex1", "AxisID"), new GRGEN_EXPR.VariableExpression("addNorthSouthCentreDoorByNum_var_fromAxisID")),
 				new string[] {  },
@@ -154,10 +154,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				addNorthSouthCentreDoorByNum_isEdgeTotallyHomomorphicGlobal
 			);
 
-			// Pattern shape: ex1 ends at s, ey1 runs from s to n2, and ex2 leaves n2. The other
-			// ends of ex1 and ex2 are left unconstrained, and n1 is bound by type alone.
-			pat_addNorthSouthCentreDoorByNum.edgeToTargetNode.Add(edge_ex1, node_s);
-			pat_addNorthSouthCentreDoorByNum.edgeToSourceNode.Add(edge_ey1, node_s);
+			// Pattern shape: ex1 ends at n1, ey1 runs from n1 to n2, and ex2 leaves n2. The other
+			// ends of ex1 and ex2 are left unconstrained.
+			pat_addNorthSouthCentreDoorByNum.edgeToTargetNode.Add(edge_ex1, node_n1);
+			pat_addNorthSouthCentreDoorByNum.edgeToSourceNode.Add(edge_ey1, node_n1);
 			pat_addNorthSouthCentreDoorByNum.edgeToTargetNode.Add(edge_ey1, node_n2);
 			pat_addNorthSouthCentreDoorByNum.edgeToSourceNode.Add(edge_ex2, node_n2);
 

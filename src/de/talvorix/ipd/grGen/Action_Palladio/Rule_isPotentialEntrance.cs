@@ -63,15 +63,15 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			bool[] isPotentialEntrance_isNodeTotallyHomomorphic = new bool[3] { false, false, false };
 			bool[] isPotentialEntrance_isEdgeTotallyHomomorphic = new bool[1] { false, };
 			GRGEN_LGSP.PatternVariable var_var_north = new GRGEN_LGSP.PatternVariable(GRGEN_LIBGR.VarType.GetVarType(typeof(bool)), "isPotentialEntrance_var_north", "north", 0, false, null);
-			GRGEN_LGSP.PatternNode node_o = new GRGEN_LGSP.PatternNode((int) Model_Palladio.NodeTypes.@IOrientationNode, "GRGEN_MODEL.IOrientationNode", "isPotentialEntrance_node_o", "o", isPotentialEntrance_node_o_AllowedTypes, isPotentialEntrance_node_o_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
-			GRGEN_LGSP.PatternNode node__node0 = new GRGEN_LGSP.PatternNode((int) Model_Palladio.NodeTypes.@IRoomCentreNode, "GRGEN_MODEL.IRoomCentreNode", "isPotentialEntrance_node__node0", "_node0", isPotentialEntrance_node__node0_AllowedTypes, isPotentialEntrance_node__node0_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
+			GRGEN_LGSP.PatternNode node_o = new GRGEN_LGSP.PatternNode((int) Model_Palladio.NodeTypes.@OrientationNode, "GRGEN_MODEL.IOrientationNode", "isPotentialEntrance_node_o", "o", isPotentialEntrance_node_o_AllowedTypes, isPotentialEntrance_node_o_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
+			GRGEN_LGSP.PatternNode node__node0 = new GRGEN_LGSP.PatternNode((int) Model_Palladio.NodeTypes.@RoomCentreNode, "GRGEN_MODEL.IRoomCentreNode", "isPotentialEntrance_node__node0", "_node0", isPotentialEntrance_node__node0_AllowedTypes, isPotentialEntrance_node__node0_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
 			// The status node is linked to nothing in the pattern. Any IStatusNode in state 40 can
 			// pair with any matching orientation/room pair, so matches are the cross product of
 			// the two.
-			GRGEN_LGSP.PatternNode node_s = new GRGEN_LGSP.PatternNode((int) Model_Palladio.NodeTypes.@IStatusNode, "GRGEN_MODEL.IStatusNode", "isPotentialEntrance_node_s", "s", isPotentialEntrance_node_s_AllowedTypes, isPotentialEntrance_node_s_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
+			GRGEN_LGSP.PatternNode node_s = new GRGEN_LGSP.PatternNode((int) Model_Palladio.NodeTypes.@StatusNode, "GRGEN_MODEL.IStatusNode", "isPotentialEntrance_node_s", "s", isPotentialEntrance_node_s_AllowedTypes, isPotentialEntrance_node_s_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
 			// The first argument false marks this edge as directed. Its allowed types come from
 			// the static arrays, which stay null until filled elsewhere.
-			GRGEN_LGSP.PatternEdge edge__edge0 = new GRGEN_LGSP.PatternEdge(false, (int) Model_Palladio.EdgeTypes.@IYDirectionEdge, "GRGEN_MODEL.IYDirectionEdge", "isPotentialEntrance_edge__edge0", "_edge0", isPotentialEntrance_edge__edge0_AllowedTypes, isPotentialEntrance_edge__edge0_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
+			GRGEN_LGSP.PatternEdge edge__edge0 = new GRGEN_LGSP.PatternEdge(false, (int) Model_Palladio.EdgeTypes.@YDirectionEdge, "GRGEN_MODEL.IYDirectionEdge", "isPotentialEntrance_edge__edge0", "_edge0", isPotentialEntrance_edge__edge0_AllowedTypes, isPotentialEntrance_edge__edge0_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
 			// Status test: the matched status node must have State equal to 40 after the int cast.
 			// It reads only node s and no variables, so it can be checked as soon as s is bound.
 			GRGEN_LGSP.PatternCondition isPotentialEntrance_cond_0 = new GRGEN_LGSP.PatternCondition(

@@ -50,7 +50,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			bool[,] missingNorthSouthCentreDoor_isEdgeHomomorphicGlobal = new bool[1, 1] { { false } };
 			bool[] missingNorthSouthCentreDoor_isNodeTotallyHomomorphic = new bool[0];
 			bool[] missingNorthSouthCentreDoor_isEdgeTotallyHomomorphic = new bool[1] { false };
-			GRGEN_LGSP.PatternEdge missingNorthSouthCentreDoor_edge_ey1 = new GRGEN_LGSP.PatternEdge(false, (int) GRGEN_MODEL.EdgeTypes.@IYDirectionEdge, "GRGEN_MODEL.IYDirectionEdge", "missingNorthSouthCentreDoor_edge_ey1", "ey1", missingNorthSouthCentreDoor_edge_ey1_AllowedTypes, missingNorthSouthCentreDoor_edge_ey1_IsAllowedType, 5.5f, -1, false, null, null, null, null, null, false);
+			GRGEN_LGSP.PatternEdge missingNorthSouthCentreDoor_edge_ey1 = new GRGEN_LGSP.PatternEdge(false, (int) GRGEN_MODEL.EdgeTypes.@YDirectionEdge, "GRGEN_MODEL.IYDirectionEdge", "missingNorthSouthCentreDoor_edge_ey1", "ey1", missingNorthSouthCentreDoor_edge_ey1_AllowedTypes, missingNorthSouthCentreDoor_edge_ey1_IsAllowedType, 5.5f, -1, false, null, null, null, null, null, false);
 			// All three conditions must hold on the same edge for a match. This one requires
 			// AxisID to equal 0, so it only matches edges on that axis.
 			GRGEN_LGSP.PatternCondition missingNorthSouthCentreDoor_cond_0 = new GRGEN_LGSP.PatternCondition(new GRGEN_EXPR.EQ(new GRGEN_EXPR.Qualification("GRGEN_MODEL.IYDirectionEdge", "missingNorthSouthCentreDoor_edge_ey1", "AxisID"), new GRGEN_EXPR.Constant("0")), new string[] { }, new string[] { "missingNorthSouthCentreDoor_edge_ey1" }, new string[] { }, new GRGEN_LIBGR.VarType[] { });

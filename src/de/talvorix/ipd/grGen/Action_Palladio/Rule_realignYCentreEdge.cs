@@ -59,10 +59,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// The offset is a pattern variable taken from the inputs, so each match carries the
 			// value it was called with.
 			GRGEN_LGSP.PatternVariable var_offset = new GRGEN_LGSP.PatternVariable(GRGEN_LIBGR.VarType.GetVarType(typeof(double)), "realignYCentreEdge_var_offset", "offset", 1, false, null);
-			GRGEN_LGSP.PatternNode realignYCentreEdge_node_rcn1 = new GRGEN_LGSP.PatternNode((int) GRGEN_MODEL.NodeTypes.@IRoomCentreNode, "GRGEN_MODEL.IRoomCentreNode", "realignYCentreEdge_node_rcn1", "rcn1", realignYCentreEdge_node_rcn1_AllowedTypes, realignYCentreEdge_node_rcn1_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
-			GRGEN_LGSP.PatternNode realignYCentreEdge_node_rcn2 = new GRGEN_LGSP.PatternNode((int) GRGEN_MODEL.NodeTypes.@IRoomCentreNode, "GRGEN_MODEL.IRoomCentreNode", "realignYCentreEdge_node_rcn2", "rcn2", realignYCentreEdge_node_rcn2_AllowedTypes, realignYCentreEdge_node_rcn2_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
-			GRGEN_LGSP.PatternNode realignYCentreEdge_node_s = new GRGEN_LGSP.PatternNode((int) GRGEN_MODEL.NodeTypes.@IStatusNode, "GRGEN_MODEL.IStatusNode", "realignYCentreEdge_node_s", "s", realignYCentreEdge_node_s_AllowedTypes, realignYCentreEdge_node_s_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
-			GRGEN_LGSP.PatternEdge realignYCentreEdge_edge_y1 = new GRGEN_LGSP.PatternEdge(false, (int) GRGEN_MODEL.EdgeTypes.@IYDirectionEdge, "GRGEN_MODEL.IYDirectionEdge", "realignYCentreEdge_edge_y1", "y1", realignYCentreEdge_edge_y1_AllowedTypes, realignYCentreEdge_edge_y1_IsAllowedType, 5.5F, 0, false, null, null, null, null, null, false);
+			GRGEN_LGSP.PatternNode realignYCentreEdge_node_rcn1 = new GRGEN_LGSP.PatternNode((int) GRGEN_MODEL.NodeTypes.@RoomCentreNode, "GRGEN_MODEL.IRoomCentreNode", "realignYCentreEdge_node_rcn1", "rcn1", realignYCentreEdge_node_rcn1_AllowedTypes, realignYCentreEdge_node_rcn1_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
+			GRGEN_LGSP.PatternNode realignYCentreEdge_node_rcn2 = new GRGEN_LGSP.PatternNode((int) GRGEN_MODEL.NodeTypes.@RoomCentreNode, "GRGEN_MODEL.IRoomCentreNode", "realignYCentreEdge_node_rcn2", "rcn2", realignYCentreEdge_node_rcn2_AllowedTypes, realignYCentreEdge_node_rcn2_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
+			GRGEN_LGSP.PatternNode realignYCentreEdge_node_s = new GRGEN_LGSP.PatternNode((int) GRGEN_MODEL.NodeTypes.@StatusNode, "GRGEN_MODEL.IStatusNode", "realignYCentreEdge_node_s", "s", realignYCentreEdge_node_s_AllowedTypes, realignYCentreEdge_node_s_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
+			GRGEN_LGSP.PatternEdge realignYCentreEdge_edge_y1 = new GRGEN_LGSP.PatternEdge(false, (int) GRGEN_MODEL.EdgeTypes.@YDirectionEdge, "GRGEN_MODEL.IYDirectionEdge", "realignYCentreEdge_edge_y1", "y1", realignYCentreEdge_edge_y1_AllowedTypes, realignYCentreEdge_edge_y1_IsAllowedType, 5.5F, 0, false, null, null, null, null, null, false);
 			// The status node must be in state 30, compared as an int, before the rule applies at
 			// all.
 			GRGEN_LGSP.PatternCondition realignYCentreEdge_cond_0 = new GRGEN_LGSP.PatternCondition(
@@ -93,10 +93,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			};
 			bool[] realignYCentreEdge_idpt_0_isNodeTotallyHomomorphic = new bool[2] { false, false };
 			bool[] realignYCentreEdge_idpt_0_isEdgeTotallyHomomorphic = new bool[4] { false, false, false, false };
-			GRGEN_LGSP.PatternEdge realignYCentreEdge_idpt_0_edge_xde11 = new GRGEN_LGSP.PatternEdge(false, (int) GRGEN_MODEL.EdgeTypes.@IXDirectionEdge, "GRGEN_MODEL.IXDirectionEdge", "realignYCentreEdge_idpt_0_edge_xde11", "xde11", realignYCentreEdge_idpt_0_edge_xde11_AllowedTypes, realignYCentreEdge_idpt_0_edge_xde11_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
-			GRGEN_LGSP.PatternEdge realignYCentreEdge_idpt_0_edge_xde12 = new GRGEN_LGSP.PatternEdge(false, (int) GRGEN_MODEL.EdgeTypes.@IXDirectionEdge, "GRGEN_MODEL.IXDirectionEdge", "realignYCentreEdge_idpt_0_edge_xde12", "xde12", realignYCentreEdge_idpt_0_edge_xde12_AllowedTypes, realignYCentreEdge_idpt_0_edge_xde12_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
-			GRGEN_LGSP.PatternEdge realignYCentreEdge_idpt_0_edge_xde21 = new GRGEN_LGSP.PatternEdge(false, (int) GRGEN_MODEL.EdgeTypes.@IXDirectionEdge, "GRGEN_MODEL.IXDirectionEdge", "realignYCentreEdge_idpt_0_edge_xde21", "xde21", realignYCentreEdge_idpt_0_edge_xde21_AllowedTypes, realignYCentreEdge_idpt_0_edge_xde21_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
-			GRGEN_LGSP.PatternEdge realignYCentreEdge_idpt_0_edge_xde22 = new GRGEN_LGSP.PatternEdge(false, (int) GRGEN_MODEL.EdgeTypes.@IXDirectionEdge, "GRGEN_MODEL.IXDirectionEdge", "realignYCentreEdge_idpt_0_edge_xde22", "xde22", realignYCentreEdge_idpt_0_edge_xde22_AllowedTypes, realignYCentreEdge_idpt_0_edge_xde22_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
+			GRGEN_LGSP.PatternEdge realignYCentreEdge_idpt_0_edge_xde11 = new GRGEN_LGSP.PatternEdge(false, (int) GRGEN_MODEL.EdgeTypes.@XDirectionEdge, "GRGEN_MODEL.IXDirectionEdge", "realignYCentreEdge_idpt_0_edge_xde11", "xde11", realignYCentreEdge_idpt_0_edge_xde11_AllowedTypes, realignYCentreEdge_idpt_0_edge_xde11_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
+			GRGEN_LGSP.PatternEdge realignYCentreEdge_idpt_0_edge_xde12 = new GRGEN_LGSP.PatternEdge(false, (int) GRGEN_MODEL.EdgeTypes.@XDirectionEdge, "GRGEN_MODEL.IXDirectionEdge", "realignYCentreEdge_idpt_0_edge_xde12", "xde12", realignYCentreEdge_idpt_0_edge_xde12_AllowedTypes, realignYCentreEdge_idpt_0_edge_xde12_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
+			GRGEN_LGSP.PatternEdge realignYCentreEdge_idpt_0_edge_xde21 = new GRGEN_LGSP.PatternEdge(false, (int) GRGEN_MODEL.EdgeTypes.@XDirectionEdge, "GRGEN_MODEL.IXDirectionEdge", "realignYCentreEdge_idpt_0_edge_xde21", "xde21", realignYCentreEdge_idpt_0_edge_xde21_AllowedTypes, realignYCentreEdge_idpt_0_edge_xde21_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
+			GRGEN_LGSP.PatternEdge realignYCentreEdge_idpt_0_edge_xde22 = new GRGEN_LGSP.PatternEdge(false, (int) GRGEN_MODEL.EdgeTypes.@XDirectionEdge, "GRGEN_MODEL.IXDirectionEdge", "realignYCentreEdge_idpt_0_edge_xde22", "xde22", realignYCentreEdge_idpt_0_edge_xde22_AllowedTypes, realignYCentreEdge_idpt_0_edge_xde22_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
 			// The independent part requires the incoming X edges of both centres to carry equal
 			// Offset values.
 			GRGEN_LGSP.PatternCondition realignYCentreEdge_idpt_0_cond_0 = new GRGEN_LGSP.PatternCondition(
@@ -298,7 +298,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				// offset and a fixed 1 as the last argument. The loop ends only when setOffset no
 				// longer matches. There is no iteration limit, so ending depends on each rewrite
 				// eventually removing its own match.
-				GRGEN_LIBGR.IMatchesExact<Rule_setOffset.IMatch_setOffset> matchesRule_setOffset_0 = rule_setOffset.Match(procEnv, 1, (GRGEN_MODEL.IRoomNode)var_rcn1, (GRGEN_MODEL.IRoomNode)var_rcn2, (double)var_offset, (double)1);
+				GRGEN_LIBGR.IMatchesExact<Rule_setOffset.IMatch_setOffset> matchesRule_setOffset_0 = rule_setOffset.Match(procEnv, 1, (GRGEN_MODEL.IRoomNode)var_rcn1, (GRGEN_MODEL.IRoomNode)var_rcn2, (double)var_offset, (int)1);
 				procEnv.Matched(matchesRule_setOffset_0, false);
 				bool RulePattern_setOffset_0_isNonNull;
 				Rule_setOffset.IMatch_setOffset match_rule_setOffset_0;

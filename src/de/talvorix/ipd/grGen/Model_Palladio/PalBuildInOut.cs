@@ -96,7 +96,7 @@ namespace de.talvorix.ipd.grGen.Model_Palladio
 			switch(old.Type.TypeID) {
 			case (int) EdgeTypes.@DirectionEdge:
 			case (int) EdgeTypes.@XDirectionEdge:
-			case (int) EdgeTypes.@UnionedEdge:
+			case (int) EdgeTypes.@YDirectionEdge:
 				GRGEN_MODEL.IDirectionEdge oldDirectionEdge = (GRGEN_MODEL.IDirectionEdge)old;
 				newEdge.AxisID = oldDirectionEdge.AxisID;
 				newEdge.Wall = oldDirectionEdge.Wall;
@@ -172,7 +172,7 @@ namespace de.talvorix.ipd.grGen.Model_Palladio
 			XDirectionEdge newEdge = new XDirectionEdge((GRGEN_LGSP.LGSPNode)source, (GRGEN_LGSP.LGSPNode)target);
 			switch(old.Type.TypeID) {
 			case (int) EdgeTypes.@DirectionEdge:
-			case (int) EdgeTypes.@UnionedEdge:
+			case (int) EdgeTypes.@YDirectionEdge:
 			{
 				GRGEN_MODEL.IDirectionEdge oldDirectionEdge = (GRGEN_MODEL.IDirectionEdge)old;
 				newEdge.AxisID = oldDirectionEdge.AxisID;

@@ -1,0 +1,202 @@
+using System;
+using System.Collections.Generic;
+using System.Collections;
+using GRGEN_LIBGR = de.talvorix.ipd.grGen.libGr;
+using GRGEN_LGSP = de.talvorix.ipd.grGen.lgsp;
+using GRGEN_EXPR = de.talvorix.ipd.grGen.expression;
+using GRGEN_MODEL = de.talvorix.ipd.grGen.Model_Palladio;
+using GRGEN_ACTIONS = de.talvorix.ipd.grGen.Action_Palladio;
+
+namespace de.talvorix.ipd.grGen.Action_Palladio
+{
+	/// <summary>
+	/// Check rule: matches the status node while its State is EXTENSIONS. The rewrite is empty, so
+	/// Apply only tells whether the derivation is in this stage; the availability checks of the
+	/// ribbon rest on it.
+	/// </summary>
+	public class Rule_isExtensions : GRGEN_LGSP.LGSPRulePattern
+	{
+		private static Rule_isExtensions instance = null;
+		public static Rule_isExtensions Instance { get { if (instance==null) { instance = new Rule_isExtensions(); instance.initialize(); } return instance; } }
+
+		public static GRGEN_LIBGR.NodeType[] isExtensions_node_s_AllowedTypes = null;
+		public static bool[] isExtensions_node_s_IsAllowedType = null;
+		public GRGEN_LGSP.PatternGraph pat_isExtensions;
+
+		public enum isExtensions_NodeNums { @s, };
+		public enum isExtensions_EdgeNums { };
+
+		private Rule_isExtensions()
+		{
+			name = "isExtensions";
+			inputs = new GRGEN_LIBGR.GrGenType[] { };
+			inputNames = new string[] { };
+			defs = new GRGEN_LIBGR.GrGenType[] { };
+			defNames = new string[] { };
+			outputs = new GRGEN_LIBGR.GrGenType[] { };
+		}
+
+		private void initialize()
+		{
+			bool[,] isExtensions_isNodeHomomorphicGlobal = new bool[1, 1] {
+				{ false, },
+			};
+			bool[,] isExtensions_isEdgeHomomorphicGlobal = new bool[0, 0];
+			bool[] isExtensions_isNodeTotallyHomomorphic = new bool[1] { false, };
+			bool[] isExtensions_isEdgeTotallyHomomorphic = new bool[0] { };
+			GRGEN_LGSP.PatternNode isExtensions_node_s = new GRGEN_LGSP.PatternNode((int) GRGEN_MODEL.NodeTypes.@StatusNode, "GRGEN_MODEL.IStatusNode", "isExtensions_node_s", "s", isExtensions_node_s_AllowedTypes, isExtensions_node_s_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
+			// The rule matches only while the status node is in the EXTENSIONS stage.
+			GRGEN_LGSP.PatternCondition isExtensions_cond_0 = new GRGEN_LGSP.PatternCondition(
+				new GRGEN_EXPR.EQ(new GRGEN_EXPR.Cast("int", new GRGEN_EXPR.Qualification("GRGEN_MODEL.IStatusNode", "isExtensions_node_s", "State"), false), new GRGEN_EXPR.Constant("40")),
+				new string[] { "isExtensions_node_s", }, new string[] { }, new string[] { },
+				new GRGEN_LIBGR.VarType[] { });
+			pat_isExtensions = new GRGEN_LGSP.PatternGraph(
+				"isExtensions",
+				"",
+				false, false,
+				new GRGEN_LGSP.PatternNode[] { isExtensions_node_s }, 
+				new GRGEN_LGSP.PatternEdge[] {  }, 
+				new GRGEN_LGSP.PatternVariable[] {  }, 
+				new GRGEN_LGSP.PatternGraphEmbedding[] {  }, 
+				new GRGEN_LGSP.Alternative[] {  }, 
+				new GRGEN_LGSP.Iterated[] {  }, 
+				new GRGEN_LGSP.PatternGraph[] {  }, 
+				new GRGEN_LGSP.PatternGraph[] {  }, 
+				new GRGEN_LGSP.PatternCondition[] { isExtensions_cond_0 }, 
+				new GRGEN_LGSP.PatternYielding[] {  }, 
+				new bool[1, 1] {
+					{ true, },
+				},
+				new bool[0, 0],
+				isExtensions_isNodeHomomorphicGlobal,
+				isExtensions_isEdgeHomomorphicGlobal,
+				isExtensions_isNodeTotallyHomomorphic,
+				isExtensions_isEdgeTotallyHomomorphic
+			);
+
+			isExtensions_node_s.pointOfDefinition = pat_isExtensions;
+
+			patternGraph = pat_isExtensions;
+		}
+
+		/// <summary>
+		/// The match is only cast here and the graph is left unchanged.
+		/// </summary>
+		public void Modify(GRGEN_LGSP.LGSPActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatch _curMatch)
+		{
+			GRGEN_LGSP.LGSPGraph graph = actionEnv.graph;
+			Match_isExtensions curMatch = (Match_isExtensions)_curMatch;
+			return;
+		}
+
+		private static string[] isExtensions_addedNodeNames = new string[] { };
+		private static string[] isExtensions_addedEdgeNames = new string[] { };
+
+		public interface IMatch_isExtensions : GRGEN_LIBGR.IMatch
+		{
+			//Nodes
+			GRGEN_MODEL.IStatusNode node_s { get; }
+			//Edges
+			// further match object stuff
+			void SetMatchOfEnclosingPattern(GRGEN_LIBGR.IMatch matchOfEnclosingPattern);
+		}
+
+		public class Match_isExtensions : GRGEN_LGSP.ListElement<Match_isExtensions>, IMatch_isExtensions
+		{
+			public GRGEN_MODEL.IStatusNode node_s { get { return (GRGEN_MODEL.IStatusNode)_node_s; } }
+			public GRGEN_LGSP.LGSPNode _node_s;
+			public enum isExtensions_NodeNums { @s, END_OF_ENUM };
+			public IEnumerable<GRGEN_LIBGR.INode> Nodes { get { return new GRGEN_LGSP.Nodes_Enumerable(this); } }
+			public IEnumerator<GRGEN_LIBGR.INode> NodesEnumerator { get { return new GRGEN_LGSP.Nodes_Enumerator(this); } }
+			public int NumberOfNodes { get { return 1; } }
+			public GRGEN_LIBGR.INode getNodeAt(int index)
+			{
+				switch(index) {
+				case (int)isExtensions_NodeNums.@s: return _node_s;
+				default: return null;
+				}
+			}
+
+			public enum isExtensions_EdgeNums { END_OF_ENUM };
+			public IEnumerable<GRGEN_LIBGR.IEdge> Edges { get { return new GRGEN_LGSP.Edges_Enumerable(this); } }
+			public IEnumerator<GRGEN_LIBGR.IEdge> EdgesEnumerator { get { return new GRGEN_LGSP.Edges_Enumerator(this); } }
+			public int NumberOfEdges { get { return 0; } }
+			public GRGEN_LIBGR.IEdge getEdgeAt(int index)
+			{
+				switch(index) {
+				default: return null;
+				}
+			}
+
+			public enum isExtensions_VariableNums { END_OF_ENUM };
+			public IEnumerable<object> Variables { get { return new GRGEN_LGSP.Variables_Enumerable(this); } }
+			public IEnumerator<object> VariablesEnumerator { get { return new GRGEN_LGSP.Variables_Enumerator(this); } }
+			public int NumberOfVariables { get { return 0; } }
+			public object getVariableAt(int index)
+			{
+				switch(index) {
+				default: return null;
+				}
+			}
+
+			public IEnumerable<GRGEN_LIBGR.IMatch> EmbeddedGraphs { get { return new GRGEN_LGSP.EmbeddedGraphs_Enumerable(this); } }
+			public IEnumerator<GRGEN_LIBGR.IMatch> EmbeddedGraphsEnumerator { get { return new GRGEN_LGSP.EmbeddedGraphs_Enumerator(this); } }
+			public int NumberOfEmbeddedGraphs { get { return 0; } }
+			public GRGEN_LIBGR.IMatch getEmbeddedGraphAt(int index)
+			{
+				switch(index) {
+				default: return null;
+				}
+			}
+			public IEnumerable<GRGEN_LIBGR.IMatch> Alternatives { get { return new GRGEN_LGSP.Alternatives_Enumerable(this); } }
+			public IEnumerator<GRGEN_LIBGR.IMatch> AlternativesEnumerator { get { return new GRGEN_LGSP.Alternatives_Enumerator(this); } }
+			public int NumberOfAlternatives { get { return 0; } }
+			public GRGEN_LIBGR.IMatch getAlternativeAt(int index)
+			{
+				switch(index) {
+				default: return null;
+				}
+			}
+			public IEnumerable<GRGEN_LIBGR.IMatches> Iterateds { get { return new GRGEN_LGSP.Iterateds_Enumerable(this); } }
+			public IEnumerator<GRGEN_LIBGR.IMatches> IteratedsEnumerator { get { return new GRGEN_LGSP.Iterateds_Enumerator(this); } }
+			public int NumberOfIterateds { get { return 0; } }
+			public GRGEN_LIBGR.IMatches getIteratedAt(int index)
+			{
+				switch(index) {
+				default: return null;
+				}
+			}
+			public enum isExtensions_SubNums { END_OF_ENUM };
+			public enum isExtensions_AltNums { END_OF_ENUM };
+			public enum isExtensions_IterNums { END_OF_ENUM };
+
+			public enum isExtensions_IdptNums { END_OF_ENUM };
+			public IEnumerable<GRGEN_LIBGR.IMatch> Independents { get { return new GRGEN_LGSP.Independents_Enumerable(this); } }
+			public IEnumerator<GRGEN_LIBGR.IMatch> IndependentsEnumerator { get { return new GRGEN_LGSP.Independents_Enumerator(this); } }
+			public int NumberOfIndependents { get { return 0; } }
+			public GRGEN_LIBGR.IMatch getIndependentAt(int index)
+			{
+				switch(index) {
+				default: return null;
+				}
+			}
+
+			public GRGEN_LIBGR.IPatternGraph Pattern { get { return Rule_isExtensions.instance.pat_isExtensions; } }
+			public GRGEN_LIBGR.IMatch MatchOfEnclosingPattern { get { return _matchOfEnclosingPattern; } }
+			public GRGEN_LIBGR.IMatch _matchOfEnclosingPattern;
+			public GRGEN_LIBGR.IMatch Clone() { return new Match_isExtensions(this); }
+			public void SetMatchOfEnclosingPattern(GRGEN_LIBGR.IMatch matchOfEnclosingPattern) { _matchOfEnclosingPattern = matchOfEnclosingPattern; }
+			public override string ToString()
+			{
+				return "Match of " + Pattern.Name;
+			}
+			public Match_isExtensions(Match_isExtensions that)
+			{
+				_node_s = that._node_s;
+			}
+			public Match_isExtensions()
+			{
+			}
+		}
+	}
+}
