@@ -760,7 +760,7 @@ namespace ElreRix
 			double fullLength = 0.0;
 			double zOffsetFromCenter = 0.0;
 			double offsetFromCenter = 0.0;
-			for (int i = startpos; i < xdirgrids + startpos -1; i++)
+			for (int i = startpos; i < ydirgrids + startpos -1; i++)
 			{
 				fullLength += getParameter(locModel, "y_" + i, 10.0) + wallWidth;
 			}
