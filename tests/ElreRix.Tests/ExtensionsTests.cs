@@ -44,21 +44,6 @@ namespace ElreRix.Tests
 
         const string Fresh = "Portico Loggia Entrance Inflection";
 
-        static bool Near(XYZ p, double x, double y)
-        {
-            return Math.Abs(p.X - x) < 0.01 && Math.Abs(p.Y - y) < 0.01;
-        }
-
-        static bool HasWall(Host host, double x1, double y1, double x2, double y2)
-        {
-            return host.Walls.Any(w =>
-            {
-                Curve c = ((LocationCurve)w.Location).Curve;
-                return Near(c.get_EndPoint(0), x1, y1) && Near(c.get_EndPoint(1), x2, y2)
-                    || Near(c.get_EndPoint(0), x2, y2) && Near(c.get_EndPoint(1), x1, y1);
-            });
-        }
-
         static string[] Points(IEnumerable<FamilyInstance> instances)
         {
             return instances.Select(i => ((LocationPoint)i.Location).Point)
@@ -91,13 +76,13 @@ namespace ElreRix.Tests
             double front = north ? 29.167 : -17.5;
             Assert.Equal(9, host.Grids.Count);
             Grid row = host.Grids.Single(g => g.Name == (north ? "3'" : "-1'"));
-            Assert.True(Near(row.Curve.get_EndPoint(0), 33.333, front) && Near(row.Curve.get_EndPoint(1), -33.333, front));
+            Assert.True(Host.Near(row.Curve.get_EndPoint(0), 33.333, front) && Host.Near(row.Curve.get_EndPoint(1), -33.333, front));
             List<Grid> axes = host.Grids.Where(g => Math.Abs(g.Curve.get_EndPoint(0).X - g.Curve.get_EndPoint(1).X) < 0.01).ToList();
             Assert.Equal(5, axes.Count);
             Assert.All(axes, g => Assert.True(north ? g.Curve.get_EndPoint(1).Y > front : g.Curve.get_EndPoint(0).Y < front));
             // It is open: no wall is added, the front of the house keeps its walls.
             Assert.Equal(17, host.Walls.Count);
-            Assert.True(HasWall(host, -5.833, north ? 17.5 : -5.833, 5.833, north ? 17.5 : -5.833));
+            Assert.True(host.HasWall(-5.833, north ? 17.5 : -5.833, 5.833, north ? 17.5 : -5.833));
 
             Assert.Equal("LateralWalls Colonnade", Enabled(host, north));
             Assert.Equal(Fresh, Enabled(host, !north));
@@ -134,8 +119,8 @@ namespace ElreRix.Tests
 
             double house = north ? 17.5 : -5.833, front = north ? 29.167 : -17.5;
             Assert.Equal(19, host.Walls.Count);
-            Assert.True(HasWall(host, -17.5, front, -17.5, house));
-            Assert.True(HasWall(host, 17.5, front, 17.5, house));
+            Assert.True(host.HasWall(-17.5, front, -17.5, house));
+            Assert.True(host.HasWall(17.5, front, 17.5, house));
             Assert.Empty(host.Instances("Columns"));
             Assert.Equal("Columns", Enabled(host, north));
         }
@@ -167,7 +152,7 @@ namespace ElreRix.Tests
             Assert.Equal(Result.Succeeded, north ? host.Run<btMakeNorthLoggia>() : host.Run<btMakeSouthLoggia>());
 
             Assert.Equal(16, host.Walls.Count);
-            Assert.False(HasWall(host, -5.833, front, 5.833, front));
+            Assert.False(host.HasWall(-5.833, front, 5.833, front));
             Assert.Equal(8, host.Grids.Count);
             Assert.Equal("Inflection LoggiaWalls", Enabled(host, north));
             Assert.Equal(Fresh, Enabled(host, !north));
@@ -185,10 +170,10 @@ namespace ElreRix.Tests
             Assert.Equal(Result.Succeeded, north ? host.Run<btAddNorthLoggiaWalls>() : host.Run<btAddSouthLoggiaWalls>());
 
             Assert.Equal(17, host.Walls.Count);
-            Assert.True(HasWall(host, -5.833, front, 5.833, front));
+            Assert.True(host.HasWall(-5.833, front, 5.833, front));
             FamilyInstance arch = Assert.Single(host.Instances("Doors"));
             Assert.Equal("6'", arch.Symbol.Name);
-            Assert.True(Near(((LocationPoint)arch.Location).Point, 0, front));
+            Assert.True(Host.Near(((LocationPoint)arch.Location).Point, 0, front));
             Assert.Equal("Inflection", Enabled(host, north));
         }
 
@@ -203,11 +188,11 @@ namespace ElreRix.Tests
 
             double house = north ? 17.5 : -5.833, front = north ? 29.167 : -17.5;
             Assert.Equal(19, host.Walls.Count);
-            Assert.True(HasWall(host, -5.833, front, -5.833, house));
-            Assert.True(HasWall(host, 5.833, front, 5.833, house));
+            Assert.True(host.HasWall(-5.833, front, -5.833, house));
+            Assert.True(host.HasWall(5.833, front, 5.833, house));
             Assert.Equal(9, host.Grids.Count);
             Grid row = host.Grids.Single(g => g.Name == (north ? "3'" : "-1'"));
-            Assert.True(Near(row.Curve.get_EndPoint(0), 33.333, front));
+            Assert.True(Host.Near(row.Curve.get_EndPoint(0), 33.333, front));
             Assert.Equal("", Enabled(host, north));
             Assert.Equal(Fresh, Enabled(host, !north));
         }
@@ -223,8 +208,8 @@ namespace ElreRix.Tests
 
             double was = north ? 17.5 : -5.833, now = north ? 18.167 : -6.5;
             Assert.Equal(17, host.Walls.Count);
-            Assert.False(HasWall(host, -5.833, was, 5.833, was));
-            Assert.True(HasWall(host, -5.833, now, 5.833, now));
+            Assert.False(host.HasWall(-5.833, was, 5.833, was));
+            Assert.True(host.HasWall(-5.833, now, 5.833, now));
             Assert.Equal("Loggia Entrance", Enabled(host, north));
             Assert.Equal(Fresh, Enabled(host, !north));
         }
@@ -263,7 +248,7 @@ namespace ElreRix.Tests
             Assert.Contains((host.Grids.Count, host.Walls.Count, host.Instances("Columns").Count),
                 new[] { (8, 17, 0), (9, 17, 10), (9, 19, 0), (9, 19, 6) });
             // With or without a northern inflection.
-            Assert.True(HasWall(host, -5.833, 17.5, 5.833, 17.5) ^ HasWall(host, -5.833, 18.167, 5.833, 18.167));
+            Assert.True(host.HasWall(-5.833, 17.5, 5.833, 17.5) ^ host.HasWall(-5.833, 18.167, 5.833, 18.167));
         }
 
         [Fact]

@@ -76,6 +76,22 @@ namespace ElreRix.Tests
         public List<Wall> Walls { get { return new FilteredElementCollector(Doc).OfClass(typeof(Wall)).Cast<Wall>().ToList(); } }
         public List<Grid> Grids { get { return new FilteredElementCollector(Doc).OfClass(typeof(Grid)).Cast<Grid>().ToList(); } }
 
+        /// <summary>True if a wall runs between the two points, either way round.</summary>
+        public bool HasWall(double x1, double y1, double x2, double y2)
+        {
+            return Walls.Any(w =>
+            {
+                Curve c = ((LocationCurve)w.Location).Curve;
+                return Near(c.get_EndPoint(0), x1, y1) && Near(c.get_EndPoint(1), x2, y2)
+                    || Near(c.get_EndPoint(0), x2, y2) && Near(c.get_EndPoint(1), x1, y1);
+            });
+        }
+
+        public static bool Near(XYZ p, double x, double y)
+        {
+            return System.Math.Abs(p.X - x) < 0.01 && System.Math.Abs(p.Y - y) < 0.01;
+        }
+
         public List<FamilyInstance> Instances(string category)
         {
             return new FilteredElementCollector(Doc).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>().Where(i => i.Category.Name == category).ToList();

@@ -19,21 +19,6 @@ namespace ElreRix.Tests
         const double A = (10.0 + W) / 2.0;   // 5.8333
         const double B = A + 10.0 + W;       // 17.5
 
-        static bool HasWall(Host host, double x0, double y0, double x1, double y1)
-        {
-            return host.Walls.Any(w =>
-            {
-                Line l = (Line)((LocationCurve)w.Location).Curve;
-                XYZ p = l.get_EndPoint(0), q = l.get_EndPoint(1);
-                return (Near(p, x0, y0) && Near(q, x1, y1)) || (Near(p, x1, y1) && Near(q, x0, y0));
-            });
-        }
-
-        static bool Near(XYZ p, double x, double y)
-        {
-            return Math.Abs(p.X - x) < 1e-6 && Math.Abs(p.Y - y) < 1e-6;
-        }
-
         static bool OnOrOneOff(double c, double[] grid)
         {
             double d = grid.Min(g => Math.Abs(c - g));
@@ -67,11 +52,11 @@ namespace ElreRix.Tests
             // First match, row 0: the wall left of the centre room gets +0.75, its mirror -0.75.
             Assert.Equal(Result.Succeeded, host.Run<btRealignXEdgePositive>());
             Assert.Equal(17, host.Walls.Count);
-            Assert.True(HasWall(host, -A + 0.75, -A, -A + 0.75, A));
-            Assert.True(HasWall(host, A - 0.75, -A, A - 0.75, A));
-            Assert.True(HasWall(host, -A, A, -A, B));
-            Assert.True(HasWall(host, A, A, A, B));
-            Assert.True(HasWall(host, -B, -A, -B, A));
+            Assert.True(host.HasWall(-A + 0.75, -A, -A + 0.75, A));
+            Assert.True(host.HasWall(A - 0.75, -A, A - 0.75, A));
+            Assert.True(host.HasWall(-A, A, -A, B));
+            Assert.True(host.HasWall(A, A, A, B));
+            Assert.True(host.HasWall(-B, -A, -B, A));
             // Row 1 is the other match, offered on the options tab.
             Assert.Equal(2, host.Container.getNumberOfMatches());
             Assert.True(host.Container.ruleOptionsTab.IsVisible);
@@ -82,10 +67,10 @@ namespace ElreRix.Tests
 
             Assert.Equal(Result.Succeeded, host.Run<btNextMatch>());
             Assert.Equal(17, host.Walls.Count);
-            Assert.True(HasWall(host, -A, -A, -A, A));
-            Assert.True(HasWall(host, A, -A, A, A));
-            Assert.True(HasWall(host, -A + 0.75, A, -A + 0.75, B));
-            Assert.True(HasWall(host, A - 0.75, A, A - 0.75, B));
+            Assert.True(host.HasWall(-A, -A, -A, A));
+            Assert.True(host.HasWall(A, -A, A, A));
+            Assert.True(host.HasWall(-A + 0.75, A, -A + 0.75, B));
+            Assert.True(host.HasWall(A - 0.75, A, A - 0.75, B));
         }
 
         [Fact]
@@ -95,10 +80,10 @@ namespace ElreRix.Tests
             {
                 Host host = backwards ? Realigned<btRealignYEdgeBackwards>() : Realigned<btRealignYEdgeForwards>();
                 double y = backwards ? A + 0.75 : A - 0.75;
-                Assert.True(HasWall(host, -B, y, -A, y));
-                Assert.True(HasWall(host, A, y, B, y));
-                Assert.False(HasWall(host, A, A, B, A));
-                Assert.True(HasWall(host, -A, A, A, A));
+                Assert.True(host.HasWall(-B, y, -A, y));
+                Assert.True(host.HasWall(A, y, B, y));
+                Assert.False(host.HasWall(A, A, B, A));
+                Assert.True(host.HasWall(-A, A, A, A));
                 // The only match: no options tab.
                 Assert.Equal(1, host.Container.getNumberOfMatches());
                 Assert.False(host.Container.ruleOptionsTab.IsVisible);
@@ -115,10 +100,10 @@ namespace ElreRix.Tests
             {
                 Host host = backwards ? Realigned<btRealignYCentreEdgeBackwards>() : Realigned<btRealignYCentreEdgeForwards>();
                 double y = backwards ? A + 0.75 : A - 0.75;
-                Assert.True(HasWall(host, -A, y, A, y));
-                Assert.False(HasWall(host, -A, A, A, A));
-                Assert.True(HasWall(host, -B, A, -A, A));
-                Assert.True(HasWall(host, A, A, B, A));
+                Assert.True(host.HasWall(-A, y, A, y));
+                Assert.False(host.HasWall(-A, A, A, A));
+                Assert.True(host.HasWall(-B, A, -A, A));
+                Assert.True(host.HasWall(A, A, B, A));
                 Assert.Equal(1, host.Container.getNumberOfMatches());
                 Assert.False(host.Container.ruleOptionsTab.IsVisible);
                 Assert.False(host.Available<hasRealignableXEdgeCheck>());
@@ -135,8 +120,8 @@ namespace ElreRix.Tests
 
             Assert.Equal(Result.Succeeded, host.Run<btFinishRealign>());
             Assert.False(host.Container.ruleOptionsTab.IsVisible);
-            Assert.True(HasWall(host, -A + 0.75, -A, -A + 0.75, A));
-            Assert.True(HasWall(host, A - 0.75, -A, A - 0.75, A));
+            Assert.True(host.HasWall(-A + 0.75, -A, -A + 0.75, A));
+            Assert.True(host.HasWall(A - 0.75, -A, A - 0.75, A));
             Assert.False(host.Available<IsRealignCheck>());
             Assert.False(host.Available<hasRealignableXEdgeCheck>());
             Assert.False(host.Available<hasRealignableYEdgeCheck>());
@@ -164,7 +149,7 @@ namespace ElreRix.Tests
                 // Every realignment shifts by 1, so each coordinate is a grid position or one off it.
                 Assert.True(OnOrOneOff(p.X, xs) && OnOrOneOff(q.X, xs) && OnOrOneOff(p.Y, ys) && OnOrOneOff(q.Y, ys));
                 // The plan stays symmetric about the axis.
-                Assert.True(HasWall(host, -p.X, p.Y, -q.X, q.Y));
+                Assert.True(host.HasWall(-p.X, p.Y, -q.X, q.Y));
             }
         }
 
@@ -184,12 +169,12 @@ namespace ElreRix.Tests
             Assert.Equal(Result.Failed, host.Run<btRealignXEdgePositive>());
             Assert.Equal(Result.Failed, host.Run<btRealignYEdgeForwards>());
             Assert.Equal(7, host.Walls.Count);
-            Assert.True(HasWall(host, -A, A, A, A));
-            Assert.True(HasWall(host, -A, -A, -A, A));
+            Assert.True(host.HasWall(-A, A, A, A));
+            Assert.True(host.HasWall(-A, -A, -A, A));
 
             // The failures leave nothing behind: the centre wall still moves.
             Assert.Equal(Result.Succeeded, host.Run<btRealignYCentreEdgeBackwards>());
-            Assert.True(HasWall(host, -A, A + 0.75, A, A + 0.75));
+            Assert.True(host.HasWall(-A, A + 0.75, A, A + 0.75));
         }
 
         [Fact]
