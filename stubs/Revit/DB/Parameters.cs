@@ -27,8 +27,6 @@ namespace Autodesk.Revit.DB
         public bool Set(ElementId value) { return Store(StorageType.ElementId, value); }
 
         public int AsInteger() { return storage == StorageType.Integer ? (int)(element.GetValue(key) ?? 0) : 0; }
-        public double AsDouble() { return storage == StorageType.Double ? (double)(element.GetValue(key) ?? 0.0) : 0.0; }
-        public ElementId AsElementId() { return storage == StorageType.ElementId ? (ElementId)element.GetValue(key) : null; }
 
         private bool Store(StorageType type, object value)
         {

@@ -62,11 +62,9 @@ namespace Autodesk.Revit.UI
 
     public abstract class RibbonItem
     {
-        internal RibbonItem(ButtonData data) { Name = data.Name; ItemText = data.Text; ToolTip = data.ToolTip; }
+        internal RibbonItem(ButtonData data) { Name = data.Name; }
 
         public string Name { get; private set; }
-        public string ItemText { get; private set; }
-        public string ToolTip { get; private set; }
     }
 
     public class PushButton : RibbonItem
