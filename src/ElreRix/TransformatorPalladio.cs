@@ -160,8 +160,8 @@ namespace ElreRix
 				IEnumerable<IEdge> edges = locModel.GetCompatibleEdges(DirectionEdge.TypeInstance);
 
 				// First pass deletes walls whose EdgeID matches no graph edge; the second pass
-				// draws only edges that have no wall. A wall without the EdgeID parameter would
-				// fail here.
+				// draws only edges that have no wall or column. A wall without the EdgeID parameter
+				// would fail here.
 				ElementClassFilter wallFilter = new ElementClassFilter(typeof(Wall));
 				FilteredElementCollector fec = new FilteredElementCollector(app.ActiveUIDocument.Document);
 				ICollection<Element> walls = fec.WherePasses(wallFilter).ToElements();
@@ -176,13 +176,13 @@ namespace ElreRix
 					if(!isChanged )
 						app.ActiveUIDocument.Document.Delete(w.Id);
 				}
-				walls = fec.WherePasses(wallFilter).ToElements();
+				walls = new FilteredElementCollector(app.ActiveUIDocument.Document).WherePasses(new LogicalOrFilter(wallFilter, new ElementClassFilter(typeof(FamilyInstance)))).ToElements();
 				foreach (IDirectionEdge dEdge in edges)
 				{
 					bool isChanged = false;
 					foreach (Element w in walls)
 					{
-						if (w.get_Parameter("EdgeID").AsInteger() == dEdge.GetHashCode())
+						if (w.get_Parameter("EdgeID") != null && w.get_Parameter("EdgeID").AsInteger() == dEdge.GetHashCode())
 							isChanged = true;
 					}
 					if (!isChanged)
@@ -548,15 +548,15 @@ namespace ElreRix
 					{
 						wi = drawWall(perpFromOffset, internalAxsPosOffset + internalWallLength, dEdge.ExtendPos, isXEdge);
 						wiParam = wi.get_Parameter("EdgeID");
-						// The stub walls store the edge's string form, not its hash code, so
-						// hash-code matching in processChangedEdges does not find them.
-						wiParam.Set(dEdge.ToString());
+						// The stub walls store the edge's hash code as well, so
+						// hash-code matching in processChangedEdges finds them.
+						wiParam.Set(dEdge.GetHashCode());
 					}
 					else
 					{
 						wi = drawWall(perpFromOffset + internalWallLength, internalAxsPosOffset, dEdge.ExtendPos, isXEdge);
 						wiParam = wi.get_Parameter("EdgeID");
-						wiParam.Set(dEdge.ToString());
+						wiParam.Set(dEdge.GetHashCode());
 					}
 				}
 				if(Math.Round(Math.Abs(dEdge.ExtendNeg),5,System.MidpointRounding.AwayFromZero) > Math.Round((wallWidth/2.0),6,System.MidpointRounding.AwayFromZero) )
@@ -565,13 +565,13 @@ namespace ElreRix
 					{
 						wi = drawWall(perpFromOffset, internalAxsPosOffset + dEdge.ExtendNeg, Math.Abs(dEdge.ExtendNeg), isXEdge);
 						wiParam = wi.get_Parameter("EdgeID");
-						wiParam.Set(dEdge.ToString());
+						wiParam.Set(dEdge.GetHashCode());
 					}
 					else
 					{
 						wi = drawWall(perpFromOffset + dEdge.ExtendNeg, internalAxsPosOffset, Math.Abs(dEdge.ExtendNeg), isXEdge);
 						wiParam = wi.get_Parameter("EdgeID");
-						wiParam.Set(dEdge.ToString());
+						wiParam.Set(dEdge.GetHashCode());
 					}
 				}
 				// wi is the last wall drawn; openings and wall-hosted columns go into an extension
