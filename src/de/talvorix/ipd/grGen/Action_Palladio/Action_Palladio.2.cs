@@ -53,15 +53,15 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			{
 				// Remember whether this edge's matched bit was already set before this search, so
 				// the bit can be put back exactly as found instead of simply cleared.
-				uint flags_candidate_y = candidate_y.lgspFlags & (2048u << negLevel);
-				candidate_y.lgspFlags |= 2048u << negLevel; // mark edge already as matched
+				uint flags_candidate_y = candidate_y.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+				candidate_y.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel; // mark edge already as matched
 				
 				GRGEN_MODEL.@IYDirectionEdge edge_y = (GRGEN_MODEL.@IYDirectionEdge)candidate_y;
 				if(edge_y.@Wall)
 				{	// re-set the isMatchedBit to the initial status
 					// A walled edge is rejected, but its bit was already set above, so it is
 					// restored here before skipping.
-					candidate_y.lgspFlags = (candidate_y.lgspFlags & ~(2048u << negLevel)) | flags_candidate_y;
+					candidate_y.lgspFlags = (candidate_y.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | flags_candidate_y;
 					continue;
 				}
 
@@ -90,7 +90,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						{
 							// The matched bit keeps y2 from binding the same edge already bound to
 							// y, so one edge can never fill both roles in a match.
-							if(candidate_y2.lgspType.TypeID == 5 && (candidate_y2.lgspFlags & (2048u << negLevel)) == 0)
+							if(candidate_y2.lgspType.TypeID == 5 && (candidate_y2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) == 0)
 							{
 								GRGEN_MODEL.@IYDirectionEdge edge_y2 = (GRGEN_MODEL.@IYDirectionEdge)candidate_y2;
 								// The second edge must sit on a neighbouring axis, one below or
@@ -139,7 +139,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											// y2 in later searches.
 											graph.MoveHeadAfter(candidate_y);
 											// re-set the isMatchedBit to the initial status
-											candidate_y.lgspFlags = (candidate_y.lgspFlags & ~(2048u << negLevel)) | flags_candidate_y;
+											candidate_y.lgspFlags = (candidate_y.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | flags_candidate_y;
 											return matches;
 										}
 									}
@@ -151,7 +151,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					}
 				} // try next candidate
 				// re-set the isMatchedBit to the initial status
-				candidate_y.lgspFlags = (candidate_y.lgspFlags & ~(2048u << negLevel)) | flags_candidate_y;
+				candidate_y.lgspFlags = (candidate_y.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | flags_candidate_y;
 			}
 			return matches;
 		}

@@ -41,7 +41,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// The matches list is reused across calls. A caller holding results from an earlier
 			// call sees them replaced.
 			matches.Clear();
-			// negLevel stays 0 here, so the isomorphy flag used is always 2048u.
+			// negLevel stays 0 here, so the isomorphy flag used is always IS_MATCHED.
 			int negLevel = 0;
 			bool var_north = (bool) (addEastWestWalls_var_north);
 			int type_id_candidate_xde = 4;
@@ -69,13 +69,13 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					// The flag bit marks node_east as already bound, so that node_o and node_west
 					// below skip it and the three orientation nodes stay distinct. The previous
 					// bit state is saved so it can be restored exactly on every exit path.
-					uint prev__candidate_east = node_east.lgspFlags & (2048u << negLevel);
-					node_east.lgspFlags |= (2048u << negLevel);
+					uint prev__candidate_east = node_east.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+					node_east.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
 					if(((GRGEN_MODEL.IOrientationNode)node_east).Direction != GRGEN_MODEL.ENUM_Directions.@EAST) {
 						// The east check failed, so the mark is undone before the next candidate
 						// is tried. Leaving it set would hide this node from later node_o and
 						// node_west checks.
-						node_east.lgspFlags = (node_east.lgspFlags & ~(2048u << negLevel)) | prev__candidate_east;
+						node_east.lgspFlags = (node_east.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_east;
 						continue;
 					}
 					// node_p is whichever endpoint is not node_east. For a self-loop both are the
@@ -84,7 +84,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					int type_id_candidate_p = node_p.lgspType.TypeID;
 					if((type_id_candidate_p != 7))
 					{
-						node_east.lgspFlags = (node_east.lgspFlags & ~(2048u << negLevel)) | prev__candidate_east;
+						node_east.lgspFlags = (node_east.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_east;
 						continue;
 					}
 					for(int i_inout=0; i_inout<2; ++i_inout)
@@ -113,12 +113,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								}
 								// This skips a node already bound as node_east, so node_o never
 								// aliases it.
-								if(((node_o.lgspFlags & (2048u << negLevel)) == (2048u << negLevel)))
+								if(((node_o.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) == ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)))
 								{
 									continue;
 								}
-								uint prev__candidate_o = node_o.lgspFlags & (2048u << negLevel);
-								node_o.lgspFlags |= (2048u << negLevel);
+								uint prev__candidate_o = node_o.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+								node_o.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
 								// The do-while(false) lets a failed condition break out to the
 								// shared flag reset below, without repeating the reset at each
 								// exit.
@@ -128,7 +128,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									// node_o must face SOUTH. Both use non-short-circuit &
 									// combined with ||.
 									if(!(((GRGEN_MODEL.IOrientationNode)node_o).Direction==GRGEN_MODEL.ENUM_Directions.@NORTH & var_north || ((GRGEN_MODEL.IOrientationNode)node_o).Direction==GRGEN_MODEL.ENUM_Directions.@SOUTH & !var_north)) {
-										node_o.lgspFlags = (node_o.lgspFlags & ~(2048u << negLevel)) | prev__candidate_o;
+										node_o.lgspFlags = (node_o.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_o;
 										break;
 									}
 									int type_id_candidate_s = 1;
@@ -147,7 +147,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											// This skips both bound nodes, node_east and node_o.
 											// node_west is therefore always a third, distinct
 											// orientation node.
-											if(((candidate_west.lgspFlags & (2048u << negLevel)) == (2048u << negLevel)))
+											if(((candidate_west.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) == ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)))
 											{
 												continue;
 											}
@@ -183,8 +183,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												// Both marks must be cleared before returning.
 												// Otherwise node_o and node_east would stay flagged
 												// and be wrongly skipped by the next match run.
-												node_o.lgspFlags = (node_o.lgspFlags & ~(2048u << negLevel)) | prev__candidate_o;
-												node_east.lgspFlags = (node_east.lgspFlags & ~(2048u << negLevel)) | prev__candidate_east;
+												node_o.lgspFlags = (node_o.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_o;
+												node_east.lgspFlags = (node_east.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_east;
 												return matches;
 											}
 										}
@@ -194,13 +194,13 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								// This undoes the node_o mark after all node_s and node_west
 								// combinations for this edge have been tried, or after the
 								// direction check fails.
-								node_o.lgspFlags = (node_o.lgspFlags & ~(2048u << negLevel)) | prev__candidate_o;
+								node_o.lgspFlags = (node_o.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_o;
 							} while( (candidate_y = (i_inout == 0 ? candidate_y.lgspInNext : candidate_y.lgspOutNext)) != head_candidate_y );
 						}
 					}
 					// This undoes the node_east mark once every edge around node_p has been tried
 					// for this xde endpoint.
-					node_east.lgspFlags = (node_east.lgspFlags & ~(2048u << negLevel)) | prev__candidate_east;
+					node_east.lgspFlags = (node_east.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_east;
 				}
 			}
 			return matches;

@@ -51,7 +51,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			matches.Clear();
 
 			// This is the current isomorphy level. An element counts as taken at level n when bit
-			// 11+n of its lgspFlags is set. At level 0 that is bit 11, value 2048. At level 1 it
+			// 11+n of its lgspFlags is set. At level 0 that is bit 11, value IS_MATCHED. At level 1 it
 			// is bit 12, value 4096.
 			int patternGraph_isomorphy = 0;
 			

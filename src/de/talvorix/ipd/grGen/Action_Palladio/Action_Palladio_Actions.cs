@@ -55,11 +55,11 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			int isoSpace = 0;
 			GRGEN_LGSP.LGSPNode node_n = (GRGEN_LGSP.LGSPNode)addDoor_node_n;
 			uint prevGlobal__node_n;
-			// Bit 2048 shifted by isoSpace marks node_n as already matched at this nesting level;
+			// Bit IS_MATCHED shifted by isoSpace marks node_n as already matched at this nesting level;
 			// the previous bit is kept so it can be restored on every exit, leaving flags as they
 			// were for any enclosing match in the same iso space.
-			prevGlobal__node_n = node_n.lgspFlags & (2048u << isoSpace);
-			node_n.lgspFlags |= 2048u << isoSpace;
+			prevGlobal__node_n = node_n.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+			node_n.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 			GRGEN_LGSP.LGSPNode node_o = (GRGEN_LGSP.LGSPNode)addDoor_node_o;
 			// Only an exact type id of 6 is accepted, so an argument whose node type is a subtype
 			// of the orientation type fails here and yields an empty result.
@@ -67,13 +67,13 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				// Every early return must clear the bit again and OR back the saved value; an exit
 				// that skips this leaves node_n marked and later searches would wrongly treat it
 				// as taken.
-				node_n.lgspFlags = node_n.lgspFlags & ~(2048u << isoSpace) | prevGlobal__node_n;
+				node_n.lgspFlags = node_n.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prevGlobal__node_n;
 				return matches;
 			}
 			// node_o may not be the same node as node_n; if the caller passes one node for both,
 			// its flag is already set and no match is possible.
-			if((node_o.lgspFlags & (2048u << isoSpace)) != 0) { // other elements forbidden to be the same as the needed graph element, check
-				node_n.lgspFlags = node_n.lgspFlags & ~(2048u << isoSpace) | prevGlobal__node_n;
+			if((node_o.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0) { // other elements forbidden to be the same as the needed graph element, check
+				node_n.lgspFlags = node_n.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prevGlobal__node_n;
 				return matches;
 			}
 			// Pass 0 walks the incoming ring of node_n and pass 1 the outgoing ring, so a
@@ -106,7 +106,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						{
 							// A status node already bound as node_n is skipped so one graph node
 							// never fills two pattern roles.
-							if(((node_s.lgspFlags & (2048u << isoSpace)) != 0)) { // check whether the graph element is identical to an already matched graph element of another pattern element
+							if(((node_s.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0)) { // check whether the graph element is identical to an already matched graph element of another pattern element
 								continue;
 							}
 							if(((GRGEN_MODEL.IStatusNode)node_s).State!=GRGEN_MODEL.ENUM_States.EXTENSIONS)
@@ -134,7 +134,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									node_n.MoveInHeadAfter(edge_cur);
 								else
 									node_n.MoveOutHeadAfter(edge_cur);
-								node_n.lgspFlags = node_n.lgspFlags & ~(2048u << isoSpace) | prevGlobal__node_n;
+								node_n.lgspFlags = node_n.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prevGlobal__node_n;
 								return matches;
 							}
 						}
@@ -142,7 +142,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					while( (i_edges == 0 ? (edge_cur = edge_cur.lgspInNext) : (edge_cur = edge_cur.lgspOutNext)) != edge_head );
 				}
 			}
-			node_n.lgspFlags = node_n.lgspFlags & ~(2048u << isoSpace) | prevGlobal__node_n;
+			node_n.lgspFlags = node_n.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prevGlobal__node_n;
 			return matches;
 		}
 
@@ -345,15 +345,15 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			GRGEN_LGSP.LGSPNode node_n = (GRGEN_LGSP.LGSPNode)addColumns_node_n;
 			uint prevGlobal__node_n;
 			// Saved so the flag bit can be restored on every exit, see the door matcher.
-			prevGlobal__node_n = node_n.lgspFlags & (2048u << isoSpace);
-			node_n.lgspFlags |= 2048u << isoSpace;
+			prevGlobal__node_n = node_n.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+			node_n.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 			GRGEN_LGSP.LGSPNode node_o = (GRGEN_LGSP.LGSPNode)addColumns_node_o;
 			if(node_o.lgspType.TypeID!=6) { // check whether the graph element implements the node type required by the pattern
-				node_n.lgspFlags = node_n.lgspFlags & ~(2048u << isoSpace) | prevGlobal__node_n;
+				node_n.lgspFlags = node_n.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prevGlobal__node_n;
 				return matches;
 			}
-			if((node_o.lgspFlags & (2048u << isoSpace)) != 0) { // other elements forbidden to be the same as the needed graph element, check
-				node_n.lgspFlags = node_n.lgspFlags & ~(2048u << isoSpace) | prevGlobal__node_n;
+			if((node_o.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0) { // other elements forbidden to be the same as the needed graph element, check
+				node_n.lgspFlags = node_n.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prevGlobal__node_n;
 				return matches;
 			}
 			for(int i_edges=0; i_edges<2; i_edges++)
@@ -377,7 +377,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						// matcher.
 						for(GRGEN_LGSP.LGSPNode node_s = graph.nodesByTypeHeads[type_id_n].lgspTypeNext; node_s != graph.nodesByTypeHeads[type_id_n]; node_s = node_s.lgspTypeNext)
 						{
-							if(((node_s.lgspFlags & (2048u << isoSpace)) != 0)) { // check whether the graph element is identical to an already matched graph element of another pattern element
+							if(((node_s.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0)) { // check whether the graph element is identical to an already matched graph element of another pattern element
 								continue;
 							}
 							if(((GRGEN_MODEL.IStatusNode)node_s).State!=GRGEN_MODEL.ENUM_States.EXTENSIONS)
@@ -400,7 +400,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									node_n.MoveInHeadAfter(edge_cur);
 								else
 									node_n.MoveOutHeadAfter(edge_cur);
-								node_n.lgspFlags = node_n.lgspFlags & ~(2048u << isoSpace) | prevGlobal__node_n;
+								node_n.lgspFlags = node_n.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prevGlobal__node_n;
 								return matches;
 							}
 						}
@@ -408,7 +408,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					while( (i_edges == 0 ? (edge_cur = edge_cur.lgspInNext) : (edge_cur = edge_cur.lgspOutNext)) != edge_head );
 				}
 			}
-			node_n.lgspFlags = node_n.lgspFlags & ~(2048u << isoSpace) | prevGlobal__node_n;
+			node_n.lgspFlags = node_n.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prevGlobal__node_n;
 			return matches;
 		}
 

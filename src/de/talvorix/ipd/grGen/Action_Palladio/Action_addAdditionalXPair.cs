@@ -48,10 +48,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			matches.Clear();
 			int negLevel = 0;
 			// The match flag is one bit in lgspFlags that marks the elements bound so far in this
-			// search. With negLevel 0 it is 2048; each element saves its old bit in a prev
+			// search. With negLevel 0 it is IS_MATCHED; each element saves its old bit in a prev
 			// variable and restores it when its candidate is abandoned, so flags leave the method
 			// as they were found.
-			uint matchedFlag = 2048u << negLevel;
+			uint matchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 			// Lookup _edge1
 			int type_id_candidate__edge1 = 4;
 			GRGEN_LGSP.LGSPEdge head_candidate__edge1 = graph.edgesByTypeHeads[type_id_candidate__edge1];

@@ -81,15 +81,15 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                     for(GRGEN_LGSP.LGSPNode candidate_east = head_candidate_east.lgspTypeNext; candidate_east != head_candidate_east; candidate_east = candidate_east.lgspTypeNext)
                     {
                         uint prev__candidate_east;
-                        // The bit 2048u << negLevel marks a node as already bound in this match.
+                        // The bit IS_MATCHED << negLevel marks a node as already bound in this match.
                         // The earlier state of that bit is kept so it can be restored exactly on
                         // every exit path. Restoring it, rather than clearing it, keeps any mark
                         // an enclosing search set.
-                        prev__candidate_east = candidate_east.lgspFlags & (2048u << negLevel);
+                        prev__candidate_east = candidate_east.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
                         // East is marked before its direction is tested. This way west, south and
                         // no can never be bound to the same orientation node. Both branches below
                         // restore the bit.
-                        candidate_east.lgspFlags = candidate_east.lgspFlags | (2048u << negLevel);
+                        candidate_east.lgspFlags = candidate_east.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
                         if((((Model_Palladio.IOrientationNode)candidate_east).Direction == ENUM_Directions.EAST))
                         {
                             // Lookup ro by node type id 2
@@ -117,12 +117,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                         // A node already bound as east is skipped here, so west
                                         // always differs from east. ro and s are not marked,
                                         // because they come from different type lists.
-                                        if((candidate_w.lgspFlags & (2048u << negLevel)) != 0) {
+                                        if((candidate_w.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
                                             continue;
                                         }
                                         uint prev__candidate_w;
-                                        prev__candidate_w = candidate_w.lgspFlags & (2048u << negLevel);
-                                        candidate_w.lgspFlags = candidate_w.lgspFlags | (2048u << negLevel);
+                                        prev__candidate_w = candidate_w.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+                                        candidate_w.lgspFlags = candidate_w.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
                                         if((((Model_Palladio.IOrientationNode)candidate_w).Direction == ENUM_Directions.WEST))
                                         {
                                             // Lookup south by node type id 6
@@ -132,12 +132,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                             {
                                                 // South must differ from both east and west, which
                                                 // are marked at this point.
-                                                if((candidate_s_1.lgspFlags & (2048u << negLevel)) != 0) {
+                                                if((candidate_s_1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
                                                     continue;
                                                 }
                                                 uint prev__candidate_s_1;
-                                                prev__candidate_s_1 = candidate_s_1.lgspFlags & (2048u << negLevel);
-                                                candidate_s_1.lgspFlags = candidate_s_1.lgspFlags | (2048u << negLevel);
+                                                prev__candidate_s_1 = candidate_s_1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+                                                candidate_s_1.lgspFlags = candidate_s_1.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
                                                 if((((Model_Palladio.IOrientationNode)candidate_s_1).Direction == ENUM_Directions.SOUTH))
                                                 {
                                                     // Lookup no by node type id 6
@@ -148,7 +148,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                         // No must differ from east, west and south. No is
                                                         // never marked itself, because nothing deeper needs
                                                         // to exclude it.
-                                                        if((candidate_n.lgspFlags & (2048u << negLevel)) != 0) {
+                                                        if((candidate_n.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
                                                             continue;
                                                         }
                                                         {
@@ -195,9 +195,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                                 // skipped by the early return. Without them, marks
                                                                 // would stay set on east, west and south, and later
                                                                 // matches would skip those nodes.
-                                                                candidate_s_1.lgspFlags = candidate_s_1.lgspFlags & ~(2048u << negLevel) | prev__candidate_s_1;
-                                                                candidate_w.lgspFlags = candidate_w.lgspFlags & ~(2048u << negLevel) | prev__candidate_w;
-                                                                candidate_east.lgspFlags = candidate_east.lgspFlags & ~(2048u << negLevel) | prev__candidate_east;
+                                                                candidate_s_1.lgspFlags = candidate_s_1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_s_1;
+                                                                candidate_w.lgspFlags = candidate_w.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_w;
+                                                                candidate_east.lgspFlags = candidate_east.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_east;
                                                                 return matches;
                                                             }
                                                         }
@@ -205,18 +205,18 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                     // South gets its bit back after every no candidate
                                                     // has been tried. The else branch does the same when
                                                     // south had the wrong direction.
-                                                    candidate_s_1.lgspFlags = candidate_s_1.lgspFlags & ~(2048u << negLevel) | prev__candidate_s_1;
+                                                    candidate_s_1.lgspFlags = candidate_s_1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_s_1;
                                                 }
                                                 else
                                                 {
-                                                    candidate_s_1.lgspFlags = candidate_s_1.lgspFlags & ~(2048u << negLevel) | prev__candidate_s_1;
+                                                    candidate_s_1.lgspFlags = candidate_s_1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_s_1;
                                                 }
                                             }
-                                            candidate_w.lgspFlags = candidate_w.lgspFlags & ~(2048u << negLevel) | prev__candidate_w;
+                                            candidate_w.lgspFlags = candidate_w.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_w;
                                         }
                                         else
                                         {
-                                            candidate_w.lgspFlags = candidate_w.lgspFlags & ~(2048u << negLevel) | prev__candidate_w;
+                                            candidate_w.lgspFlags = candidate_w.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_w;
                                         }
                                     }
                                 }
@@ -224,11 +224,11 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                             // East's bit has to be reset on both outcomes of the direction test.
                             // Otherwise a rejected east node would stay excluded from later west,
                             // south and no lookups.
-                            candidate_east.lgspFlags = candidate_east.lgspFlags & ~(2048u << negLevel) | prev__candidate_east;
+                            candidate_east.lgspFlags = candidate_east.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_east;
                         }
                         else
                         {
-                            candidate_east.lgspFlags = candidate_east.lgspFlags & ~(2048u << negLevel) | prev__candidate_east;
+                            candidate_east.lgspFlags = candidate_east.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_east;
                         }
                     }
                 }

@@ -40,7 +40,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 
 		public delegate GRGEN_LIBGR.IMatchesExact<Rule_addEastWestDoors.IMatch_addEastWestDoors> MatchInvoker(GRGEN_LGSP.LGSPActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IXDirectionEdge addEastWestDoors_edge_xde1);
 		public GRGEN_LIBGR.IMatchesExact<Rule_addEastWestDoors.IMatch_addEastWestDoors> myMatch(GRGEN_LGSP.LGSPActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IXDirectionEdge addEastWestDoors_edge_xde1) {
-			const uint matchedFlag = 2048u;
+			const uint matchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 			GRGEN_LGSP.LGSPGraph graph = actionEnv.graph;
 			matches.Clear();
 

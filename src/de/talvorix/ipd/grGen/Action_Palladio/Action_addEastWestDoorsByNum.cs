@@ -24,7 +24,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// isoSpace, so each nested independent search gets its own bit and can bind elements that
 		/// the outer search already holds.
 		/// </summary>
-		private const uint IS_MATCHED = 2048u;
+		private const uint IS_MATCHED = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		public Action_addEastWestDoorsByNum() : base() {
 			_rulePattern = Rule_addEastWestDoorsByNum.Instance;

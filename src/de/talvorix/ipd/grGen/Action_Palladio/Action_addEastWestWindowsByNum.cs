@@ -24,7 +24,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
         /// Bit used to mark elements already bound in the current search; it is shifted by negLevel
         /// so each nesting level owns its own bit.
         /// </summary>
-        private const uint IsMatchedFlag = 2048u;
+        private const uint IsMatchedFlag = (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED;
         
         public override de.talvorix.ipd.grGen.lgsp.LGSPRulePattern rulePattern { get { return _rulePattern; } }
         public override string Name { get { return "addEastWestWindowsByNum"; } }

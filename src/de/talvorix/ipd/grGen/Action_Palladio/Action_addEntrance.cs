@@ -40,7 +40,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// list returned before is overwritten.
 			matches.Clear();
 
-			// Flags are shifted by the isomorphism space; at 0 this matcher uses bit 2048 only.
+			// Flags are shifted by the isomorphism space; at 0 this matcher uses bit IS_MATCHED only.
 			int isoSpace = 0;
 
 
@@ -74,8 +74,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					// Marks o as matched in this isomorphism space so that east and west cannot
 					// bind to the same node; prev_node_o keeps the earlier bit so every exit path
 					// restores the flag exactly as it was.
-					uint prev_node_o = node_o.lgspFlags & (2048u << isoSpace);
-					node_o.lgspFlags |= 2048u << isoSpace;
+					uint prev_node_o = node_o.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+					node_o.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 					// The north parameter picks the side: true accepts only a NORTH orientation
 					// node, false only SOUTH.
 					if(!( (((GRGEN_MODEL.IOrientationNode)node_o).Direction == GRGEN_MODEL.ENUM_Directions.NORTH && var_north)
@@ -83,7 +83,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					{
 						// Restores o's flag before skipping; leaving the bit set would hide o from
 						// later candidates and from other matcher runs.
-						node_o.lgspFlags = node_o.lgspFlags & ~(2048u << isoSpace) | prev_node_o;
+						node_o.lgspFlags = node_o.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_o;
 						continue;
 					}
 					// both directions of oee
@@ -102,22 +102,22 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							{
 								continue;
 							}
-							uint prev_candidate_oee = candidate_oee.lgspFlags & (2048u << isoSpace);
-							candidate_oee.lgspFlags |= 2048u << isoSpace;
+							uint prev_candidate_oee = candidate_oee.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+							candidate_oee.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 							GRGEN_LGSP.LGSPNode node_east = node_o==candidate_oee.lgspSource ? candidate_oee.lgspTarget : candidate_oee.lgspSource;
 							// Rejects an east candidate already flagged, which here can only be o
 							// itself, keeping east distinct from o.
-							if(node_east.lgspType.TypeID != 6 || (node_east.lgspFlags & (2048u << isoSpace)) != 0)
+							if(node_east.lgspType.TypeID != 6 || (node_east.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0)
 							{
-								candidate_oee.lgspFlags = candidate_oee.lgspFlags & ~(2048u << isoSpace) | prev_candidate_oee;
+								candidate_oee.lgspFlags = candidate_oee.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_candidate_oee;
 								continue;
 							}
-							uint prev_node_east = node_east.lgspFlags & (2048u << isoSpace);
-							node_east.lgspFlags |= 2048u << isoSpace;
+							uint prev_node_east = node_east.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+							node_east.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 							if( ((GRGEN_MODEL.IOrientationNode)node_east).Direction != GRGEN_MODEL.ENUM_Directions.EAST )
 							{
-								node_east.lgspFlags = node_east.lgspFlags & ~(2048u << isoSpace) | prev_node_east;
-								candidate_oee.lgspFlags = candidate_oee.lgspFlags & ~(2048u << isoSpace) | prev_candidate_oee;
+								node_east.lgspFlags = node_east.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_east;
+								candidate_oee.lgspFlags = candidate_oee.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_candidate_oee;
 								continue;
 							}
 							// both directions of owe
@@ -132,20 +132,20 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								{
 									// An edge already flagged is the oee edge, so owe must be a
 									// different XDirectionEdge than oee.
-									if(candidate_owe.lgspType.TypeID != 4 || (candidate_owe.lgspFlags & (2048u << isoSpace)) != 0)
+									if(candidate_owe.lgspType.TypeID != 4 || (candidate_owe.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0)
 									{
 										continue;
 									}
-									uint prev_candidate_owe = candidate_owe.lgspFlags & (2048u << isoSpace);
-									candidate_owe.lgspFlags |= 2048u << isoSpace;
+									uint prev_candidate_owe = candidate_owe.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+									candidate_owe.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 									GRGEN_LGSP.LGSPNode node_west = node_o==candidate_owe.lgspSource ? candidate_owe.lgspTarget : candidate_owe.lgspSource;
 									// West must differ from o and from east, both of which carry
 									// the flag at this point.
 									if(node_west.lgspType.TypeID != 6
-										|| (node_west.lgspFlags & (2048u << isoSpace)) != 0
+										|| (node_west.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0
 										|| ((GRGEN_MODEL.IOrientationNode)node_west).Direction != GRGEN_MODEL.ENUM_Directions.WEST)
 									{
-										candidate_owe.lgspFlags = candidate_owe.lgspFlags & ~(2048u << isoSpace) | prev_candidate_owe;
+										candidate_owe.lgspFlags = candidate_owe.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_candidate_owe;
 										continue;
 									}
 									// both directions of xde
@@ -161,7 +161,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											// Flagged edges are oee and owe; xde must be neither,
 											// since both also hang off o and o might coincide with
 											// n1's neighbours.
-											if(candidate_xde.lgspType.TypeID != 4 || (candidate_xde.lgspFlags & (2048u << isoSpace)) != 0)
+											if(candidate_xde.lgspType.TypeID != 4 || (candidate_xde.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0)
 											{
 												continue;
 											}
@@ -227,10 +227,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													// are restored in reverse order of setting; missing
 													// one would leave a stale bit that blocks later
 													// matches.
-													candidate_owe.lgspFlags = candidate_owe.lgspFlags & ~(2048u << isoSpace) | prev_candidate_owe;
-													node_east.lgspFlags = node_east.lgspFlags & ~(2048u << isoSpace) | prev_node_east;
-													candidate_oee.lgspFlags = candidate_oee.lgspFlags & ~(2048u << isoSpace) | prev_candidate_oee;
-													node_o.lgspFlags = node_o.lgspFlags & ~(2048u << isoSpace) | prev_node_o;
+													candidate_owe.lgspFlags = candidate_owe.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_candidate_owe;
+													node_east.lgspFlags = node_east.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_east;
+													candidate_oee.lgspFlags = candidate_oee.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_candidate_oee;
+													node_o.lgspFlags = node_o.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_o;
 													return matches;
 												}
 											}
@@ -239,18 +239,18 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									}
 									// Clears owe's flag once all xde and status candidates for it
 									// are exhausted, before moving to the next owe.
-									candidate_owe.lgspFlags = candidate_owe.lgspFlags & ~(2048u << isoSpace) | prev_candidate_owe;
+									candidate_owe.lgspFlags = candidate_owe.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_candidate_owe;
 								}
 								while((directionRunCounter_candidate_owe==0 ? candidate_owe = candidate_owe.lgspInNext : candidate_owe = candidate_owe.lgspOutNext) != head_candidate_owe);
 							}
 							// East and oee are released together because both were marked for this
 							// oee binding.
-							node_east.lgspFlags = node_east.lgspFlags & ~(2048u << isoSpace) | prev_node_east;
-							candidate_oee.lgspFlags = candidate_oee.lgspFlags & ~(2048u << isoSpace) | prev_candidate_oee;
+							node_east.lgspFlags = node_east.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_east;
+							candidate_oee.lgspFlags = candidate_oee.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_candidate_oee;
 						}
 						while((directionRunCounter_candidate_oee==0 ? candidate_oee = candidate_oee.lgspInNext : candidate_oee = candidate_oee.lgspOutNext) != head_candidate_oee);
 					}
-					node_o.lgspFlags = node_o.lgspFlags & ~(2048u << isoSpace) | prev_node_o;
+					node_o.lgspFlags = node_o.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_o;
 				}
 			}
 			return matches;

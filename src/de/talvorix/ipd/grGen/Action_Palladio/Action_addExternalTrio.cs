@@ -78,23 +78,23 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					// previous bit is kept so it can be put back. Every exit path below must
 					// restore exactly what was set here, or later searches will wrongly skip the
 					// node.
-					prev__node__node1 = node__node1.lgspFlags & (2048u << iteratedExecutionBinding2ndLowestBitN);
-					node__node1.lgspFlags = node__node1.lgspFlags | (2048u << iteratedExecutionBinding2ndLowestBitN);
+					prev__node__node1 = node__node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN);
+					node__node1.lgspFlags = node__node1.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN);
 					// Implicit TheOther ext from _edge_ey 
 					GRGEN_LGSP.LGSPNode node__ext = node__node1==edge_cur1.lgspSource ? edge_cur1.lgspTarget : edge_cur1.lgspSource;
 					// This rejects an edge whose two ends are the same node, so _node1 and ext are
 					// always distinct.
-					if((node__ext.lgspFlags & (2048u << iteratedExecutionBinding2ndLowestBitN)) != 0) {
-						node__node1.lgspFlags = node__node1.lgspFlags & ~(2048u << iteratedExecutionBinding2ndLowestBitN) | prev__node__node1;
+					if((node__ext.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN)) != 0) {
+						node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN) | prev__node__node1;
 						continue;
 					}
 					uint prev__node__ext;
-					prev__node__ext = node__ext.lgspFlags & (2048u << iteratedExecutionBinding2ndLowestBitN);
-					node__ext.lgspFlags = node__ext.lgspFlags | (2048u << iteratedExecutionBinding2ndLowestBitN);
+					prev__node__ext = node__ext.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN);
+					node__ext.lgspFlags = node__ext.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN);
 					// Condition ext:OrientationNode or PorticoNode
 					if(!(((node__ext.lgspType == GRGEN_MODEL.NodeType_OrientationNode.typeVar) || (node__ext.lgspType == GRGEN_MODEL.NodeType_PorticoNode.typeVar)))) {
-						node__ext.lgspFlags = node__ext.lgspFlags & ~(2048u << iteratedExecutionBinding2ndLowestBitN) | prev__node__ext;
-						node__node1.lgspFlags = node__node1.lgspFlags & ~(2048u << iteratedExecutionBinding2ndLowestBitN) | prev__node__node1;
+						node__ext.lgspFlags = node__ext.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN) | prev__node__ext;
+						node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN) | prev__node__node1;
 						continue;
 					}
 					// both directions of _edge_ex
@@ -118,12 +118,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								// Implicit TheOther _node0 from _edge_ex 
 								GRGEN_LGSP.LGSPNode node__node0 = node__ext==edge_cur2.lgspSource ? edge_cur2.lgspTarget : edge_cur2.lgspSource;
 								// Node0 may not be a node already bound to _node1 or ext.
-								if((node__node0.lgspFlags & (2048u << iteratedExecutionBinding2ndLowestBitN)) != 0) {
+								if((node__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN)) != 0) {
 									continue;
 								}
 								uint prev__node__node0;
-								prev__node__node0 = node__node0.lgspFlags & (2048u << iteratedExecutionBinding2ndLowestBitN);
-								node__node0.lgspFlags = node__node0.lgspFlags | (2048u << iteratedExecutionBinding2ndLowestBitN);
+								prev__node__node0 = node__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN);
+								node__node0.lgspFlags = node__node0.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN);
 								// Lookup s by node type 1 
 								int type_id4 = 1;
 								GRGEN_LGSP.LGSPNode head_node4 = graph.nodesByTypeHeads[type_id4];
@@ -131,7 +131,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								{
 									// The status node s must differ from the three nodes already
 									// bound.
-									if((node_cur4.lgspFlags & (2048u << iteratedExecutionBinding2ndLowestBitN)) != 0) {
+									if((node_cur4.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN)) != 0) {
 										continue;
 									}
 									// Condition s.State==OPENINGS
@@ -158,20 +158,20 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											GRGEN_LGSP.LGSPNode node__neg_node1 = directionRunCounterOf_edge5==0 ? edge_cur5.lgspSource : edge_cur5.lgspTarget;
 											if(!((node__neg_node1.lgspType.TypeID==8) || (node__neg_node1.lgspType.TypeID==9))) continue;
 											uint prev__node__neg_node1;
-											prev__node__neg_node1 = node__neg_node1.lgspFlags & (2048u << iteratedExecutionBinding2ndLowestBitN);
-											node__neg_node1.lgspFlags = node__neg_node1.lgspFlags | (2048u << iteratedExecutionBinding2ndLowestBitN);
+											prev__node__neg_node1 = node__neg_node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN);
+											node__neg_node1.lgspFlags = node__neg_node1.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN);
 											GRGEN_LGSP.LGSPNode node__neg_ext = node__neg_node1==edge_cur5.lgspSource ? edge_cur5.lgspTarget : edge_cur5.lgspSource;
-											if((node__neg_ext.lgspFlags & (2048u << iteratedExecutionBinding2ndLowestBitN)) != 0) {
-												node__neg_node1.lgspFlags = node__neg_node1.lgspFlags & ~(2048u << iteratedExecutionBinding2ndLowestBitN) | prev__node__neg_node1;
+											if((node__neg_ext.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN)) != 0) {
+												node__neg_node1.lgspFlags = node__neg_node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN) | prev__node__neg_node1;
 												continue;
 											}
 											uint prev__node__neg_ext;
-											prev__node__neg_ext = node__neg_ext.lgspFlags & (2048u << iteratedExecutionBinding2ndLowestBitN);
-											node__neg_ext.lgspFlags = node__neg_ext.lgspFlags | (2048u << iteratedExecutionBinding2ndLowestBitN);
+											prev__node__neg_ext = node__neg_ext.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN);
+											node__neg_ext.lgspFlags = node__neg_ext.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN);
 											// Condition OrientationNode or PorticoNode
 											if(!(((node__neg_ext.lgspType == GRGEN_MODEL.NodeType_OrientationNode.typeVar) || (node__neg_ext.lgspType == GRGEN_MODEL.NodeType_PorticoNode.typeVar)))) {
-												node__neg_ext.lgspFlags = node__neg_ext.lgspFlags & ~(2048u << iteratedExecutionBinding2ndLowestBitN) | prev__node__neg_ext;
-												node__neg_node1.lgspFlags = node__neg_node1.lgspFlags & ~(2048u << iteratedExecutionBinding2ndLowestBitN) | prev__node__neg_node1;
+												node__neg_ext.lgspFlags = node__neg_ext.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN) | prev__node__neg_ext;
+												node__neg_node1.lgspFlags = node__neg_node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN) | prev__node__neg_node1;
 												continue;
 											}
 											// both directions of the negative x edge
@@ -191,7 +191,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 														if(!(((edge__neg_ex.@AxisID > edge__edge_ex.@AxisID) && (local_var_north))
 															|| ((edge__neg_ex.@AxisID < edge__edge_ex.@AxisID) && (!local_var_north)))) continue;
 														GRGEN_LGSP.LGSPNode node__neg_node0 = node__neg_ext==edge_cur4.lgspSource ? edge_cur4.lgspTarget : edge_cur4.lgspSource;
-														if((node__neg_node0.lgspFlags & (2048u << iteratedExecutionBinding2ndLowestBitN)) != 0) {
+														if((node__neg_node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN)) != 0) {
 															continue;
 														}
 														// negative pattern found
@@ -205,8 +205,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												// flags on the way.
 												if(negativeFound) break;
 											}
-											node__neg_ext.lgspFlags = node__neg_ext.lgspFlags & ~(2048u << iteratedExecutionBinding2ndLowestBitN) | prev__node__neg_ext;
-											node__neg_node1.lgspFlags = node__neg_node1.lgspFlags & ~(2048u << iteratedExecutionBinding2ndLowestBitN) | prev__node__neg_node1;
+											node__neg_ext.lgspFlags = node__neg_ext.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN) | prev__node__neg_ext;
+											node__neg_node1.lgspFlags = node__neg_node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN) | prev__node__neg_node1;
 											if(negativeFound) break;
 										}
 										if(negativeFound) break;
@@ -246,23 +246,23 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											node__ext.MoveOutHeadAfter(edge_cur2);
 										}
 										graph.MoveHeadAfter(edge_cur1);
-										node__node0.lgspFlags = node__node0.lgspFlags & ~(2048u << iteratedExecutionBinding2ndLowestBitN) | prev__node__node0;
-										node__ext.lgspFlags = node__ext.lgspFlags & ~(2048u << iteratedExecutionBinding2ndLowestBitN) | prev__node__ext;
-										node__node1.lgspFlags = node__node1.lgspFlags & ~(2048u << iteratedExecutionBinding2ndLowestBitN) | prev__node__node1;
+										node__node0.lgspFlags = node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN) | prev__node__node0;
+										node__ext.lgspFlags = node__ext.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN) | prev__node__ext;
+										node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN) | prev__node__node1;
 										return matches;
 									}
 								}
 								// Node0's bit is released only after all s candidates for it are
 								// done.
-								node__node0.lgspFlags = node__node0.lgspFlags & ~(2048u << iteratedExecutionBinding2ndLowestBitN) | prev__node__node0;
+								node__node0.lgspFlags = node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN) | prev__node__node0;
 							}
 							while( (edge_cur2 = (directionRunCounterOf_edge2==0 ? edge_cur2.lgspInNext : edge_cur2.lgspOutNext)) != head_edge2 );
 						}
 					}
 					// Ext and _node1 are released after both directions of _edge_ex are exhausted
 					// for this orientation of _edge_ey.
-					node__ext.lgspFlags = node__ext.lgspFlags & ~(2048u << iteratedExecutionBinding2ndLowestBitN) | prev__node__ext;
-					node__node1.lgspFlags = node__node1.lgspFlags & ~(2048u << iteratedExecutionBinding2ndLowestBitN) | prev__node__node1;
+					node__ext.lgspFlags = node__ext.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN) | prev__node__ext;
+					node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << iteratedExecutionBinding2ndLowestBitN) | prev__node__node1;
 				}
 			}
 			return matches;

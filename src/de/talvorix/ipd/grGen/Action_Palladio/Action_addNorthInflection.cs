@@ -41,9 +41,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		
 		/// <summary>
 		/// Searches the graph for occurrences of the pattern and returns at most maxMatches of
-		/// them. A maxMatches of zero or less means no limit. Each bound element has the bit 2048u
+		/// them. A maxMatches of zero or less means no limit. Each bound element has the bit IS_MATCHED
 		/// &lt;&lt; negLevel set while it is held, so it cannot be bound a second time; at negLevel
-		/// 0 that bit is 2048, at level 1 it is 4096. Before a bit is set, the element's previous
+		/// 0 that bit is IS_MATCHED, at level 1 it is 4096. Before a bit is set, the element's previous
 		/// value of that bit is saved. On every way out, the expression "flags &amp; ~bit | prev"
 		/// puts that saved value back, which leaves other levels' bits unchanged.
 		/// </summary>
@@ -59,8 +59,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// head.lgspTypeNext and stops when it comes back to the head.
 			for(GRGEN_LGSP.LGSPEdge head_candidate_ys2 = graph.edgesByTypeHeads[type_id_candidate_ys2], candidate_ys2 = head_candidate_ys2.lgspTypeNext; candidate_ys2 != head_candidate_ys2; candidate_ys2 = candidate_ys2.lgspTypeNext)
 			{
-				uint prev__candidate_ys2 = candidate_ys2.lgspFlags & (2048u << negLevel);
-				candidate_ys2.lgspFlags |= 2048u << negLevel;
+				uint prev__candidate_ys2 = candidate_ys2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+				candidate_ys2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 				// both directions of ys2
 				for(int directionRun_ys2 = 0; directionRun_ys2 < 2; ++directionRun_ys2)
 				{
@@ -69,24 +69,24 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					if(candidate_cn.lgspType.TypeID!=8 && candidate_cn.lgspType.TypeID!=9) {
 						continue;
 					}
-					uint prev__candidate_cn = candidate_cn.lgspFlags & (2048u << negLevel);
-					candidate_cn.lgspFlags |= 2048u << negLevel;
+					uint prev__candidate_cn = candidate_cn.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+					candidate_cn.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 					// Implicit other end s1
 					GRGEN_LGSP.LGSPNode candidate_s1 = candidate_cn==candidate_ys2.lgspSource ? candidate_ys2.lgspTarget : candidate_ys2.lgspSource;
 					if(!GRGEN_MODEL.NodeType_SpaceNode.isMyType[candidate_s1.lgspType.TypeID]) {
 						// The bit on cn is already set at this point, so each rejection of s1 must
 						// restore it first. Otherwise cn stays marked and blocks later candidates.
-						candidate_cn.lgspFlags = candidate_cn.lgspFlags & ~(2048u << negLevel) | prev__candidate_cn;
+						candidate_cn.lgspFlags = candidate_cn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_cn;
 						continue;
 					}
 					// s1 must not be an element already bound in this match, for example cn itself
 					// when the edge is a self-loop.
-					if((candidate_s1.lgspFlags & (2048u << negLevel)) != 0) {
-						candidate_cn.lgspFlags = candidate_cn.lgspFlags & ~(2048u << negLevel) | prev__candidate_cn;
+					if((candidate_s1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
+						candidate_cn.lgspFlags = candidate_cn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_cn;
 						continue;
 					}
-					uint prev__candidate_s1 = candidate_s1.lgspFlags & (2048u << negLevel);
-					candidate_s1.lgspFlags |= 2048u << negLevel;
+					uint prev__candidate_s1 = candidate_s1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+					candidate_s1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 					// both directions of ys from s1
 					for(int directionRun_ys = 0; directionRun_ys < 2; ++directionRun_ys)
 					{
@@ -104,30 +104,30 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								if(candidate_ys.lgspType.TypeID!=5) {
 									continue;
 								}
-								if((candidate_ys.lgspFlags & (2048u << negLevel)) != 0) {
+								if((candidate_ys.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 									continue;
 								}
-								uint prev__candidate_ys = candidate_ys.lgspFlags & (2048u << negLevel);
-								candidate_ys.lgspFlags |= 2048u << negLevel;
+								uint prev__candidate_ys = candidate_ys.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+								candidate_ys.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 								// Condition: ys lies on axis 0
 								if(((GRGEN_MODEL.IYDirectionEdge)candidate_ys).AxisID != 0) {
-									candidate_ys.lgspFlags = candidate_ys.lgspFlags & ~(2048u << negLevel) | prev__candidate_ys;
+									candidate_ys.lgspFlags = candidate_ys.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_ys;
 									continue;
 								}
 								// Implicit other end south
 								GRGEN_LGSP.LGSPNode candidate_south = candidate_s1==candidate_ys.lgspSource ? candidate_ys.lgspTarget : candidate_ys.lgspSource;
 								if(candidate_south.lgspType.TypeID!=6) {
-									candidate_ys.lgspFlags = candidate_ys.lgspFlags & ~(2048u << negLevel) | prev__candidate_ys;
+									candidate_ys.lgspFlags = candidate_ys.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_ys;
 									continue;
 								}
-								uint prev__candidate_south = candidate_south.lgspFlags & (2048u << negLevel);
-								candidate_south.lgspFlags |= 2048u << negLevel;
+								uint prev__candidate_south = candidate_south.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+								candidate_south.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 								// Condition: south faces south
 								if(((GRGEN_MODEL.IOrientationNode)candidate_south).Direction != GRGEN_MODEL.ENUM_Directions.SOUTH) {
 									// Both south and ys are marked at this point, so both bits are
 									// restored before the next ys is tried.
-									candidate_south.lgspFlags = candidate_south.lgspFlags & ~(2048u << negLevel) | prev__candidate_south;
-									candidate_ys.lgspFlags = candidate_ys.lgspFlags & ~(2048u << negLevel) | prev__candidate_ys;
+									candidate_south.lgspFlags = candidate_south.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_south;
+									candidate_ys.lgspFlags = candidate_ys.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_ys;
 									continue;
 								}
 								// both directions of _edge1 from south
@@ -142,20 +142,20 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											if(candidate_edge1.lgspType.TypeID!=4) {
 												continue;
 											}
-											uint prev__candidate_edge1 = candidate_edge1.lgspFlags & (2048u << negLevel);
-											candidate_edge1.lgspFlags |= 2048u << negLevel;
+											uint prev__candidate_edge1 = candidate_edge1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+											candidate_edge1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 											// Implicit other end _node0
 											GRGEN_LGSP.LGSPNode candidate_node0 = candidate_south==candidate_edge1.lgspSource ? candidate_edge1.lgspTarget : candidate_edge1.lgspSource;
 											if(candidate_node0.lgspType.TypeID!=6) {
-												candidate_edge1.lgspFlags = candidate_edge1.lgspFlags & ~(2048u << negLevel) | prev__candidate_edge1;
+												candidate_edge1.lgspFlags = candidate_edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_edge1;
 												continue;
 											}
-											if((candidate_node0.lgspFlags & (2048u << negLevel)) != 0) {
-												candidate_edge1.lgspFlags = candidate_edge1.lgspFlags & ~(2048u << negLevel) | prev__candidate_edge1;
+											if((candidate_node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
+												candidate_edge1.lgspFlags = candidate_edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_edge1;
 												continue;
 											}
-											uint prev__candidate_node0 = candidate_node0.lgspFlags & (2048u << negLevel);
-											candidate_node0.lgspFlags |= 2048u << negLevel;
+											uint prev__candidate_node0 = candidate_node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+											candidate_node0.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 											// both directions of _edge0 from _node0
 											for(int directionRun_edge0 = 0; directionRun_edge0 < 2; ++directionRun_edge0)
 											{
@@ -168,23 +168,23 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 														if(candidate_edge0.lgspType.TypeID!=4) {
 															continue;
 														}
-														if((candidate_edge0.lgspFlags & (2048u << negLevel)) != 0) {
+														if((candidate_edge0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 															continue;
 														}
-														uint prev__candidate_edge0 = candidate_edge0.lgspFlags & (2048u << negLevel);
-														candidate_edge0.lgspFlags |= 2048u << negLevel;
+														uint prev__candidate_edge0 = candidate_edge0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+														candidate_edge0.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 														// Implicit other end north
 														GRGEN_LGSP.LGSPNode candidate_north = candidate_node0==candidate_edge0.lgspSource ? candidate_edge0.lgspTarget : candidate_edge0.lgspSource;
 														if(!GRGEN_MODEL.NodeType_ExteriorNode.isMyType[candidate_north.lgspType.TypeID]) {
-															candidate_edge0.lgspFlags = candidate_edge0.lgspFlags & ~(2048u << negLevel) | prev__candidate_edge0;
+															candidate_edge0.lgspFlags = candidate_edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_edge0;
 															continue;
 														}
-														if((candidate_north.lgspFlags & (2048u << negLevel)) != 0) {
-															candidate_edge0.lgspFlags = candidate_edge0.lgspFlags & ~(2048u << negLevel) | prev__candidate_edge0;
+														if((candidate_north.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
+															candidate_edge0.lgspFlags = candidate_edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_edge0;
 															continue;
 														}
-														uint prev__candidate_north = candidate_north.lgspFlags & (2048u << negLevel);
-														candidate_north.lgspFlags |= 2048u << negLevel;
+														uint prev__candidate_north = candidate_north.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+														candidate_north.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 														// both directions of yn from north
 														for(int directionRun_yn = 0; directionRun_yn < 2; ++directionRun_yn)
 														{
@@ -197,7 +197,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																	if(candidate_yn.lgspType.TypeID!=5) {
 																		continue;
 																	}
-																	if((candidate_yn.lgspFlags & (2048u << negLevel)) != 0) {
+																	if((candidate_yn.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 																		continue;
 																	}
 																	// Condition: yn on the same axis as ys2, without offset
@@ -210,11 +210,11 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																	if(!GRGEN_MODEL.NodeType_SpaceNode.isMyType[candidate_n1.lgspType.TypeID]) {
 																		continue;
 																	}
-																	if((candidate_n1.lgspFlags & (2048u << negLevel)) != 0 && (candidate_n1==candidate_s1 || candidate_n1==candidate_north)) {
+																	if((candidate_n1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0 && (candidate_n1==candidate_s1 || candidate_n1==candidate_north)) {
 																		continue;
 																	}
-																	uint prev__candidate_n1 = candidate_n1.lgspFlags & (2048u << negLevel);
-																	candidate_n1.lgspFlags |= 2048u << negLevel;
+																	uint prev__candidate_n1 = candidate_n1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+																	candidate_n1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 																	// NegativePattern: n1 must not be linked to a node of type 6
 																	++negLevel;
 																	bool negativeFound = false;
@@ -247,7 +247,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																	// A found negative rejects this n1, and the search
 																	// goes on with the next yn.
 																	if(negativeFound) {
-																		candidate_n1.lgspFlags = candidate_n1.lgspFlags & ~(2048u << negLevel) | prev__candidate_n1;
+																		candidate_n1.lgspFlags = candidate_n1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_n1;
 																		continue;
 																	}
 																	// both directions of x2 from n1
@@ -262,23 +262,23 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																				if(candidate_x2.lgspType.TypeID!=4) {
 																					continue;
 																				}
-																				if((candidate_x2.lgspFlags & (2048u << negLevel)) != 0) {
+																				if((candidate_x2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 																					continue;
 																				}
-																				uint prev__candidate_x2 = candidate_x2.lgspFlags & (2048u << negLevel);
-																				candidate_x2.lgspFlags |= 2048u << negLevel;
+																				uint prev__candidate_x2 = candidate_x2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+																				candidate_x2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 																				// Implicit other end nr
 																				GRGEN_LGSP.LGSPNode candidate_nr = candidate_n1==candidate_x2.lgspSource ? candidate_x2.lgspTarget : candidate_x2.lgspSource;
 																				if(candidate_nr.lgspType.TypeID!=8 && candidate_nr.lgspType.TypeID!=9) {
-																					candidate_x2.lgspFlags = candidate_x2.lgspFlags & ~(2048u << negLevel) | prev__candidate_x2;
+																					candidate_x2.lgspFlags = candidate_x2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_x2;
 																					continue;
 																				}
-																				if((candidate_nr.lgspFlags & (2048u << negLevel)) != 0) {
-																					candidate_x2.lgspFlags = candidate_x2.lgspFlags & ~(2048u << negLevel) | prev__candidate_x2;
+																				if((candidate_nr.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
+																					candidate_x2.lgspFlags = candidate_x2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_x2;
 																					continue;
 																				}
-																				uint prev__candidate_nr = candidate_nr.lgspFlags & (2048u << negLevel);
-																				candidate_nr.lgspFlags |= 2048u << negLevel;
+																				uint prev__candidate_nr = candidate_nr.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+																				candidate_nr.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 																				// both directions of x1 from n1
 																				for(int directionRun_x1 = 0; directionRun_x1 < 2; ++directionRun_x1)
 																				{
@@ -291,7 +291,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																							if(candidate_x1.lgspType.TypeID!=4) {
 																								continue;
 																							}
-																							if((candidate_x1.lgspFlags & (2048u << negLevel)) != 0) {
+																							if((candidate_x1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 																								continue;
 																							}
 																							// Implicit other end nl
@@ -299,7 +299,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																							if(candidate_nl.lgspType.TypeID!=8 && candidate_nl.lgspType.TypeID!=9) {
 																								continue;
 																							}
-																							if((candidate_nl.lgspFlags & (2048u << negLevel)) != 0) {
+																							if((candidate_nl.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 																								continue;
 																							}
 																							// Lookup s 
@@ -359,18 +359,18 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																									// down, so every bit still held is restored here,
 																									// innermost binding first. Leaving one set would
 																									// block that element in all later searches.
-																									candidate_nr.lgspFlags = candidate_nr.lgspFlags & ~(2048u << negLevel) | prev__candidate_nr;
-																									candidate_x2.lgspFlags = candidate_x2.lgspFlags & ~(2048u << negLevel) | prev__candidate_x2;
-																									candidate_n1.lgspFlags = candidate_n1.lgspFlags & ~(2048u << negLevel) | prev__candidate_n1;
-																									candidate_north.lgspFlags = candidate_north.lgspFlags & ~(2048u << negLevel) | prev__candidate_north;
-																									candidate_edge0.lgspFlags = candidate_edge0.lgspFlags & ~(2048u << negLevel) | prev__candidate_edge0;
-																									candidate_node0.lgspFlags = candidate_node0.lgspFlags & ~(2048u << negLevel) | prev__candidate_node0;
-																									candidate_edge1.lgspFlags = candidate_edge1.lgspFlags & ~(2048u << negLevel) | prev__candidate_edge1;
-																									candidate_south.lgspFlags = candidate_south.lgspFlags & ~(2048u << negLevel) | prev__candidate_south;
-																									candidate_ys.lgspFlags = candidate_ys.lgspFlags & ~(2048u << negLevel) | prev__candidate_ys;
-																									candidate_s1.lgspFlags = candidate_s1.lgspFlags & ~(2048u << negLevel) | prev__candidate_s1;
-																									candidate_cn.lgspFlags = candidate_cn.lgspFlags & ~(2048u << negLevel) | prev__candidate_cn;
-																									candidate_ys2.lgspFlags = candidate_ys2.lgspFlags & ~(2048u << negLevel) | prev__candidate_ys2;
+																									candidate_nr.lgspFlags = candidate_nr.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_nr;
+																									candidate_x2.lgspFlags = candidate_x2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_x2;
+																									candidate_n1.lgspFlags = candidate_n1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_n1;
+																									candidate_north.lgspFlags = candidate_north.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_north;
+																									candidate_edge0.lgspFlags = candidate_edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_edge0;
+																									candidate_node0.lgspFlags = candidate_node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_node0;
+																									candidate_edge1.lgspFlags = candidate_edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_edge1;
+																									candidate_south.lgspFlags = candidate_south.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_south;
+																									candidate_ys.lgspFlags = candidate_ys.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_ys;
+																									candidate_s1.lgspFlags = candidate_s1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_s1;
+																									candidate_cn.lgspFlags = candidate_cn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_cn;
+																									candidate_ys2.lgspFlags = candidate_ys2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_ys2;
 																									return matches;
 																								}
 																							}
@@ -380,39 +380,39 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																				}
 																				// nr and x2 are released only after all x1
 																				// candidates for this pair have been tried.
-																				candidate_nr.lgspFlags = candidate_nr.lgspFlags & ~(2048u << negLevel) | prev__candidate_nr;
-																				candidate_x2.lgspFlags = candidate_x2.lgspFlags & ~(2048u << negLevel) | prev__candidate_x2;
+																				candidate_nr.lgspFlags = candidate_nr.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_nr;
+																				candidate_x2.lgspFlags = candidate_x2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_x2;
 																			}
 																			while( (candidate_x2 = directionRun_x2==0 ? candidate_x2.lgspInNext : candidate_x2.lgspOutNext) != head_candidate_x2 );
 																		}
 																	}
-																	candidate_n1.lgspFlags = candidate_n1.lgspFlags & ~(2048u << negLevel) | prev__candidate_n1;
+																	candidate_n1.lgspFlags = candidate_n1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_n1;
 																}
 																while( (candidate_yn = directionRun_yn==0 ? candidate_yn.lgspInNext : candidate_yn.lgspOutNext) != head_candidate_yn );
 															}
 														}
-														candidate_north.lgspFlags = candidate_north.lgspFlags & ~(2048u << negLevel) | prev__candidate_north;
-														candidate_edge0.lgspFlags = candidate_edge0.lgspFlags & ~(2048u << negLevel) | prev__candidate_edge0;
+														candidate_north.lgspFlags = candidate_north.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_north;
+														candidate_edge0.lgspFlags = candidate_edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_edge0;
 													}
 													while( (candidate_edge0 = directionRun_edge0==0 ? candidate_edge0.lgspInNext : candidate_edge0.lgspOutNext) != head_candidate_edge0 );
 												}
 											}
-											candidate_node0.lgspFlags = candidate_node0.lgspFlags & ~(2048u << negLevel) | prev__candidate_node0;
-											candidate_edge1.lgspFlags = candidate_edge1.lgspFlags & ~(2048u << negLevel) | prev__candidate_edge1;
+											candidate_node0.lgspFlags = candidate_node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_node0;
+											candidate_edge1.lgspFlags = candidate_edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_edge1;
 										}
 										while( (candidate_edge1 = directionRun_edge1==0 ? candidate_edge1.lgspInNext : candidate_edge1.lgspOutNext) != head_candidate_edge1 );
 									}
 								}
-								candidate_south.lgspFlags = candidate_south.lgspFlags & ~(2048u << negLevel) | prev__candidate_south;
-								candidate_ys.lgspFlags = candidate_ys.lgspFlags & ~(2048u << negLevel) | prev__candidate_ys;
+								candidate_south.lgspFlags = candidate_south.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_south;
+								candidate_ys.lgspFlags = candidate_ys.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_ys;
 							}
 							while( (candidate_ys = directionRun_ys==0 ? candidate_ys.lgspInNext : candidate_ys.lgspOutNext) != head_candidate_ys );
 						}
 					}
-					candidate_s1.lgspFlags = candidate_s1.lgspFlags & ~(2048u << negLevel) | prev__candidate_s1;
-					candidate_cn.lgspFlags = candidate_cn.lgspFlags & ~(2048u << negLevel) | prev__candidate_cn;
+					candidate_s1.lgspFlags = candidate_s1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_s1;
+					candidate_cn.lgspFlags = candidate_cn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_cn;
 				}
-				candidate_ys2.lgspFlags = candidate_ys2.lgspFlags & ~(2048u << negLevel) | prev__candidate_ys2;
+				candidate_ys2.lgspFlags = candidate_ys2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_ys2;
 			}
 			// With no limit, or with fewer matches found than the limit, the full search has run
 			// and every bit has already been restored.

@@ -13,7 +13,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public class Action_addNorthSouthCentreDoorByNum : GRGEN_LGSP.LGSPAction, GRGEN_LIBGR.IAction, IAction_addNorthSouthCentreDoorByNum
 	{
-		private const uint IsMatchedFlag = 2048u;
+		private const uint IsMatchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		public Rule_addNorthSouthCentreDoorByNum _rulePattern;
 

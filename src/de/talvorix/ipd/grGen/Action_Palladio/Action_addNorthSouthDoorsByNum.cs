@@ -34,7 +34,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		{
 			// This is the bit that marks an element as bound during matching. Shifting it left by
 			// curMatchNum gives each nested match level its own bit.
-			const uint isMatchedFlag = 2048u;
+			const uint isMatchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 			GRGEN_LGSP.LGSPGraph graph = actionEnv.graph;
 			// The match list belongs to the action and is reused. Results from an earlier call are
 			// cleared here, so a caller must finish with them before matching again.

@@ -24,7 +24,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
         GRGEN_LGSP.LGSPMatchesList<Rule_addNorthSouthWindowsByNum.Match_addNorthSouthWindowsByNum, Rule_addNorthSouthWindowsByNum.IMatch_addNorthSouthWindowsByNum> matches;
 
         // flag marking an element as matched in the current isomorphy space
-        private const uint MatchedFlag = 2048u;
+        private const uint MatchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
         // delegate to access rule matching, per default myMatch
         public MatchInvoker DynamicMatch;

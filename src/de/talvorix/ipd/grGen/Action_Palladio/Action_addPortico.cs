@@ -40,8 +40,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		{
 			// The bit that marks an element as bound in the current match. It is shifted left by
 			// negLevel so that nested searches would use separate bits. Here negLevel stays 0, so
-			// the bit in use is 2048 itself.
-			const uint isMatchedFlag = 2048u;
+			// the bit in use is IS_MATCHED itself.
+			const uint isMatchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 			GRGEN_LGSP.LGSPGraph graph = actionEnv.graph;
 			// The matches list belongs to the single action instance and is reused. Results from
 			// the previous call are lost on Clear, so callers must use or copy the matches before

@@ -12,7 +12,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// Flag bit used to mark graph elements already bound in the current match; it is shifted
 		/// left by negLevel so each independent-pattern level keeps its own bit in lgspFlags.
 		/// </summary>
-		private const uint IS_MATCHED = 2048u;
+		private const uint IS_MATCHED = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		public Rule_addRandomEastWestDoors _rulePattern;
 		private GRGEN_LGSP.LGSPMatchesList<Rule_addRandomEastWestDoors.Match_addRandomEastWestDoors, Rule_addRandomEastWestDoors.IMatch_addRandomEastWestDoors> matches;

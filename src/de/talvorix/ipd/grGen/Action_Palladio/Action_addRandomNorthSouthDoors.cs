@@ -50,7 +50,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		{
 			// Each pattern level uses its own copy of this bit, shifted left by isoSpace, so
 			// nested searches in other iso spaces do not see or clear each other's marks.
-			const uint isMatchedFlag = 2048u;
+			const uint isMatchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 			GRGEN_LGSP.LGSPGraph graph = actionEnv.graph;
 			// The same list object is cleared and returned on every call, so a caller must use or
 			// copy the matches before matching again.

@@ -45,18 +45,18 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			GRGEN_LGSP.LGSPEdge edge_edge__edge0_head = graph.edgesByTypeHeads[edge_edge__edge0_TypeID];
 			for(GRGEN_LGSP.LGSPEdge edge_edge__edge0 = edge_edge__edge0_head.lgspTypeNext; edge_edge__edge0 != edge_edge__edge0_head; edge_edge__edge0 = edge_edge__edge0.lgspTypeNext)
 			{
-				// The 2048u << isoSpace bit marks an element as already bound in this match, so no
+				// The IS_MATCHED << isoSpace bit marks an element as already bound in this match, so no
 				// two pattern elements bind the same graph element; the previous bit is saved so
 				// it can be restored exactly on every backtrack and exit.
-				uint prev_edge_edge__edge0_isMatchedBy = edge_edge__edge0.lgspFlags & 2048u << isoSpace;
-				edge_edge__edge0.lgspFlags |= 2048u << isoSpace;
+				uint prev_edge_edge__edge0_isMatchedBy = edge_edge__edge0.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+				edge_edge__edge0.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 				GRGEN_MODEL.IYDirectionEdge edge__edge0 = (GRGEN_MODEL.IYDirectionEdge)edge_edge__edge0;
 				// Only wall edges that have no window yet can start a match; on rejection the
 				// bound flag is restored before trying the next edge.
 				if(!(edge__edge0.Wall == true))
-					{ edge_edge__edge0.lgspFlags = edge_edge__edge0.lgspFlags & ~(2048u << isoSpace) | prev_edge_edge__edge0_isMatchedBy; }
+					{ edge_edge__edge0.lgspFlags = edge_edge__edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge0_isMatchedBy; }
 				else if(!(edge__edge0.Window == false))
-					{ edge_edge__edge0.lgspFlags = edge_edge__edge0.lgspFlags & ~(2048u << isoSpace) | prev_edge_edge__edge0_isMatchedBy; }
+					{ edge_edge__edge0.lgspFlags = edge_edge__edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge0_isMatchedBy; }
 				else
 				{
 					for(int node_dir0 = 0; node_dir0 < 2; ++node_dir0)
@@ -67,24 +67,24 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						// play node1.
 						if(node__node1.lgspType.TypeID != 8 && node__node1.lgspType.TypeID != 9)
 							continue;
-						uint prev_node__node1_isMatchedBy = node__node1.lgspFlags & 2048u << isoSpace;
-						node__node1.lgspFlags |= 2048u << isoSpace;
+						uint prev_node__node1_isMatchedBy = node__node1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+						node__node1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 						
 						{
 							// node0 is the other end of edge0 and must be an orientation or
 							// portico node not already bound.
 							GRGEN_LGSP.LGSPNode node__node0 = node__node1 == edge_edge__edge0.lgspSource ? edge_edge__edge0.lgspTarget : edge_edge__edge0.lgspSource;
-							if((node__node0.lgspFlags & 2048u << isoSpace) != 0)
+							if((node__node0.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
 							{
-								node__node1.lgspFlags = node__node1.lgspFlags & ~(2048u << isoSpace) | prev_node__node1_isMatchedBy;
+								node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node1_isMatchedBy;
 								continue;
 							}
-							uint prev__node__node0_isMatchedBy = node__node0.lgspFlags & 2048u << isoSpace;
-							node__node0.lgspFlags |= 2048u << isoSpace;
+							uint prev__node__node0_isMatchedBy = node__node0.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+							node__node0.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 							if(!(node__node0.lgspType == GRGEN_MODEL.NodeType_OrientationNode.typeVar || node__node0.lgspType == GRGEN_MODEL.NodeType_PorticoNode.typeVar))
 							{
-								node__node0.lgspFlags = node__node0.lgspFlags & ~(2048u << isoSpace) | prev__node__node0_isMatchedBy;
-								node__node1.lgspFlags = node__node1.lgspFlags & ~(2048u << isoSpace) | prev_node__node1_isMatchedBy;
+								node__node0.lgspFlags = node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node__node0_isMatchedBy;
+								node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node1_isMatchedBy;
 								continue;
 							}
 							for(int edge_dir1 = 0; edge_dir1 < 2; ++edge_dir1)
@@ -102,22 +102,22 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										if(edge_edge__edge1.lgspType.TypeID!=5) {
 											continue;
 										}
-										if((edge_edge__edge1.lgspFlags & 2048u << isoSpace)!=0) {
+										if((edge_edge__edge1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)!=0) {
 											continue;
 										}
-										uint prev_edge_edge__edge1_isMatchedBy = edge_edge__edge1.lgspFlags & 2048u << isoSpace;
-										edge_edge__edge1.lgspFlags |= 2048u << isoSpace;
+										uint prev_edge_edge__edge1_isMatchedBy = edge_edge__edge1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+										edge_edge__edge1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 										GRGEN_MODEL.IYDirectionEdge edge__edge1 = (GRGEN_MODEL.IYDirectionEdge)edge_edge__edge1;
 										// The second edge at the same orientation or portico node
 										// must carry the negated axis of the first, e.g. AxisID 3
 										// pairs with -3, so the two walls lie on opposite sides of
 										// that node.
 										if(!(edge__edge0.AxisID==edge__edge1.AxisID*-1))
-											{ edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~(2048u << isoSpace) | prev_edge_edge__edge1_isMatchedBy; continue; }
+											{ edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge1_isMatchedBy; continue; }
 										GRGEN_LGSP.LGSPNode node__node2 = node__node0 == edge_edge__edge1.lgspSource ? edge_edge__edge1.lgspTarget : edge_edge__edge1.lgspSource;
 										if(node__node2.lgspType.TypeID != 8 && node__node2.lgspType.TypeID != 9)
 										{
-											edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~(2048u << isoSpace) | prev_edge_edge__edge1_isMatchedBy;
+											edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge1_isMatchedBy;
 											continue;
 										}
 										
@@ -126,10 +126,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											// node0 itself, so node2 may coincide with node1 here;
 											// the other bound nodes are not excluded at this
 											// point.
-											if((node__node2.lgspFlags & 2048u << isoSpace) != 0 && node__node2==node__node0)
-												{ edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~(2048u << isoSpace) | prev_edge_edge__edge1_isMatchedBy; continue; }
-											uint prev_node__node2_isMatchedBy = node__node2.lgspFlags & 2048u << isoSpace;
-											node__node2.lgspFlags |= 2048u << isoSpace;
+											if((node__node2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0 && node__node2==node__node0)
+												{ edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge1_isMatchedBy; continue; }
+											uint prev_node__node2_isMatchedBy = node__node2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+											node__node2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 											int edge_edge__edge2_TypeID = 5;
 											GRGEN_LGSP.LGSPEdge edge_edge__edge2_head = graph.edgesByTypeHeads[edge_edge__edge2_TypeID];
 											// The third edge is found by a full scan of all type-5
@@ -137,38 +137,38 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											// be connected to each other.
 											for(GRGEN_LGSP.LGSPEdge edge_edge__edge2 = edge_edge__edge2_head.lgspTypeNext; edge_edge__edge2 != edge_edge__edge2_head; edge_edge__edge2 = edge_edge__edge2.lgspTypeNext)
 											{
-												if((edge_edge__edge2.lgspFlags & 2048u << isoSpace) != 0)
+												if((edge_edge__edge2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
 													continue;
-												uint prev_edge_edge__edge2_isMatchedBy = edge_edge__edge2.lgspFlags & 2048u << isoSpace;
-												edge_edge__edge2.lgspFlags |= 2048u << isoSpace;
+												uint prev_edge_edge__edge2_isMatchedBy = edge_edge__edge2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+												edge_edge__edge2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 												GRGEN_MODEL.IYDirectionEdge edge__edge2 = (GRGEN_MODEL.IYDirectionEdge)edge_edge__edge2;
 												// The second pair must share the first edge's AxisID
 												// exactly, so both pairs run along the same axis.
 												if(!(edge__edge0.AxisID==edge__edge2.AxisID))
-													{ edge_edge__edge2.lgspFlags = edge_edge__edge2.lgspFlags & ~(2048u << isoSpace) | prev_edge_edge__edge2_isMatchedBy; continue; }
+													{ edge_edge__edge2.lgspFlags = edge_edge__edge2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge2_isMatchedBy; continue; }
 												for(int node_dir2 = 0; node_dir2 < 2; ++node_dir2)
 												{
 													GRGEN_LGSP.LGSPNode node__node3 = node_dir2 == 0 ? edge_edge__edge2.lgspSource : edge_edge__edge2.lgspTarget;
 													if(node__node3.lgspType.TypeID != 8 && node__node3.lgspType.TypeID != 9)
 														continue;
-													if((node__node3.lgspFlags & 2048u << isoSpace) != 0)
+													if((node__node3.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
 														continue;
-													uint prev_node__node3_isMatchedBy = node__node3.lgspFlags & 2048u << isoSpace;
-													node__node3.lgspFlags |= 2048u << isoSpace;
+													uint prev_node__node3_isMatchedBy = node__node3.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+													node__node3.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 													
 													{
 														GRGEN_LGSP.LGSPNode node__node4 = node__node3 == edge_edge__edge2.lgspSource ? edge_edge__edge2.lgspTarget : edge_edge__edge2.lgspSource;
-														if((node__node4.lgspFlags & 2048u << isoSpace) != 0)
+														if((node__node4.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
 														{
-															node__node3.lgspFlags = node__node3.lgspFlags & ~(2048u << isoSpace) | prev_node__node3_isMatchedBy;
+															node__node3.lgspFlags = node__node3.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node3_isMatchedBy;
 															continue;
 														}
-														uint prev__node__node4_isMatchedBy = node__node4.lgspFlags & 2048u << isoSpace;
-														node__node4.lgspFlags |= 2048u << isoSpace;
+														uint prev__node__node4_isMatchedBy = node__node4.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+														node__node4.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 														if(!(node__node4.lgspType == GRGEN_MODEL.NodeType_OrientationNode.typeVar || node__node4.lgspType == GRGEN_MODEL.NodeType_PorticoNode.typeVar))
 														{
-															node__node4.lgspFlags = node__node4.lgspFlags & ~(2048u << isoSpace) | prev__node__node4_isMatchedBy;
-															node__node3.lgspFlags = node__node3.lgspFlags & ~(2048u << isoSpace) | prev_node__node3_isMatchedBy;
+															node__node4.lgspFlags = node__node4.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node__node4_isMatchedBy;
+															node__node3.lgspFlags = node__node3.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node3_isMatchedBy;
 															continue;
 														}
 														for(int edge_dir3 = 0; edge_dir3 < 2; ++edge_dir3)
@@ -185,7 +185,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																	// Unlike the outer edges, edge3 is never flagged
 																	// itself, since no deeper level checks edges against
 																	// it.
-																	if((edge_edge__edge3.lgspFlags & 2048u << isoSpace)!=0) {
+																	if((edge_edge__edge3.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)!=0) {
 																		continue;
 																	}
 																	GRGEN_MODEL.IYDirectionEdge edge__edge3 = (GRGEN_MODEL.IYDirectionEdge)edge_edge__edge3;
@@ -200,7 +200,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																	// node5 is rejected only if it equals one of the
 																	// listed nodes; node3 is not in that list, so it may
 																	// coincide with node3.
-																	if((node__node5.lgspFlags & 2048u << isoSpace) != 0 && (node__node5==node__node1||node__node5==node__node2||node__node5==node__node0||node__node5==node__node4))
+																	if((node__node5.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0 && (node__node5==node__node1||node__node5==node__node2||node__node5==node__node0||node__node5==node__node4))
 																		continue;
 																	int node_YDirectionAdjacentWallNorthSouthNodeS_TypeID = 1;
 																	GRGEN_LGSP.LGSPNode node_head_node_YDirectionAdjacentWallNorthSouthNodeS = graph.nodesByTypeHeads[node_YDirectionAdjacentWallNorthSouthNodeS_TypeID];
@@ -210,7 +210,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																		// so it is searched last; only nodes in the OPENINGS
 																		// state qualify, and each one found yields a
 																		// separate match.
-																		if((node_YDirectionAdjacentWallNorthSouthNodeS.lgspFlags & 2048u << isoSpace) != 0)
+																		if((node_YDirectionAdjacentWallNorthSouthNodeS.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
 																			continue;
 																		GRGEN_MODEL.IStatusNode _node_YDirectionAdjacentWallNorthSouthNodeS = (GRGEN_MODEL.IStatusNode)node_YDirectionAdjacentWallNorthSouthNodeS;
 																		if(!(_node_YDirectionAdjacentWallNorthSouthNodeS.State == GRGEN_MODEL.ENUM_States.OPENINGS))
@@ -259,14 +259,14 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																			// before the early return, in reverse binding order,
 																			// or later searches would wrongly skip these
 																			// elements as already bound.
-																			node__node4.lgspFlags = node__node4.lgspFlags & ~(2048u << isoSpace) | prev__node__node4_isMatchedBy;
-																			node__node3.lgspFlags = node__node3.lgspFlags & ~(2048u << isoSpace) | prev_node__node3_isMatchedBy;
-																			edge_edge__edge2.lgspFlags = edge_edge__edge2.lgspFlags & ~(2048u << isoSpace) | prev_edge_edge__edge2_isMatchedBy;
-																			node__node2.lgspFlags = node__node2.lgspFlags & ~(2048u << isoSpace) | prev_node__node2_isMatchedBy;
-																			edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~(2048u << isoSpace) | prev_edge_edge__edge1_isMatchedBy;
-																			node__node0.lgspFlags = node__node0.lgspFlags & ~(2048u << isoSpace) | prev__node__node0_isMatchedBy;
-																			node__node1.lgspFlags = node__node1.lgspFlags & ~(2048u << isoSpace) | prev_node__node1_isMatchedBy;
-																			edge_edge__edge0.lgspFlags = edge_edge__edge0.lgspFlags & ~(2048u << isoSpace) | prev_edge_edge__edge0_isMatchedBy;
+																			node__node4.lgspFlags = node__node4.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node__node4_isMatchedBy;
+																			node__node3.lgspFlags = node__node3.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node3_isMatchedBy;
+																			edge_edge__edge2.lgspFlags = edge_edge__edge2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge2_isMatchedBy;
+																			node__node2.lgspFlags = node__node2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node2_isMatchedBy;
+																			edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge1_isMatchedBy;
+																			node__node0.lgspFlags = node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node__node0_isMatchedBy;
+																			node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node1_isMatchedBy;
+																			edge_edge__edge0.lgspFlags = edge_edge__edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge0_isMatchedBy;
 																			return matches;
 																		}
 																	}
@@ -274,24 +274,24 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																while( (edge_edge__edge3 = (edge_dir3 == 0 ? edge_edge__edge3.lgspInNext : edge_edge__edge3.lgspOutNext)) != edge_head_edge__edge3 );
 															}
 														}
-														node__node4.lgspFlags = node__node4.lgspFlags & ~(2048u << isoSpace) | prev__node__node4_isMatchedBy;
-														node__node3.lgspFlags = node__node3.lgspFlags & ~(2048u << isoSpace) | prev_node__node3_isMatchedBy;
+														node__node4.lgspFlags = node__node4.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node__node4_isMatchedBy;
+														node__node3.lgspFlags = node__node3.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node3_isMatchedBy;
 													}
 												}
-												edge_edge__edge2.lgspFlags = edge_edge__edge2.lgspFlags & ~(2048u << isoSpace) | prev_edge_edge__edge2_isMatchedBy;
+												edge_edge__edge2.lgspFlags = edge_edge__edge2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge2_isMatchedBy;
 											}
-											node__node2.lgspFlags = node__node2.lgspFlags & ~(2048u << isoSpace) | prev_node__node2_isMatchedBy;
-											edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~(2048u << isoSpace) | prev_edge_edge__edge1_isMatchedBy;
+											node__node2.lgspFlags = node__node2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node2_isMatchedBy;
+											edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge1_isMatchedBy;
 										}
 									}
 									while( (edge_edge__edge1 = (edge_dir1 == 0 ? edge_edge__edge1.lgspInNext : edge_edge__edge1.lgspOutNext)) != edge_head_edge__edge1 );
 								}
 							}
-							node__node0.lgspFlags = node__node0.lgspFlags & ~(2048u << isoSpace) | prev__node__node0_isMatchedBy;
-							node__node1.lgspFlags = node__node1.lgspFlags & ~(2048u << isoSpace) | prev_node__node1_isMatchedBy;
+							node__node0.lgspFlags = node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node__node0_isMatchedBy;
+							node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node1_isMatchedBy;
 						}
 					}
-					edge_edge__edge0.lgspFlags = edge_edge__edge0.lgspFlags & ~(2048u << isoSpace) | prev_edge_edge__edge0_isMatchedBy;
+					edge_edge__edge0.lgspFlags = edge_edge__edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge0_isMatchedBy;
 				}
 			}
 			return matches;

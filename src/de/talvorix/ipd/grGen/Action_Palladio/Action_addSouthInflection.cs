@@ -46,18 +46,18 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				candidate_yde1 != head_candidate_yde1;
 				candidate_yde1 = candidate_yde1.lgspTypeNext)
 			{
-				// The 2048u << isoSpace bit marks an element as already bound in the current
+				// The IS_MATCHED << isoSpace bit marks an element as already bound in the current
 				// match, so no node or edge fills two pattern slots. The prior bit value is saved
 				// so it can be restored on every backtrack path, keeping the graph's flags as they
 				// were after the search ends.
-				uint prev__candidate_yde1 = candidate_yde1.lgspFlags & 2048u << isoSpace;
-				candidate_yde1.lgspFlags |= 2048u << isoSpace;
+				uint prev__candidate_yde1 = candidate_yde1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+				candidate_yde1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 				// Condition 
 				if(((GRGEN_MODEL.IYDirectionEdge)candidate_yde1).Offset != 0.0) {
 					// Every early exit after setting the mark must put the saved bit back. A
 					// skipped restore would leave the element looking bound and silently exclude
 					// it from all later matches.
-					candidate_yde1.lgspFlags = candidate_yde1.lgspFlags & ~(2048u << isoSpace) | prev__candidate_yde1;
+					candidate_yde1.lgspFlags = candidate_yde1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_yde1;
 					continue;
 				}
 				// Implicit SourceOrTarget sn from yde1 
@@ -67,23 +67,23 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					if(!GRGEN_MODEL.NodeType_SpaceNode.isMyType[candidate_sn.lgspType.TypeID]) {
 						continue;
 					}
-					uint prev__candidate_sn = candidate_sn.lgspFlags & 2048u << isoSpace;
-					candidate_sn.lgspFlags |= 2048u << isoSpace;
+					uint prev__candidate_sn = candidate_sn.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+					candidate_sn.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 					// Implicit TheOther n from yde1 
 					GRGEN_LGSP.LGSPNode candidate_n = candidate_sn == candidate_yde1.lgspSource ? candidate_yde1.lgspTarget : candidate_yde1.lgspSource;
 					if(!GRGEN_MODEL.NodeType_ExteriorNode.isMyType[candidate_n.lgspType.TypeID]) {
-						candidate_sn.lgspFlags = candidate_sn.lgspFlags & ~(2048u << isoSpace) | prev__candidate_sn;
+						candidate_sn.lgspFlags = candidate_sn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_sn;
 						continue;
 					}
 					// Here n is rejected if it already carries the mark, meaning it was bound to
 					// another slot (here only sn could be). This keeps n and sn distinct even when
 					// yde1 is a self-loop.
-					if((candidate_n.lgspFlags & 2048u << isoSpace) != 0) {
-						candidate_sn.lgspFlags = candidate_sn.lgspFlags & ~(2048u << isoSpace) | prev__candidate_sn;
+					if((candidate_n.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0) {
+						candidate_sn.lgspFlags = candidate_sn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_sn;
 						continue;
 					}
-					uint prev__candidate_n = candidate_n.lgspFlags & 2048u << isoSpace;
-					candidate_n.lgspFlags |= 2048u << isoSpace;
+					uint prev__candidate_n = candidate_n.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+					candidate_n.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 					// Extend IncomingOrOutgoing sn -xde2:XDirectionEdge- rrn 
 					for(int directionRunCounterOf_candidate_xde2 = 0; directionRunCounterOf_candidate_xde2 < 2; ++directionRunCounterOf_candidate_xde2)
 					{
@@ -99,22 +99,22 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								if(candidate_xde2.lgspType.TypeID!=4) {
 									continue;
 								}
-								uint prev__candidate_xde2 = candidate_xde2.lgspFlags & 2048u << isoSpace;
-								candidate_xde2.lgspFlags |= 2048u << isoSpace;
+								uint prev__candidate_xde2 = candidate_xde2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+								candidate_xde2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 								// Implicit TheOther rrn from xde2 
 								GRGEN_LGSP.LGSPNode candidate_rrn = candidate_sn == candidate_xde2.lgspSource ? candidate_xde2.lgspTarget : candidate_xde2.lgspSource;
 								// rrn, and lrn further down, must have type id 8 or 9; no other
 								// node type can take these slots.
 								if(candidate_rrn.lgspType.TypeID!=8 && candidate_rrn.lgspType.TypeID!=9) {
-									candidate_xde2.lgspFlags = candidate_xde2.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xde2;
+									candidate_xde2.lgspFlags = candidate_xde2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xde2;
 									continue;
 								}
-								if((candidate_rrn.lgspFlags & 2048u << isoSpace) != 0) {
-									candidate_xde2.lgspFlags = candidate_xde2.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xde2;
+								if((candidate_rrn.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0) {
+									candidate_xde2.lgspFlags = candidate_xde2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xde2;
 									continue;
 								}
-								uint prev__candidate_rrn = candidate_rrn.lgspFlags & 2048u << isoSpace;
-								candidate_rrn.lgspFlags |= 2048u << isoSpace;
+								uint prev__candidate_rrn = candidate_rrn.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+								candidate_rrn.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 								// Extend IncomingOrOutgoing n -xdes:XDirectionEdge- node0 
 								for(int directionRunCounterOf_candidate_xdes = 0; directionRunCounterOf_candidate_xdes < 2; ++directionRunCounterOf_candidate_xdes)
 								{
@@ -131,21 +131,21 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											// sn's lists, so edges already bound as xde2 are
 											// refused here. Without this check one edge could fill
 											// two slots.
-											if((candidate_xdes.lgspFlags & 2048u << isoSpace) != 0) {
+											if((candidate_xdes.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0) {
 												continue;
 											}
-											uint prev__candidate_xdes = candidate_xdes.lgspFlags & 2048u << isoSpace;
-											candidate_xdes.lgspFlags |= 2048u << isoSpace;
+											uint prev__candidate_xdes = candidate_xdes.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+											candidate_xdes.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 											// Implicit TheOther node0 from xdes 
 											GRGEN_LGSP.LGSPNode candidate__node0 = candidate_n == candidate_xdes.lgspSource ? candidate_xdes.lgspTarget : candidate_xdes.lgspSource;
 											// node0 has no type or attribute test; it only has to
 											// differ from every node already bound.
-											if((candidate__node0.lgspFlags & 2048u << isoSpace) != 0) {
-												candidate_xdes.lgspFlags = candidate_xdes.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xdes;
+											if((candidate__node0.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0) {
+												candidate_xdes.lgspFlags = candidate_xdes.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xdes;
 												continue;
 											}
-											uint prev__candidate__node0 = candidate__node0.lgspFlags & 2048u << isoSpace;
-											candidate__node0.lgspFlags |= 2048u << isoSpace;
+											uint prev__candidate__node0 = candidate__node0.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+											candidate__node0.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 											// Extend IncomingOrOutgoing rrn -_edge1:UEdge- south 
 											for(int directionRunCounterOf_candidate__edge1 = 0; directionRunCounterOf_candidate__edge1 < 2; ++directionRunCounterOf_candidate__edge1)
 											{
@@ -158,11 +158,11 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 														if(!GRGEN_MODEL.EdgeType_UEdge.isMyType[candidate__edge1.lgspType.TypeID]) {
 															continue;
 														}
-														if((candidate__edge1.lgspFlags & 2048u << isoSpace) != 0) {
+														if((candidate__edge1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0) {
 															continue;
 														}
-														uint prev__candidate__edge1 = candidate__edge1.lgspFlags & 2048u << isoSpace;
-														candidate__edge1.lgspFlags |= 2048u << isoSpace;
+														uint prev__candidate__edge1 = candidate__edge1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+														candidate__edge1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 														// Extend IncomingOrOutgoing sn -xde1:XDirectionEdge- lrn 
 														for(int directionRunCounterOf_candidate_xde1 = 0; directionRunCounterOf_candidate_xde1 < 2; ++directionRunCounterOf_candidate_xde1)
 														{
@@ -177,28 +177,28 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																	}
 																	// xde1 and xde2 both come from sn's edge lists, and
 																	// this check stops them from being the same edge.
-																	if((candidate_xde1.lgspFlags & 2048u << isoSpace) != 0) {
+																	if((candidate_xde1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0) {
 																		continue;
 																	}
-																	uint prev__candidate_xde1 = candidate_xde1.lgspFlags & 2048u << isoSpace;
-																	candidate_xde1.lgspFlags |= 2048u << isoSpace;
+																	uint prev__candidate_xde1 = candidate_xde1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+																	candidate_xde1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 																	// Condition 
 																	if(((GRGEN_MODEL.IXDirectionEdge)candidate_xde1).AxisID != 0) {
-																		candidate_xde1.lgspFlags = candidate_xde1.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xde1;
+																		candidate_xde1.lgspFlags = candidate_xde1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xde1;
 																		continue;
 																	}
 																	// Implicit TheOther lrn from xde1 
 																	GRGEN_LGSP.LGSPNode candidate_lrn = candidate_sn == candidate_xde1.lgspSource ? candidate_xde1.lgspTarget : candidate_xde1.lgspSource;
 																	if(candidate_lrn.lgspType.TypeID!=8 && candidate_lrn.lgspType.TypeID!=9) {
-																		candidate_xde1.lgspFlags = candidate_xde1.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xde1;
+																		candidate_xde1.lgspFlags = candidate_xde1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xde1;
 																		continue;
 																	}
-																	if((candidate_lrn.lgspFlags & 2048u << isoSpace) != 0) {
-																		candidate_xde1.lgspFlags = candidate_xde1.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xde1;
+																	if((candidate_lrn.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0) {
+																		candidate_xde1.lgspFlags = candidate_xde1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xde1;
 																		continue;
 																	}
-																	uint prev__candidate_lrn = candidate_lrn.lgspFlags & 2048u << isoSpace;
-																	candidate_lrn.lgspFlags |= 2048u << isoSpace;
+																	uint prev__candidate_lrn = candidate_lrn.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+																	candidate_lrn.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 																	// Extend IncomingOrOutgoing lrn -_edge0:UEdge- south 
 																	for(int directionRunCounterOf_candidate__edge0 = 0; directionRunCounterOf_candidate__edge0 < 2; ++directionRunCounterOf_candidate__edge0)
 																	{
@@ -211,15 +211,15 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																				if(!GRGEN_MODEL.EdgeType_UEdge.isMyType[candidate__edge0.lgspType.TypeID]) {
 																					continue;
 																				}
-																				if((candidate__edge0.lgspFlags & 2048u << isoSpace) != 0) {
+																				if((candidate__edge0.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0) {
 																					continue;
 																				}
-																				uint prev__candidate__edge0 = candidate__edge0.lgspFlags & 2048u << isoSpace;
-																				candidate__edge0.lgspFlags |= 2048u << isoSpace;
+																				uint prev__candidate__edge0 = candidate__edge0.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+																				candidate__edge0.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 																				// Implicit TheOther south from _edge0 
 																				GRGEN_LGSP.LGSPNode candidate_south = candidate_lrn == candidate__edge0.lgspSource ? candidate__edge0.lgspTarget : candidate__edge0.lgspSource;
 																				if(candidate_south.lgspType.TypeID!=6) {
-																					candidate__edge0.lgspFlags = candidate__edge0.lgspFlags & ~(2048u << isoSpace) | prev__candidate__edge0;
+																					candidate__edge0.lgspFlags = candidate__edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__edge0;
 																					continue;
 																				}
 																				// Both undirected edges must reach the same
@@ -228,23 +228,23 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																				// compared here against the south candidate found
 																				// through _edge0.
 																				if((candidate_rrn == candidate__edge1.lgspSource ? candidate__edge1.lgspTarget : candidate__edge1.lgspSource) != candidate_south) {
-																					candidate__edge0.lgspFlags = candidate__edge0.lgspFlags & ~(2048u << isoSpace) | prev__candidate__edge0;
+																					candidate__edge0.lgspFlags = candidate__edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__edge0;
 																					continue;
 																				}
 																				// south may coincide with an already-marked node,
 																				// and only the case where it equals node0 is
 																				// rejected. Changing this condition changes which
 																				// overlaps the pattern allows.
-																				if((candidate_south.lgspFlags & 2048u << isoSpace) != 0 && candidate_south == candidate__node0) {
-																					candidate__edge0.lgspFlags = candidate__edge0.lgspFlags & ~(2048u << isoSpace) | prev__candidate__edge0;
+																				if((candidate_south.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0 && candidate_south == candidate__node0) {
+																					candidate__edge0.lgspFlags = candidate__edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__edge0;
 																					continue;
 																				}
-																				uint prev__candidate_south = candidate_south.lgspFlags & 2048u << isoSpace;
-																				candidate_south.lgspFlags |= 2048u << isoSpace;
+																				uint prev__candidate_south = candidate_south.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+																				candidate_south.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 																				// Condition 
 																				if(((GRGEN_MODEL.IOrientationNode)candidate_south).Direction != GRGEN_MODEL.ENUM_Directions.SOUTH) {
-																					candidate_south.lgspFlags = candidate_south.lgspFlags & ~(2048u << isoSpace) | prev__candidate_south;
-																					candidate__edge0.lgspFlags = candidate__edge0.lgspFlags & ~(2048u << isoSpace) | prev__candidate__edge0;
+																					candidate_south.lgspFlags = candidate_south.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_south;
+																					candidate__edge0.lgspFlags = candidate__edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__edge0;
 																					continue;
 																				}
 																				// Extend IncomingOrOutgoing sn -yde2:YDirectionEdge- node1 
@@ -259,7 +259,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																							if(candidate_yde2.lgspType.TypeID!=5) {
 																								continue;
 																							}
-																							if((candidate_yde2.lgspFlags & 2048u << isoSpace) != 0) {
+																							if((candidate_yde2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0) {
 																								continue;
 																							}
 																							// Condition 
@@ -271,18 +271,18 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																							// node1 may be any node type, but it must not be one
 																							// already bound, so sn cannot reach itself through a
 																							// self-loop yde2.
-																							if((candidate__node1.lgspFlags & 2048u << isoSpace) != 0) {
+																							if((candidate__node1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0) {
 																								continue;
 																							}
-																							uint prev__candidate__node1 = candidate__node1.lgspFlags & 2048u << isoSpace;
-																							candidate__node1.lgspFlags |= 2048u << isoSpace;
+																							uint prev__candidate__node1 = candidate__node1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+																							candidate__node1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 																							// Lookup s:ExtensionsState 
 																							int type_id_candidate_s = 1;
 																							for(GRGEN_LGSP.LGSPNode head_candidate_s = graph.nodesByTypeHeads[type_id_candidate_s], candidate_s = head_candidate_s.lgspTypeNext;
 																								candidate_s != head_candidate_s;
 																								candidate_s = candidate_s.lgspTypeNext)
 																							{
-																								if((candidate_s.lgspFlags & 2048u << isoSpace) != 0) {
+																								if((candidate_s.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0) {
 																									continue;
 																								}
 																								if(((GRGEN_MODEL.IStatusNode)candidate_s).State != GRGEN_MODEL.ENUM_States.EXTENSIONS) {
@@ -335,60 +335,60 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																									// Every mark set on the current path is undone here.
 																									// Returning with a mark still set would corrupt
 																									// later searches that share this isoSpace.
-																									candidate__node1.lgspFlags = candidate__node1.lgspFlags & ~(2048u << isoSpace) | prev__candidate__node1;
-																									candidate_south.lgspFlags = candidate_south.lgspFlags & ~(2048u << isoSpace) | prev__candidate_south;
-																									candidate__edge0.lgspFlags = candidate__edge0.lgspFlags & ~(2048u << isoSpace) | prev__candidate__edge0;
-																									candidate_lrn.lgspFlags = candidate_lrn.lgspFlags & ~(2048u << isoSpace) | prev__candidate_lrn;
-																									candidate_xde1.lgspFlags = candidate_xde1.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xde1;
-																									candidate__edge1.lgspFlags = candidate__edge1.lgspFlags & ~(2048u << isoSpace) | prev__candidate__edge1;
-																									candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~(2048u << isoSpace) | prev__candidate__node0;
-																									candidate_xdes.lgspFlags = candidate_xdes.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xdes;
-																									candidate_rrn.lgspFlags = candidate_rrn.lgspFlags & ~(2048u << isoSpace) | prev__candidate_rrn;
-																									candidate_xde2.lgspFlags = candidate_xde2.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xde2;
-																									candidate_n.lgspFlags = candidate_n.lgspFlags & ~(2048u << isoSpace) | prev__candidate_n;
-																									candidate_sn.lgspFlags = candidate_sn.lgspFlags & ~(2048u << isoSpace) | prev__candidate_sn;
-																									candidate_yde1.lgspFlags = candidate_yde1.lgspFlags & ~(2048u << isoSpace) | prev__candidate_yde1;
+																									candidate__node1.lgspFlags = candidate__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__node1;
+																									candidate_south.lgspFlags = candidate_south.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_south;
+																									candidate__edge0.lgspFlags = candidate__edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__edge0;
+																									candidate_lrn.lgspFlags = candidate_lrn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_lrn;
+																									candidate_xde1.lgspFlags = candidate_xde1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xde1;
+																									candidate__edge1.lgspFlags = candidate__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__edge1;
+																									candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__node0;
+																									candidate_xdes.lgspFlags = candidate_xdes.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xdes;
+																									candidate_rrn.lgspFlags = candidate_rrn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_rrn;
+																									candidate_xde2.lgspFlags = candidate_xde2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xde2;
+																									candidate_n.lgspFlags = candidate_n.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_n;
+																									candidate_sn.lgspFlags = candidate_sn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_sn;
+																									candidate_yde1.lgspFlags = candidate_yde1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_yde1;
 																									return matches;
 																								}
 																							}
-																							candidate__node1.lgspFlags = candidate__node1.lgspFlags & ~(2048u << isoSpace) | prev__candidate__node1;
+																							candidate__node1.lgspFlags = candidate__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__node1;
 																						}
 																						while( (directionRunCounterOf_candidate_yde2==0 ? candidate_yde2 = candidate_yde2.lgspInNext : candidate_yde2 = candidate_yde2.lgspOutNext) != head_candidate_yde2 );
 																					}
 																				}
-																				candidate_south.lgspFlags = candidate_south.lgspFlags & ~(2048u << isoSpace) | prev__candidate_south;
-																				candidate__edge0.lgspFlags = candidate__edge0.lgspFlags & ~(2048u << isoSpace) | prev__candidate__edge0;
+																				candidate_south.lgspFlags = candidate_south.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_south;
+																				candidate__edge0.lgspFlags = candidate__edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__edge0;
 																			}
 																			while( (directionRunCounterOf_candidate__edge0==0 ? candidate__edge0 = candidate__edge0.lgspInNext : candidate__edge0 = candidate__edge0.lgspOutNext) != head_candidate__edge0 );
 																		}
 																	}
-																	candidate_lrn.lgspFlags = candidate_lrn.lgspFlags & ~(2048u << isoSpace) | prev__candidate_lrn;
-																	candidate_xde1.lgspFlags = candidate_xde1.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xde1;
+																	candidate_lrn.lgspFlags = candidate_lrn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_lrn;
+																	candidate_xde1.lgspFlags = candidate_xde1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xde1;
 																}
 																while( (directionRunCounterOf_candidate_xde1==0 ? candidate_xde1 = candidate_xde1.lgspInNext : candidate_xde1 = candidate_xde1.lgspOutNext) != head_candidate_xde1 );
 															}
 														}
-														candidate__edge1.lgspFlags = candidate__edge1.lgspFlags & ~(2048u << isoSpace) | prev__candidate__edge1;
+														candidate__edge1.lgspFlags = candidate__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__edge1;
 													}
 													while( (directionRunCounterOf_candidate__edge1==0 ? candidate__edge1 = candidate__edge1.lgspInNext : candidate__edge1 = candidate__edge1.lgspOutNext) != head_candidate__edge1 );
 												}
 											}
-											candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~(2048u << isoSpace) | prev__candidate__node0;
-											candidate_xdes.lgspFlags = candidate_xdes.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xdes;
+											candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__node0;
+											candidate_xdes.lgspFlags = candidate_xdes.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xdes;
 										}
 										while( (directionRunCounterOf_candidate_xdes==0 ? candidate_xdes = candidate_xdes.lgspInNext : candidate_xdes = candidate_xdes.lgspOutNext) != head_candidate_xdes );
 									}
 								}
-								candidate_rrn.lgspFlags = candidate_rrn.lgspFlags & ~(2048u << isoSpace) | prev__candidate_rrn;
-								candidate_xde2.lgspFlags = candidate_xde2.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xde2;
+								candidate_rrn.lgspFlags = candidate_rrn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_rrn;
+								candidate_xde2.lgspFlags = candidate_xde2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xde2;
 							}
 							while( (directionRunCounterOf_candidate_xde2==0 ? candidate_xde2 = candidate_xde2.lgspInNext : candidate_xde2 = candidate_xde2.lgspOutNext) != head_candidate_xde2 );
 						}
 					}
-					candidate_n.lgspFlags = candidate_n.lgspFlags & ~(2048u << isoSpace) | prev__candidate_n;
-					candidate_sn.lgspFlags = candidate_sn.lgspFlags & ~(2048u << isoSpace) | prev__candidate_sn;
+					candidate_n.lgspFlags = candidate_n.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_n;
+					candidate_sn.lgspFlags = candidate_sn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_sn;
 				}
-				candidate_yde1.lgspFlags = candidate_yde1.lgspFlags & ~(2048u << isoSpace) | prev__candidate_yde1;
+				candidate_yde1.lgspFlags = candidate_yde1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_yde1;
 			}
 			return matches;
 		}

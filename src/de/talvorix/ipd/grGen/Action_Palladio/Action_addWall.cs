@@ -16,7 +16,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// Bit in lgspFlags marking a node as bound in the current search, preventing one element
 		/// from filling two pattern nodes.
 		/// </summary>
-		private const uint IS_MATCHED_FLAG = 2048u;
+		private const uint IS_MATCHED_FLAG = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		public Rule_addWall _rulePattern;
 

@@ -10,7 +10,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	{
 		public Rule_collapsableYEdge _rulePattern;
 
-		private const uint IS_MATCHED = 2048u;
+		private const uint IS_MATCHED = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		GRGEN_LGSP.LGSPMatchesList<Rule_collapsableYEdge.Match_collapsableYEdge, Rule_collapsableYEdge.IMatch_collapsableYEdge> matches;
 

@@ -18,7 +18,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// This is the base bit for marking graph elements already bound in the current search. It
 		/// is shifted left per nesting level.
 		/// </summary>
-		private const uint isMatchedFlag = 2048u;
+		private const uint isMatchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		private static Action_collapseXEdge instance = new Action_collapseXEdge();
 
@@ -69,7 +69,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				return matches;
 			}
 			// The flag bit is shifted by negLevel, so each nesting level of the search has its own
-			// "already bound" bit. With negLevel 0 the mask is 2048; inside an independent pattern
+			// "already bound" bit. With negLevel 0 the mask is IS_MATCHED; inside an independent pattern
 			// (negLevel 1) it is 4096. The independent checks can then bind rn1, rn2, sn1 and sn2
 			// again without disturbing the outer bindings.
 			uint prev_xde1 = edge_xde1.lgspFlags & isMatchedFlag << negLevel;

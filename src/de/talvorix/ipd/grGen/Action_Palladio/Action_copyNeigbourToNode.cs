@@ -43,39 +43,39 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				return matches;
 			}
 			uint prevGlobal__candidate_Node_rn;
-			// Bit 2048 in lgspFlags marks an element as already bound in this match, so one graph
+			// Bit IS_MATCHED in lgspFlags marks an element as already bound in this match, so one graph
 			// element never fills two pattern slots. The earlier state of the bit is kept so that
 			// the exact prior value can be put back on every exit.
-			prevGlobal__candidate_Node_rn = Node_rn.lgspFlags & (2048u << isoSpace);
-			Node_rn.lgspFlags |= 2048u << isoSpace;
+			prevGlobal__candidate_Node_rn = Node_rn.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+			Node_rn.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 			GRGEN_LGSP.LGSPEdge Edge_ue = (GRGEN_LGSP.LGSPEdge)copyNeigbourToNode_edge_ue;
 			if(!((GRGEN_MODEL.EdgeType_UEdge.isMyType[Edge_ue.lgspType.TypeID]))) {
 				// Every early return clears the bits it set, in reverse order of setting. If a bit
 				// were left set, later searches would reject that element as already taken.
-				Node_rn.lgspFlags = (Node_rn.lgspFlags & ~(2048u << isoSpace)) | prevGlobal__candidate_Node_rn;
+				Node_rn.lgspFlags = (Node_rn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) | prevGlobal__candidate_Node_rn;
 				return matches;
 			}
 			uint prevGlobal__candidate_Edge_ue;
-			prevGlobal__candidate_Edge_ue = Edge_ue.lgspFlags & (2048u << isoSpace);
-			Edge_ue.lgspFlags |= 2048u << isoSpace;
+			prevGlobal__candidate_Edge_ue = Edge_ue.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+			Edge_ue.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 			// ue is undirected, so ln is whichever endpoint is not rn. If ue is a loop on rn, ln
 			// is rn itself, and the isomorphy check below rejects it.
 			GRGEN_LGSP.LGSPNode Node_ln = Node_rn == Edge_ue.lgspSource ? Edge_ue.lgspTarget : Edge_ue.lgspSource;
 			if(Node_ln.lgspType.TypeID != 8 && Node_ln.lgspType.TypeID != 9) {
-				Edge_ue.lgspFlags = (Edge_ue.lgspFlags & ~(2048u << isoSpace)) | prevGlobal__candidate_Edge_ue;
-				Node_rn.lgspFlags = (Node_rn.lgspFlags & ~(2048u << isoSpace)) | prevGlobal__candidate_Node_rn;
+				Edge_ue.lgspFlags = (Edge_ue.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) | prevGlobal__candidate_Edge_ue;
+				Node_rn.lgspFlags = (Node_rn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) | prevGlobal__candidate_Node_rn;
 				return matches;
 			}
 			// This check rejects ln when it is the same element as rn, or when it is already bound
 			// elsewhere with the same bit.
-			if((Node_ln.lgspFlags & (2048u << isoSpace)) != 0) {
-				Edge_ue.lgspFlags = (Edge_ue.lgspFlags & ~(2048u << isoSpace)) | prevGlobal__candidate_Edge_ue;
-				Node_rn.lgspFlags = (Node_rn.lgspFlags & ~(2048u << isoSpace)) | prevGlobal__candidate_Node_rn;
+			if((Node_ln.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0) {
+				Edge_ue.lgspFlags = (Edge_ue.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) | prevGlobal__candidate_Edge_ue;
+				Node_rn.lgspFlags = (Node_rn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) | prevGlobal__candidate_Node_rn;
 				return matches;
 			}
 			uint prevGlobal__candidate_Node_ln;
-			prevGlobal__candidate_Node_ln = Node_ln.lgspFlags & (2048u << isoSpace);
-			Node_ln.lgspFlags |= 2048u << isoSpace;
+			prevGlobal__candidate_Node_ln = Node_ln.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+			Node_ln.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 			// Pass 0 walks the incoming ring of ln and pass 1 walks the outgoing ring, so de is
 			// found in either direction. A loop edge on ln can therefore appear in both passes.
 			for(int search_operation = 0; search_operation < 2; search_operation++)
@@ -92,13 +92,13 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							// the ring.
 							continue;
 						}
-						if((candidate_Edge_de.lgspFlags & (2048u << isoSpace)) != 0) {
+						if((candidate_Edge_de.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0) {
 							continue;
 						}
 						GRGEN_LGSP.LGSPNode Node_n = Node_ln == candidate_Edge_de.lgspSource ? candidate_Edge_de.lgspTarget : candidate_Edge_de.lgspSource;
 						// This rejects n when it equals ln or rn, for example when de leads back
 						// to rn.
-						if((Node_n.lgspFlags & (2048u << isoSpace)) != 0) {
+						if((Node_n.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0) {
 							continue;
 						}
 						Rule_copyNeigbourToNode.Match_copyNeigbourToNode match = matches.GetNextUnfilledPosition();
@@ -120,9 +120,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							} else {
 								Node_ln.MoveOutHeadAfter(candidate_Edge_de);
 							}
-							Node_ln.lgspFlags = (Node_ln.lgspFlags & ~(2048u << isoSpace)) | prevGlobal__candidate_Node_ln;
-							Edge_ue.lgspFlags = (Edge_ue.lgspFlags & ~(2048u << isoSpace)) | prevGlobal__candidate_Edge_ue;
-							Node_rn.lgspFlags = (Node_rn.lgspFlags & ~(2048u << isoSpace)) | prevGlobal__candidate_Node_rn;
+							Node_ln.lgspFlags = (Node_ln.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) | prevGlobal__candidate_Node_ln;
+							Edge_ue.lgspFlags = (Edge_ue.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) | prevGlobal__candidate_Edge_ue;
+							Node_rn.lgspFlags = (Node_rn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) | prevGlobal__candidate_Node_rn;
 							return matches;
 						}
 					}
@@ -131,9 +131,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			}
 			// After a full search, all three bits are restored, from the innermost binding
 			// outward.
-			Node_ln.lgspFlags = (Node_ln.lgspFlags & ~(2048u << isoSpace)) | prevGlobal__candidate_Node_ln;
-			Edge_ue.lgspFlags = (Edge_ue.lgspFlags & ~(2048u << isoSpace)) | prevGlobal__candidate_Edge_ue;
-			Node_rn.lgspFlags = (Node_rn.lgspFlags & ~(2048u << isoSpace)) | prevGlobal__candidate_Node_rn;
+			Node_ln.lgspFlags = (Node_ln.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) | prevGlobal__candidate_Node_ln;
+			Edge_ue.lgspFlags = (Edge_ue.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) | prevGlobal__candidate_Edge_ue;
+			Node_rn.lgspFlags = (Node_rn.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) | prevGlobal__candidate_Node_rn;
 
 			return matches;
 		}

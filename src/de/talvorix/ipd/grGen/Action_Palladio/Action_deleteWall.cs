@@ -16,7 +16,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// Bit in lgspFlags that marks a node as already bound in the current search, so one graph
 		/// element is never bound to two pattern nodes at once.
 		/// </summary>
-		private const uint IS_MATCHED_FLAG = 2048u;
+		private const uint IS_MATCHED_FLAG = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		public Rule_deleteWall _rulePattern;
 

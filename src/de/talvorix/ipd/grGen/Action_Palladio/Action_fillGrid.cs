@@ -13,7 +13,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// </summary>
 		private static Action_fillGrid instance = new Action_fillGrid();
 
-		private const uint IS_MATCHED = 2048u;
+		private const uint IS_MATCHED = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		public Rule_fillGrid _rulePattern;
 
@@ -59,7 +59,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					if(candidate_n3.lgspType.TypeID!=8 && candidate_n3.lgspType.TypeID!=9) continue; // check whether the type corresponds to any pattern node type
 					uint prevGlobal__candidate_n3;
 					// Each nesting level owns its own flag bit, IS_MATCHED shifted by negLevel, so
-					// level 0 uses 2048 and the negative pattern uses 4096. The previous bit is
+					// level 0 uses IS_MATCHED and the negative pattern uses 4096. The previous bit is
 					// saved here and put back on every exit path, so the graph's flags are the
 					// same after the search as before it.
 					prevGlobal__candidate_n3 = candidate_n3.lgspFlags & (IS_MATCHED<<negLevel);

@@ -59,17 +59,17 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					continue;
 				}
 				uint prev__candidate_node_rn1;
-				// Bit 2048<<negLevel marks rn1 as used at the current nesting level; the previous
+				// Bit IS_MATCHED<<negLevel marks rn1 as used at the current nesting level; the previous
 				// value of that bit is saved so it can be restored exactly, leaving flags set by
 				// outer callers untouched.
-				prev__candidate_node_rn1 = node_rn1.lgspFlags & (uint) (2048<<negLevel);
-				node_rn1.lgspFlags |= (uint) (2048<<negLevel);
+				prev__candidate_node_rn1 = node_rn1.lgspFlags & ((uint)LGSPElemFlags.IS_MATCHED << negLevel);
+				node_rn1.lgspFlags |= ((uint)LGSPElemFlags.IS_MATCHED << negLevel);
 				++negLevel;
 				uint prev__candidate_node_rn1__next;
 				// The same node is also marked one level deeper, so the independent search for
 				// yde1 cannot pick rn1 itself as the far node n1, for example through a self-loop.
-				prev__candidate_node_rn1__next = node_rn1.lgspFlags & (uint) (2048<<negLevel);
-				node_rn1.lgspFlags |= (uint) (2048<<negLevel);
+				prev__candidate_node_rn1__next = node_rn1.lgspFlags & ((uint)LGSPElemFlags.IS_MATCHED << negLevel);
+				node_rn1.lgspFlags |= ((uint)LGSPElemFlags.IS_MATCHED << negLevel);
 				// Both directions of yde1 from rn1
 				bool found_idpt_1 = false;
 				// The search stops at the first qualifying Y edge; an independent pattern only has
@@ -100,7 +100,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						}
 						// Implicit TheOther n1 from yde1
 						LGSPNode node_n1 = node_rn1==candidate_yde1_rn1.lgspSource ? candidate_yde1_rn1.lgspTarget : candidate_yde1_rn1.lgspSource;
-						if(((int) node_n1.lgspFlags & (2048<<negLevel)) != 0) {
+						if(((int) node_n1.lgspFlags & ((uint)LGSPElemFlags.IS_MATCHED<<negLevel)) != 0) {
 							continue;
 						}
 						matched_independent_getXEdge_idpt_1._node_rn1 = node_rn1;
@@ -116,26 +116,26 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				// The inner-level mark must be cleared before negLevel is decremented, because the
 				// shift amount depends on negLevel; reversing these two steps would clear the
 				// wrong bit and leave a stale flag on the node.
-				node_rn1.lgspFlags = node_rn1.lgspFlags & ~(uint) (2048<<negLevel) | prev__candidate_node_rn1__next;
+				node_rn1.lgspFlags = node_rn1.lgspFlags & ~((uint)LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_node_rn1__next;
 				--negLevel;
 				if(!found_idpt_1)
 				{
 					// Every path that abandons this rn1 candidate must restore its outer-level
 					// flag, or later candidates and later matcher calls would wrongly see rn1 as
 					// already matched.
-					node_rn1.lgspFlags = node_rn1.lgspFlags & ~(uint) (2048<<negLevel) | prev__candidate_node_rn1;
+					node_rn1.lgspFlags = node_rn1.lgspFlags & ~((uint)LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_node_rn1;
 					continue;
 				}
 				// Implicit TheOther sn1 from xde
 				LGSPNode node_sn1 = node_rn1==candidate_xde.lgspSource ? candidate_xde.lgspTarget : candidate_xde.lgspSource;
 				if(node_sn1.lgspType.TypeID!=8 && node_sn1.lgspType.TypeID!=9) {
-					node_rn1.lgspFlags = node_rn1.lgspFlags & ~(uint) (2048<<negLevel) | prev__candidate_node_rn1;
+					node_rn1.lgspFlags = node_rn1.lgspFlags & ~((uint)LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_node_rn1;
 					continue;
 				}
 				// sn1 may not be the node already bound as rn1, which happens when xde is a
 				// self-loop.
-				if(((int) node_sn1.lgspFlags & (2048<<negLevel)) != 0) {
-					node_rn1.lgspFlags = node_rn1.lgspFlags & ~(uint) (2048<<negLevel) | prev__candidate_node_rn1;
+				if(((int) node_sn1.lgspFlags & ((uint)LGSPElemFlags.IS_MATCHED<<negLevel)) != 0) {
+					node_rn1.lgspFlags = node_rn1.lgspFlags & ~((uint)LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_node_rn1;
 					continue;
 				}
 				// Only sn1 is marked at the deeper level here, so n1 of the second independent
@@ -143,8 +143,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				// rn1.
 				++negLevel;
 				uint prev__candidate_node_sn1__next;
-				prev__candidate_node_sn1__next = node_sn1.lgspFlags & (uint) (2048<<negLevel);
-				node_sn1.lgspFlags |= (uint) (2048<<negLevel);
+				prev__candidate_node_sn1__next = node_sn1.lgspFlags & ((uint)LGSPElemFlags.IS_MATCHED << negLevel);
+				node_sn1.lgspFlags |= ((uint)LGSPElemFlags.IS_MATCHED << negLevel);
 				// Both directions of yde1 from sn1
 				bool found_idpt_0 = false;
 				for(int directionRunCounterOf_yde1_sn1 = 0; directionRunCounterOf_yde1_sn1 < 2 && !found_idpt_0; ++directionRunCounterOf_yde1_sn1)
@@ -166,7 +166,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						}
 						// Implicit TheOther n1 from yde1
 						LGSPNode node_n1_ = node_sn1==candidate_yde1_sn1.lgspSource ? candidate_yde1_sn1.lgspTarget : candidate_yde1_sn1.lgspSource;
-						if(((int) node_n1_.lgspFlags & (2048<<negLevel)) != 0) {
+						if(((int) node_n1_.lgspFlags & ((uint)LGSPElemFlags.IS_MATCHED<<negLevel)) != 0) {
 							continue;
 						}
 						matched_independent_getXEdge_idpt_0._node_sn1 = node_sn1;
@@ -179,11 +179,11 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					}
 					while( (candidate_yde1_sn1 = directionRunCounterOf_yde1_sn1==0 ? candidate_yde1_sn1.lgspInNext : candidate_yde1_sn1.lgspOutNext) != head_candidate_yde1_sn1 );
 				}
-				node_sn1.lgspFlags = node_sn1.lgspFlags & ~(uint) (2048<<negLevel) | prev__candidate_node_sn1__next;
+				node_sn1.lgspFlags = node_sn1.lgspFlags & ~((uint)LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_node_sn1__next;
 				--negLevel;
 				if(!found_idpt_0)
 				{
-					node_rn1.lgspFlags = node_rn1.lgspFlags & ~(uint) (2048<<negLevel) | prev__candidate_node_rn1;
+					node_rn1.lgspFlags = node_rn1.lgspFlags & ~((uint)LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_node_rn1;
 					continue;
 				}
 				// Match found; copy it because the matcher may be called again from the rule modifier (and overwrites its internal m)
@@ -205,10 +205,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				if(maxMatches > 0 && matches.Count >= maxMatches)
 				{
 					graph.MoveHeadAfter(candidate_xde);
-					node_rn1.lgspFlags = node_rn1.lgspFlags & ~(uint) (2048<<negLevel) | prev__candidate_node_rn1;
+					node_rn1.lgspFlags = node_rn1.lgspFlags & ~((uint)LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_node_rn1;
 					return matches;
 				}
-				node_rn1.lgspFlags = node_rn1.lgspFlags & ~(uint) (2048<<negLevel) | prev__candidate_node_rn1;
+				node_rn1.lgspFlags = node_rn1.lgspFlags & ~((uint)LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_node_rn1;
 			}
 			}
 			return matches;

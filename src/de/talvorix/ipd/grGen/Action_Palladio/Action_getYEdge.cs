@@ -45,10 +45,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			GRGEN_LGSP.LGSPGraph graph = actionEnv.graph;
 			matches.Clear();
 			int isoSpace = 0;
-			// Bit 2048 shifted by isoSpace marks an element as already bound in this match
+			// Bit IS_MATCHED shifted by isoSpace marks an element as already bound in this match
 			// attempt. Every element that sets it must restore its earlier bit on each exit path,
 			// or later searches in the same iso space would skip it as if it were taken.
-			uint matchedFlag = 2048u << isoSpace;
+			uint matchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 
 			// Lookup getYEdge_edge_fxde2
 			int type_id_candidate_getYEdge_edge_fxde2 = 4;

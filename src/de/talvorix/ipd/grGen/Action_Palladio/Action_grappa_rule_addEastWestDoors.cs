@@ -30,7 +30,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		public delegate GRGEN_LIBGR.IMatchesExact<Rule_grappa_rule_addEastWestDoors.IMatch_grappa_rule_addEastWestDoors> MatchInvoker(GRGEN_LGSP.LGSPActionExecutionEnvironment actionEnv, int maxMatches);
 		public MatchInvoker DynamicMatch;
 
-		private const uint IS_MATCHED_BY_INDEPENDENT = 2048u;
+		private const uint IS_MATCHED_BY_INDEPENDENT = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		Rule_grappa_rule_addEastWestDoors.Match_grappa_rule_addEastWestDoors_idpt_0 matched_independent_grappa_rule_addEastWestDoors_idpt_0 = new Rule_grappa_rule_addEastWestDoors.Match_grappa_rule_addEastWestDoors_idpt_0();
 		Rule_grappa_rule_addEastWestDoors.Match_grappa_rule_addEastWestDoors_idpt_1 matched_independent_grappa_rule_addEastWestDoors_idpt_1 = new Rule_grappa_rule_addEastWestDoors.Match_grappa_rule_addEastWestDoors_idpt_1();

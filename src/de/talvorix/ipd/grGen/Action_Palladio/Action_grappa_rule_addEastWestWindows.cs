@@ -40,19 +40,19 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			GRGEN_LGSP.LGSPEdge head_edge_xde1 = graph.edgesByTypeHeads[edge_type_id_xde1];
 			for(GRGEN_LGSP.LGSPEdge cur_edge_xde1 = head_edge_xde1.lgspTypeNext; cur_edge_xde1 != head_edge_xde1; cur_edge_xde1 = cur_edge_xde1.lgspTypeNext)
 			{
-				// Bit 2048 shifted by negLevel marks elements already bound at the current nesting
+				// Bit IS_MATCHED shifted by negLevel marks elements already bound at the current nesting
 				// level, so one graph element is never bound to two pattern elements. The previous
 				// bit is saved first so it can be put back exactly on every exit path.
-				uint prev__edge_xde1 = cur_edge_xde1.lgspFlags & 2048u << negLevel;
-				cur_edge_xde1.lgspFlags |= 2048u << negLevel;
+				uint prev__edge_xde1 = cur_edge_xde1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
+				cur_edge_xde1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 				if(!((GRGEN_MODEL.IXDirectionEdge)cur_edge_xde1).@Wall) {
 					// Every early exit must restore the saved bit. A leftover mark would make
 					// later searches skip this edge as if it were still bound.
-					cur_edge_xde1.lgspFlags = (cur_edge_xde1.lgspFlags & ~(2048u << negLevel)) | prev__edge_xde1;
+					cur_edge_xde1.lgspFlags = (cur_edge_xde1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__edge_xde1;
 					continue;
 				}
 				if(((GRGEN_MODEL.IXDirectionEdge)cur_edge_xde1).@Window) {
-					cur_edge_xde1.lgspFlags = (cur_edge_xde1.lgspFlags & ~(2048u << negLevel)) | prev__edge_xde1;
+					cur_edge_xde1.lgspFlags = (cur_edge_xde1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__edge_xde1;
 					continue;
 				}
 				// Implicit source/target of edge xde1
@@ -65,17 +65,17 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					if(node__node0.lgspType.TypeID != 8 && node__node0.lgspType.TypeID != 9) {
 						continue;
 					}
-					uint prev__node__node0 = node__node0.lgspFlags & 2048u << negLevel;
-					node__node0.lgspFlags |= 2048u << negLevel;
+					uint prev__node__node0 = node__node0.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
+					node__node0.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 					// o1 is whichever end of xde1 was not taken as _node0. Comparing by identity
 					// makes this hold for both values of idx_node__node0.
 					GRGEN_LGSP.LGSPNode node_o1 = node__node0 == cur_edge_xde1.lgspSource ? cur_edge_xde1.lgspTarget : cur_edge_xde1.lgspSource;
 					if(node_o1.lgspType.TypeID != 6) {
-						node__node0.lgspFlags = (node__node0.lgspFlags & ~(2048u << negLevel)) | prev__node__node0;
+						node__node0.lgspFlags = (node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__node__node0;
 						continue;
 					}
-					uint prev__node_o1 = node_o1.lgspFlags & 2048u << negLevel;
-					node_o1.lgspFlags |= 2048u << negLevel;
+					uint prev__node_o1 = node_o1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
+					node_o1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 					// Lookup edge xde2
 					int edge_type_id_xde2 = 4;
 					GRGEN_LGSP.LGSPEdge head_edge_xde2 = graph.edgesByTypeHeads[edge_type_id_xde2];
@@ -83,7 +83,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					{
 						// A set bit here means this edge is xde1 itself, so the two x-direction
 						// edges are always distinct.
-						if((cur_edge_xde2.lgspFlags & (2048u << negLevel)) != 0) {
+						if((cur_edge_xde2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 							continue;
 						}
 						// Both wall edges must lie on the same x axis. Matching AxisID values is
@@ -101,14 +101,14 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							// These checks stop _node1 and o2 from reusing a node already bound to
 							// _node0 or o1. o2 is not marked itself, because no later element at
 							// this level tests it.
-							if((node__node1.lgspFlags & (2048u << negLevel)) != 0) {
+							if((node__node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 								continue;
 							}
 							GRGEN_LGSP.LGSPNode node_o2 = node__node1 == cur_edge_xde2.lgspSource ? cur_edge_xde2.lgspTarget : cur_edge_xde2.lgspSource;
 							if(node_o2.lgspType.TypeID != 6) {
 								continue;
 							}
-							if((node_o2.lgspFlags & (2048u << negLevel)) != 0) {
+							if((node_o2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 								continue;
 							}
 							{ // independent
@@ -117,13 +117,13 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								// them. negLevel must be decremented on every path out of the
 								// block.
 								++negLevel;
-								uint prev_idpt__node_o1 = node_o1.lgspFlags & 2048u << negLevel;
-								node_o1.lgspFlags |= 2048u << negLevel;
+								uint prev_idpt__node_o1 = node_o1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
+								node_o1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 								// o1 was just marked at the inner level, so this catches the case
 								// where o2 and o1 are the same node. Such a pair is rejected.
-								if((node_o2.lgspFlags & (2048u << negLevel)) != 0)
+								if((node_o2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0)
 								{
-									node_o1.lgspFlags = (node_o1.lgspFlags & ~(2048u << negLevel)) | prev_idpt__node_o1;
+									node_o1.lgspFlags = (node_o1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev_idpt__node_o1;
 									--negLevel;
 									continue;
 								}
@@ -147,8 +147,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											// yde2 is marked so the inner search cannot pick the
 											// same edge as yde1. This matters when o1 and o2 share
 											// a y-direction edge.
-											uint prev_idpt__edge_yde2 = cur_edge_yde2.lgspFlags & 2048u << negLevel;
-											cur_edge_yde2.lgspFlags |= 2048u << negLevel;
+											uint prev_idpt__edge_yde2 = cur_edge_yde2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
+											cur_edge_yde2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 											for(int idx_edge_yde1 = 0; idx_edge_yde1 < 2 && !independentFound; ++idx_edge_yde1)
 											{
 												GRGEN_LGSP.LGSPEdge head_edge_yde1 = idx_edge_yde1 == 0 ? node_o1.lgspInhead : node_o1.lgspOuthead;
@@ -159,7 +159,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												do
 												{
 													if(cur_edge_yde1.lgspType.TypeID == 5
-														&& (cur_edge_yde1.lgspFlags & (2048u << negLevel)) == 0
+														&& (cur_edge_yde1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) == 0
 														&& ((GRGEN_MODEL.IYDirectionEdge)cur_edge_yde1).@AxisID < ((GRGEN_MODEL.IYDirectionEdge)cur_edge_yde2).@AxisID)
 													{
 														matched_independent_grappa_rule_addEastWestWindows_idpt_0._node_o1 = node_o1;
@@ -176,7 +176,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											// The mark on yde2 is cleared once its candidate yde1
 											// edges have all been tried, whether a match was found
 											// or not.
-											cur_edge_yde2.lgspFlags = (cur_edge_yde2.lgspFlags & ~(2048u << negLevel)) | prev_idpt__edge_yde2;
+											cur_edge_yde2.lgspFlags = (cur_edge_yde2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev_idpt__edge_yde2;
 										}
 										if(independentFound) {
 											break;
@@ -187,7 +187,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								}
 								// The inner-level mark on o1 is undone before negLevel drops. The
 								// outer mark on o1 stays set until the xde2 loop has finished.
-								node_o1.lgspFlags = (node_o1.lgspFlags & ~(2048u << negLevel)) | prev_idpt__node_o1;
+								node_o1.lgspFlags = (node_o1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev_idpt__node_o1;
 								--negLevel;
 								if(!independentFound) {
 									continue;
@@ -230,9 +230,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									// o1, _node0 and xde1 still hold outer-level marks at this
 									// early return, so they are cleared here. xde2, _node1, o2 and
 									// s were never marked.
-									node_o1.lgspFlags = (node_o1.lgspFlags & ~(2048u << negLevel)) | prev__node_o1;
-									node__node0.lgspFlags = (node__node0.lgspFlags & ~(2048u << negLevel)) | prev__node__node0;
-									cur_edge_xde1.lgspFlags = (cur_edge_xde1.lgspFlags & ~(2048u << negLevel)) | prev__edge_xde1;
+									node_o1.lgspFlags = (node_o1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__node_o1;
+									node__node0.lgspFlags = (node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__node__node0;
+									cur_edge_xde1.lgspFlags = (cur_edge_xde1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__edge_xde1;
 									return matches;
 								}
 							}
@@ -240,10 +240,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					}
 					// This is the normal exit of the xde2 loop, so the marks set for this choice
 					// of _node0 are restored before the next end of xde1 is tried.
-					node_o1.lgspFlags = (node_o1.lgspFlags & ~(2048u << negLevel)) | prev__node_o1;
-					node__node0.lgspFlags = (node__node0.lgspFlags & ~(2048u << negLevel)) | prev__node__node0;
+					node_o1.lgspFlags = (node_o1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__node_o1;
+					node__node0.lgspFlags = (node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__node__node0;
 				}
-				cur_edge_xde1.lgspFlags = (cur_edge_xde1.lgspFlags & ~(2048u << negLevel)) | prev__edge_xde1;
+				cur_edge_xde1.lgspFlags = (cur_edge_xde1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__edge_xde1;
 			}
 			// The returned list is the action's own shared field and is cleared at the start of
 			// the next call. Callers must finish with it before matching again.

@@ -14,7 +14,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// by isoSpace so that each nested pattern level gets its own bit, and marks from an outer
 		/// level never hide elements from an inner one.
 		/// </summary>
-		private const uint MatchedFlag = 2048u;
+		private const uint MatchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		public Rule_grappa_rule_addNorthSouthDoors _rulePattern;
 		private GRGEN_LGSP.LGSPMatchesList<Rule_grappa_rule_addNorthSouthDoors.Match_grappa_rule_addNorthSouthDoors, Rule_grappa_rule_addNorthSouthDoors.IMatch_grappa_rule_addNorthSouthDoors> matches;

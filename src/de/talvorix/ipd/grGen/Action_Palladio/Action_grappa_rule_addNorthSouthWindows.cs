@@ -46,21 +46,21 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			GRGEN_LGSP.LGSPEdge edge_head_yde11 = graph.edgesByTypeHeads[edgesByType_yde11];
 			for(GRGEN_LGSP.LGSPEdge edge_cur_yde11 = edge_head_yde11.lgspTypeNext; edge_cur_yde11 != edge_head_yde11; edge_cur_yde11 = edge_cur_yde11.lgspTypeNext)
 			{
-				// The bit 2048U << numFreeVars marks an element as bound at the current level,
+				// The bit IS_MATCHED << numFreeVars marks an element as bound at the current level,
 				// which keeps the same node or edge from filling two pattern slots. The previous
 				// bit is saved and put back on every exit path, continue and return included, so
 				// nested or repeated searches find the flags untouched.
-				uint prev_edge_cur_yde11 = edge_cur_yde11.lgspFlags & (2048U << numFreeVars);
-				edge_cur_yde11.lgspFlags |= (2048U << numFreeVars);
+				uint prev_edge_cur_yde11 = edge_cur_yde11.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
+				edge_cur_yde11.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
 
 				// Only wall edges that have no window yet qualify. Both rejections restore yde11's
 				// flag before moving on.
 				if(!((GRGEN_MODEL.IYDirectionEdge)edge_cur_yde11).Wall) {
-					edge_cur_yde11.lgspFlags = (edge_cur_yde11.lgspFlags & ~(2048U << numFreeVars)) | prev_edge_cur_yde11;
+					edge_cur_yde11.lgspFlags = (edge_cur_yde11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) | prev_edge_cur_yde11;
 					continue;
 				}
 				if(((GRGEN_MODEL.IYDirectionEdge)edge_cur_yde11).Window) {
-					edge_cur_yde11.lgspFlags = (edge_cur_yde11.lgspFlags & ~(2048U << numFreeVars)) | prev_edge_cur_yde11;
+					edge_cur_yde11.lgspFlags = (edge_cur_yde11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) | prev_edge_cur_yde11;
 					continue;
 				}
 				// yde11 is walked in both directions, so rn11 can be either end of the edge and
@@ -71,23 +71,23 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					if(!(node_cur_rn11.lgspType.TypeID==8 || node_cur_rn11.lgspType.TypeID==9))
 						continue;
 
-					uint prev_node_cur_rn11 = node_cur_rn11.lgspFlags & (2048U << numFreeVars);
-					node_cur_rn11.lgspFlags |= (2048U << numFreeVars);
+					uint prev_node_cur_rn11 = node_cur_rn11.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
+					node_cur_rn11.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
 					GRGEN_LGSP.LGSPNode node_cur_o1 = node_cur_rn11==edge_cur_yde11.lgspSource ? edge_cur_yde11.lgspTarget : edge_cur_yde11.lgspSource;
 					// o1 is the end opposite rn11. It cannot be a node already bound, which also
 					// rules out a self-loop on yde11.
-					if((node_cur_o1.lgspFlags & (2048U << numFreeVars)) != 0) {
-						node_cur_rn11.lgspFlags = (node_cur_rn11.lgspFlags & ~(2048U << numFreeVars)) | prev_node_cur_rn11;
+					if((node_cur_o1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) != 0) {
+						node_cur_rn11.lgspFlags = (node_cur_rn11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) | prev_node_cur_rn11;
 						continue;
 					}
 
-					uint prev_node_cur_o1 = node_cur_o1.lgspFlags & (2048U << numFreeVars);
-					node_cur_o1.lgspFlags |= (2048U << numFreeVars);
+					uint prev_node_cur_o1 = node_cur_o1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
+					node_cur_o1.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
 					// o1 must be exactly an OrientationNode or a PorticoNode. Both marks are
 					// undone on rejection.
 					if(!(node_cur_o1.lgspType==GRGEN_MODEL.NodeType_OrientationNode.typeVar || node_cur_o1.lgspType==GRGEN_MODEL.NodeType_PorticoNode.typeVar)) {
-						node_cur_o1.lgspFlags = (node_cur_o1.lgspFlags & ~(2048U << numFreeVars)) | prev_node_cur_o1;
-						node_cur_rn11.lgspFlags = (node_cur_rn11.lgspFlags & ~(2048U << numFreeVars)) | prev_node_cur_rn11;
+						node_cur_o1.lgspFlags = (node_cur_o1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) | prev_node_cur_o1;
+						node_cur_rn11.lgspFlags = (node_cur_rn11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) | prev_node_cur_rn11;
 						continue;
 					}
 
@@ -102,11 +102,11 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							{
 								// This skips edges of the wrong type and edges already bound, such
 								// as yde11 when it is met again among o1's edges.
-								if(edge_cur_yde12.lgspType.TypeID!=5 || (edge_cur_yde12.lgspFlags & (2048U << numFreeVars))!=0) {
+								if(edge_cur_yde12.lgspType.TypeID!=5 || (edge_cur_yde12.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars))!=0) {
 									continue;
 								}
-								uint prev_edge_cur_yde12 = edge_cur_yde12.lgspFlags & (2048U << numFreeVars);
-								edge_cur_yde12.lgspFlags |= (2048U << numFreeVars);
+								uint prev_edge_cur_yde12 = edge_cur_yde12.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
+								edge_cur_yde12.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
 
 								// yde12 must lie on the mirrored axis, with the lower ID on yde11.
 								// AxisID -3 against 3 passes. 3 against -3 fails on the order
@@ -115,26 +115,26 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								// not found twice in swapped roles.
 								if(!(((GRGEN_MODEL.IYDirectionEdge)edge_cur_yde11).AxisID == ((GRGEN_MODEL.IYDirectionEdge)edge_cur_yde12).AxisID * -1 && ((GRGEN_MODEL.IYDirectionEdge)edge_cur_yde11).AxisID < ((GRGEN_MODEL.IYDirectionEdge)edge_cur_yde12).AxisID))
 								{
-									edge_cur_yde12.lgspFlags = (edge_cur_yde12.lgspFlags & ~(2048U << numFreeVars)) | prev_edge_cur_yde12;
+									edge_cur_yde12.lgspFlags = (edge_cur_yde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) | prev_edge_cur_yde12;
 									continue;
 								}
 								GRGEN_LGSP.LGSPNode node_cur_rn12 = node_cur_o1==edge_cur_yde12.lgspSource ? edge_cur_yde12.lgspTarget : edge_cur_yde12.lgspSource;
 								if(!(node_cur_rn12.lgspType.TypeID==8 || node_cur_rn12.lgspType.TypeID==9))
 								{
-									edge_cur_yde12.lgspFlags = (edge_cur_yde12.lgspFlags & ~(2048U << numFreeVars)) | prev_edge_cur_yde12;
+									edge_cur_yde12.lgspFlags = (edge_cur_yde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) | prev_edge_cur_yde12;
 									continue;
 								}
 								// rn12 is rejected only when it is o1 itself. Other nodes already
 								// bound elsewhere are not excluded at this point.
-								if((node_cur_rn12.lgspFlags & (2048U << numFreeVars)) != 0
+								if((node_cur_rn12.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) != 0
 									&& node_cur_rn12 == node_cur_o1)
 								{
-									edge_cur_yde12.lgspFlags = (edge_cur_yde12.lgspFlags & ~(2048U << numFreeVars)) | prev_edge_cur_yde12;
+									edge_cur_yde12.lgspFlags = (edge_cur_yde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) | prev_edge_cur_yde12;
 									continue;
 								}
 
-								uint prev_node_cur_rn12 = node_cur_rn12.lgspFlags & (2048U << numFreeVars);
-								node_cur_rn12.lgspFlags |= (2048U << numFreeVars);
+								uint prev_node_cur_rn12 = node_cur_rn12.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
+								node_cur_rn12.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
 
 								// Lookup yde21:YDirectionEdge
 								int edgesByType_yde21 = 5;
@@ -142,17 +142,17 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								for(GRGEN_LGSP.LGSPEdge edge_cur_yde21 = edge_head_yde21.lgspTypeNext; edge_cur_yde21 != edge_head_yde21; edge_cur_yde21 = edge_cur_yde21.lgspTypeNext)
 								{
 									// yde21 may not reuse yde11 or yde12.
-									if((edge_cur_yde21.lgspFlags & (2048U << numFreeVars))!=0) {
+									if((edge_cur_yde21.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars))!=0) {
 										continue;
 									}
-									uint prev_edge_cur_yde21 = edge_cur_yde21.lgspFlags & (2048U << numFreeVars);
-									edge_cur_yde21.lgspFlags |= (2048U << numFreeVars);
+									uint prev_edge_cur_yde21 = edge_cur_yde21.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
+									edge_cur_yde21.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
 
 									// yde21 must share yde11's AxisID, so both pairs sit on the
 									// same two axes.
 									if(!(((GRGEN_MODEL.IYDirectionEdge)edge_cur_yde11).AxisID == ((GRGEN_MODEL.IYDirectionEdge)edge_cur_yde21).AxisID))
 									{
-										edge_cur_yde21.lgspFlags = (edge_cur_yde21.lgspFlags & ~(2048U << numFreeVars)) | prev_edge_cur_yde21;
+										edge_cur_yde21.lgspFlags = (edge_cur_yde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) | prev_edge_cur_yde21;
 										continue;
 									}
 									for(int dir_yde21 = 0; dir_yde21 < 2; ++dir_yde21)
@@ -161,23 +161,23 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										if(!(node_cur_rn21.lgspType.TypeID==8 || node_cur_rn21.lgspType.TypeID==9))
 											continue;
 										// rn21 may not be a node already bound in the first pair.
-										if((node_cur_rn21.lgspFlags & (2048U << numFreeVars)) != 0)
+										if((node_cur_rn21.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) != 0)
 											continue;
 
-										uint prev_node_cur_rn21 = node_cur_rn21.lgspFlags & (2048U << numFreeVars);
-										node_cur_rn21.lgspFlags |= (2048U << numFreeVars);
+										uint prev_node_cur_rn21 = node_cur_rn21.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
+										node_cur_rn21.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
 										GRGEN_LGSP.LGSPNode node_cur_o2 = node_cur_rn21==edge_cur_yde21.lgspSource ? edge_cur_yde21.lgspTarget : edge_cur_yde21.lgspSource;
-										if((node_cur_o2.lgspFlags & (2048U << numFreeVars)) != 0) {
-											node_cur_rn21.lgspFlags = (node_cur_rn21.lgspFlags & ~(2048U << numFreeVars)) | prev_node_cur_rn21;
+										if((node_cur_o2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) != 0) {
+											node_cur_rn21.lgspFlags = (node_cur_rn21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) | prev_node_cur_rn21;
 											continue;
 										}
 
-										uint prev_node_cur_o2 = node_cur_o2.lgspFlags & (2048U << numFreeVars);
-										node_cur_o2.lgspFlags |= (2048U << numFreeVars);
+										uint prev_node_cur_o2 = node_cur_o2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
+										node_cur_o2.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
 										// o2 has the same type restriction as o1.
 										if(!(node_cur_o2.lgspType==GRGEN_MODEL.NodeType_OrientationNode.typeVar || node_cur_o2.lgspType==GRGEN_MODEL.NodeType_PorticoNode.typeVar)) {
-											node_cur_o2.lgspFlags = (node_cur_o2.lgspFlags & ~(2048U << numFreeVars)) | prev_node_cur_o2;
-											node_cur_rn21.lgspFlags = (node_cur_rn21.lgspFlags & ~(2048U << numFreeVars)) | prev_node_cur_rn21;
+											node_cur_o2.lgspFlags = (node_cur_o2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) | prev_node_cur_o2;
+											node_cur_rn21.lgspFlags = (node_cur_rn21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) | prev_node_cur_rn21;
 											continue;
 										}
 
@@ -189,12 +189,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										// are not disturbed. numFreeVars must drop back by one
 										// before the main search goes on.
 										++numFreeVars;
-										uint prev_idpt_node_cur_o1 = node_cur_o1.lgspFlags & (2048U << numFreeVars);
-										node_cur_o1.lgspFlags |= (2048U << numFreeVars);
+										uint prev_idpt_node_cur_o1 = node_cur_o1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
+										node_cur_o1.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
 										// o1 was just marked at the new level. If o2 carried that
 										// bit it would be the same node, and the independent part
 										// needs two distinct ends.
-										if((node_cur_o2.lgspFlags & (2048U << numFreeVars)) == 0)
+										if((node_cur_o2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) == 0)
 										{
 											for(int dir_xde2 = 0; dir_xde2 < 2 && !independentFound; ++dir_xde2)
 											{
@@ -206,8 +206,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													{
 														if(edge_cur_xde2.lgspType.TypeID!=4) { continue; }
 
-														uint prev_edge_cur_xde2 = edge_cur_xde2.lgspFlags & (2048U << numFreeVars);
-														edge_cur_xde2.lgspFlags |= (2048U << numFreeVars);
+														uint prev_edge_cur_xde2 = edge_cur_xde2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
+														edge_cur_xde2.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars);
 
 														for(int dir_xde1 = 0; dir_xde1 < 2 && !independentFound; ++dir_xde1)
 														{
@@ -220,7 +220,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																	if(edge_cur_xde1.lgspType.TypeID!=4) { continue; }
 																	// xde2 carries the new-level bit here, so this
 																	// rejects xde1 being the same edge as xde2.
-																	if((edge_cur_xde1.lgspFlags & (2048U << numFreeVars))!=0) {
+																	if((edge_cur_xde1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars))!=0) {
 																		continue;
 																	}
 																	// The order is strict. Equal X AxisIDs on xde1 and
@@ -240,22 +240,22 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																} while((edge_cur_xde1 = dir_xde1==0 ? edge_cur_xde1.lgspInNext : edge_cur_xde1.lgspOutNext) != head_edge_xde1);
 															}
 														}
-														edge_cur_xde2.lgspFlags = edge_cur_xde2.lgspFlags & ~(2048U << numFreeVars) | prev_edge_cur_xde2;
+														edge_cur_xde2.lgspFlags = edge_cur_xde2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_edge_cur_xde2;
 														if(independentFound)
 															break;
 													} while((edge_cur_xde2 = dir_xde2==0 ? edge_cur_xde2.lgspInNext : edge_cur_xde2.lgspOutNext) != head_edge_xde2);
 												}
 											}
 										}
-										node_cur_o1.lgspFlags = node_cur_o1.lgspFlags & ~(2048U << numFreeVars) | prev_idpt_node_cur_o1;
+										node_cur_o1.lgspFlags = node_cur_o1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_idpt_node_cur_o1;
 										--numFreeVars;
 
 										// With no X-edge pair between o1 and o2, this candidate o2
 										// is dropped and its marks are cleared.
 										if(!independentFound)
 										{
-											node_cur_o2.lgspFlags = node_cur_o2.lgspFlags & ~(2048U << numFreeVars) | prev_node_cur_o2;
-											node_cur_rn21.lgspFlags = node_cur_rn21.lgspFlags & ~(2048U << numFreeVars) | prev_node_cur_rn21;
+											node_cur_o2.lgspFlags = node_cur_o2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_node_cur_o2;
+											node_cur_rn21.lgspFlags = node_cur_rn21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_node_cur_rn21;
 											continue;
 										}
 
@@ -269,7 +269,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												do
 												{
 													if(edge_cur_yde22.lgspType.TypeID!=5) { continue; }
-													if((edge_cur_yde22.lgspFlags & (2048U << numFreeVars))!=0) {
+													if((edge_cur_yde22.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars))!=0) {
 														continue;
 													}
 													// yde21/yde22 follow the same mirrored-axis rule as
@@ -286,7 +286,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													}
 													// rn22 is rejected only when it is already bound as
 													// rn11, o1, rn12 or o2.
-													if((node_cur_rn22.lgspFlags & (2048U << numFreeVars)) != 0
+													if((node_cur_rn22.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) != 0
 														&& (node_cur_rn22==node_cur_rn11 || node_cur_rn22==node_cur_o1 || node_cur_rn22==node_cur_rn12 || node_cur_rn22==node_cur_o2))
 													{
 														continue;
@@ -300,7 +300,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 														// Any unbound StatusNode in OPENINGS state completes
 														// a match. Several such nodes each yield a separate
 														// match with the same walls.
-														if(((node_cur_s.lgspFlags & (2048U << numFreeVars)) != 0) || ( ((GRGEN_MODEL.IStatusNode)node_cur_s).State != GRGEN_MODEL.ENUM_States.OPENINGS ))
+														if(((node_cur_s.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) != 0) || ( ((GRGEN_MODEL.IStatusNode)node_cur_s).State != GRGEN_MODEL.ENUM_States.OPENINGS ))
 														{
 															continue;
 														}
@@ -342,34 +342,34 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 															graph.MoveHeadAfter(edge_cur_yde21);
 															if(dir_yde12 == 0) node_cur_o1.MoveInHeadAfter(edge_cur_yde12); else node_cur_o1.MoveOutHeadAfter(edge_cur_yde12);
 															graph.MoveHeadAfter(edge_cur_yde11);
-															node_cur_o2.lgspFlags = node_cur_o2.lgspFlags & ~(2048U << numFreeVars) | prev_node_cur_o2;
-															node_cur_rn21.lgspFlags = node_cur_rn21.lgspFlags & ~(2048U << numFreeVars) | prev_node_cur_rn21;
-															edge_cur_yde21.lgspFlags = edge_cur_yde21.lgspFlags & ~(2048U << numFreeVars) | prev_edge_cur_yde21;
-															node_cur_rn12.lgspFlags = node_cur_rn12.lgspFlags & ~(2048U << numFreeVars) | prev_node_cur_rn12;
-															edge_cur_yde12.lgspFlags = edge_cur_yde12.lgspFlags & ~(2048U << numFreeVars) | prev_edge_cur_yde12;
-															node_cur_o1.lgspFlags = node_cur_o1.lgspFlags & ~(2048U << numFreeVars) | prev_node_cur_o1;
-															node_cur_rn11.lgspFlags = node_cur_rn11.lgspFlags & ~(2048U << numFreeVars) | prev_node_cur_rn11;
-															edge_cur_yde11.lgspFlags = edge_cur_yde11.lgspFlags & ~(2048U << numFreeVars) | prev_edge_cur_yde11;
+															node_cur_o2.lgspFlags = node_cur_o2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_node_cur_o2;
+															node_cur_rn21.lgspFlags = node_cur_rn21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_node_cur_rn21;
+															edge_cur_yde21.lgspFlags = edge_cur_yde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_edge_cur_yde21;
+															node_cur_rn12.lgspFlags = node_cur_rn12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_node_cur_rn12;
+															edge_cur_yde12.lgspFlags = edge_cur_yde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_edge_cur_yde12;
+															node_cur_o1.lgspFlags = node_cur_o1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_node_cur_o1;
+															node_cur_rn11.lgspFlags = node_cur_rn11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_node_cur_rn11;
+															edge_cur_yde11.lgspFlags = edge_cur_yde11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_edge_cur_yde11;
 															return matches;
 														}
 													}
 												} while((edge_cur_yde22 = dir_yde22==0 ? edge_cur_yde22.lgspInNext : edge_cur_yde22.lgspOutNext) != head_edge_yde22);
 											}
 										}
-										node_cur_o2.lgspFlags = node_cur_o2.lgspFlags & ~(2048U << numFreeVars) | prev_node_cur_o2;
-										node_cur_rn21.lgspFlags = node_cur_rn21.lgspFlags & ~(2048U << numFreeVars) | prev_node_cur_rn21;
+										node_cur_o2.lgspFlags = node_cur_o2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_node_cur_o2;
+										node_cur_rn21.lgspFlags = node_cur_rn21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_node_cur_rn21;
 									}
-									edge_cur_yde21.lgspFlags = edge_cur_yde21.lgspFlags & ~(2048U << numFreeVars) | prev_edge_cur_yde21;
+									edge_cur_yde21.lgspFlags = edge_cur_yde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_edge_cur_yde21;
 								}
-								node_cur_rn12.lgspFlags = node_cur_rn12.lgspFlags & ~(2048U << numFreeVars) | prev_node_cur_rn12;
-								edge_cur_yde12.lgspFlags = edge_cur_yde12.lgspFlags & ~(2048U << numFreeVars) | prev_edge_cur_yde12;
+								node_cur_rn12.lgspFlags = node_cur_rn12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_node_cur_rn12;
+								edge_cur_yde12.lgspFlags = edge_cur_yde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_edge_cur_yde12;
 							} while((edge_cur_yde12 = dir_yde12==0 ? edge_cur_yde12.lgspInNext : edge_cur_yde12.lgspOutNext) != head_edge_yde12);
 						}
 					}
-					node_cur_o1.lgspFlags = node_cur_o1.lgspFlags & ~(2048U << numFreeVars) | prev_node_cur_o1;
-					node_cur_rn11.lgspFlags = node_cur_rn11.lgspFlags & ~(2048U << numFreeVars) | prev_node_cur_rn11;
+					node_cur_o1.lgspFlags = node_cur_o1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_node_cur_o1;
+					node_cur_rn11.lgspFlags = node_cur_rn11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars) | prev_node_cur_rn11;
 				}
-				edge_cur_yde11.lgspFlags = (edge_cur_yde11.lgspFlags & ~(2048U << numFreeVars)) | prev_edge_cur_yde11;
+				edge_cur_yde11.lgspFlags = (edge_cur_yde11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << numFreeVars)) | prev_edge_cur_yde11;
 			}
 			return matches;
 		}

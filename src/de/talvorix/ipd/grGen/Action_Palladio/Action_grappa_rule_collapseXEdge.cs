@@ -14,7 +14,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// </summary>
 		private static Action_grappa_rule_collapseXEdge instance = new Action_grappa_rule_collapseXEdge();
 		// flag marking an element as matched, shifted by the current nesting level
-		private const uint MATCHED_FLAG = 2048u;
+		private const uint MATCHED_FLAG = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 		public Rule_grappa_rule_collapseXEdge _rulePattern;
 		/// <summary>
 		/// This list is reused and cleared on every search, so a result returned earlier becomes

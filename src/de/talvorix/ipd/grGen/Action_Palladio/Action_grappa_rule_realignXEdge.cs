@@ -17,10 +17,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	{
 		/// <summary>
 		/// Each nesting level of the search gets its own bit, IS_MATCHED_FLAG &lt;&lt; negLevel.
-		/// Level 0 uses 2048 and the first independent level uses 4096. This lets an independent
+		/// Level 0 uses IS_MATCHED and the first independent level uses 4096. This lets an independent
 		/// sub-search mark elements without disturbing the marks of the enclosing pattern.
 		/// </summary>
-		private const uint IS_MATCHED_FLAG = 2048u;
+		private const uint IS_MATCHED_FLAG = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		public Rule_grappa_rule_realignXEdge _rulePattern;
 		/// <summary>

@@ -24,7 +24,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 
 		private GRGEN_LGSP.LGSPMatchesList<Rule_grappa_rule_realignYEdge.Match_grappa_rule_realignYEdge, Rule_grappa_rule_realignYEdge.IMatch_grappa_rule_realignYEdge> matches;
 
-		private const uint IS_MATCHED = 2048u;
+		private const uint IS_MATCHED = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		public delegate GRGEN_LIBGR.IMatchesExact<Rule_grappa_rule_realignYEdge.IMatch_grappa_rule_realignYEdge> MatchInvoker(GRGEN_LGSP.LGSPActionExecutionEnvironment actionEnv, int maxMatches, double grappa_rule_realignYEdge_var_offset);
 		public MatchInvoker DynamicMatch;

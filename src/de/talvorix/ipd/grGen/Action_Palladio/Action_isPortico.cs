@@ -50,12 +50,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			{
 				do
 				{
-					// The 2048u << negLevel bit marks elements already bound in this match. It
+					// The IS_MATCHED << negLevel bit marks elements already bound in this match. It
 					// keeps the second type-5 edge from reusing the first one and keeps the second
 					// orientation node from reusing o. The old bit is saved here so it can be
 					// restored exactly.
-					uint origflags_edge__edge1 = cur_edge__edge1.lgspFlags & (2048u << negLevel);
-					cur_edge__edge1.lgspFlags |= 2048u << negLevel;
+					uint origflags_edge__edge1 = cur_edge__edge1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+					cur_edge__edge1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 					// The edge is taken as undirected, so both ends are tried as p. An edge whose
 					// two ends both fit is tried in each direction.
 					for(int i = 0; i < 2; ++i)
@@ -68,15 +68,15 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						if(node_o.lgspType.TypeID != 6) {
 							continue;
 						}
-						uint _flags_node_o = node_o.lgspFlags & (2048u << negLevel);
-						node_o.lgspFlags |= 2048u << negLevel;
+						uint _flags_node_o = node_o.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+						node_o.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 						// This passes only when north is requested and o faces NORTH, or south is
 						// requested and o faces SOUTH. On any other combination the mark on o is
 						// cleared before the next candidate is tried.
 						if((((GRGEN_MODEL.IOrientationNode)node_o).Direction != GRGEN_MODEL.ENUM_Directions.NORTH || !var_north)
 							&& (((GRGEN_MODEL.IOrientationNode)node_o).Direction != GRGEN_MODEL.ENUM_Directions.SOUTH || var_north))
 						{
-							node_o.lgspFlags = node_o.lgspFlags & ~(2048u << negLevel) | _flags_node_o;
+							node_o.lgspFlags = node_o.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | _flags_node_o;
 							continue;
 						}
 						for(int j = 0; j < 2; ++j)
@@ -92,7 +92,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									}
 									// This skips the edge that is already bound as y, so the two
 									// type-5 edges of p are always distinct.
-									if((cur_edge__edge3.lgspFlags & (2048u << negLevel)) != 0) {
+									if((cur_edge__edge3.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 										continue;
 									}
 									GRGEN_LGSP.LGSPNode node__node2 = (node_p==cur_edge__edge3.lgspSource) ? cur_edge__edge3.lgspTarget : cur_edge__edge3.lgspSource;
@@ -118,7 +118,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												// This rejects the orientation node already bound as
 												// o. The two orientation nodes joined to p must be
 												// different nodes.
-												if((node__node1.lgspFlags & (2048u << negLevel)) != 0) {
+												if((node__node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 													continue;
 												}
 
@@ -164,8 +164,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 														else
 															node_p.MoveOutHeadAfter(cur_edge__edge3);
 														graph.MoveHeadAfter(cur_edge__edge1);
-														node_o.lgspFlags = node_o.lgspFlags & ~(2048u << negLevel) | _flags_node_o;
-														cur_edge__edge1.lgspFlags = cur_edge__edge1.lgspFlags & ~(2048u << negLevel) | origflags_edge__edge1;
+														node_o.lgspFlags = node_o.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | _flags_node_o;
+														cur_edge__edge1.lgspFlags = cur_edge__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | origflags_edge__edge1;
 														return matches;
 													}
 												}
@@ -177,9 +177,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						}
 						// The mark on o has to be cleared on every exit path. Otherwise a later
 						// candidate would wrongly see o as already taken.
-						node_o.lgspFlags = node_o.lgspFlags & ~(2048u << negLevel) | _flags_node_o;
+						node_o.lgspFlags = node_o.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | _flags_node_o;
 					}
-					cur_edge__edge1.lgspFlags = cur_edge__edge1.lgspFlags & ~(2048u << negLevel) | origflags_edge__edge1;
+					cur_edge__edge1.lgspFlags = cur_edge__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | origflags_edge__edge1;
 				} while((cur_edge__edge1 = cur_edge__edge1.lgspTypeNext) != head_edge__edge1);
 			}
 			return matches;

@@ -37,10 +37,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		{
 			GRGEN_LGSP.LGSPGraph graph = actionEnv.graph;
 			matches.Clear();
-			// Keeps the flag bit at 2048 for the outermost matcher. The bit marks graph elements
+			// Keeps the flag bit at IS_MATCHED for the outermost matcher. The bit marks graph elements
 			// already bound in this search.
 			int isoSpace = 0;
-			uint flagmask__candidate_edge__edge_2 = 2048u << isoSpace;
+			uint flagmask__candidate_edge__edge_2 = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 
 			bool var_north = (bool)(isPotentialPortico_var_north);
 			int type_id_candidate_edge__edge_2 = 5;
@@ -62,7 +62,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					}
 					// This uses the same bit value as the edge mask. That is fine, because nodes
 					// and edges carry separate flag fields.
-					uint flagmask__node_2 = 2048u << isoSpace;
+					uint flagmask__node_2 = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 					uint prev__candidate__node_2 = candidate__node_2.lgspFlags & flagmask__node_2;
 					candidate__node_2.lgspFlags |= flagmask__node_2;
 					GRGEN_LGSP.LGSPNode candidate__node_0 = candidate__node_2==candidate_edge__edge_2.lgspSource ? candidate_edge__edge_2.lgspTarget : candidate_edge__edge_2.lgspSource;

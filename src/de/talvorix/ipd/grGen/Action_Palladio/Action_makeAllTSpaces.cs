@@ -57,11 +57,11 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
             for(GRGEN_LGSP.LGSPEdge candidate_edge_fcy1 = head_candidate_edge_fcy1.lgspTypeNext; candidate_edge_fcy1 != head_candidate_edge_fcy1; candidate_edge_fcy1 = candidate_edge_fcy1.lgspTypeNext)
             {
                 uint prev__candidate_edge_fcy1;
-                // Bit 2048 shifted by negLevel marks an element as already bound in this match, so
+                // Bit IS_MATCHED shifted by negLevel marks an element as already bound in this match, so
                 // no node or edge is bound twice. The previous bit is saved first so it can be
                 // restored exactly on backtrack or early return.
-                prev__candidate_edge_fcy1 = candidate_edge_fcy1.lgspFlags & ((uint)2048 << negLevel);
-                candidate_edge_fcy1.lgspFlags |= (uint)2048 << negLevel;
+                prev__candidate_edge_fcy1 = candidate_edge_fcy1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+                candidate_edge_fcy1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
                 // Only start edges whose AxisID is 0 can be fcy1. All other edges of type id 5 are
                 // rejected here, before any node is visited.
                 if(((GRGEN_MODEL.IYDirectionEdge)candidate_edge_fcy1).@AxisID.Equals((int)0))
@@ -75,17 +75,17 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                         if(candidate_rcn2.lgspType.TypeID != 9)
                             continue;
                         uint prev__candidate_rcn2;
-                        prev__candidate_rcn2 = candidate_rcn2.lgspFlags & ((uint)2048 << negLevel);
-                        candidate_rcn2.lgspFlags |= (uint)2048 << negLevel;
+                        prev__candidate_rcn2 = candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+                        candidate_rcn2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
                         GRGEN_LGSP.LGSPNode candidate_rcn1 = (candidate_rcn2 == candidate_edge_fcy1.lgspSource) ? candidate_edge_fcy1.lgspTarget : candidate_edge_fcy1.lgspSource;
                         // rcn1 is the other end of fcy1 and must also have type id 9 and be
                         // unbound. For a self-loop, rcn1 equals rcn2 and is already marked, so
                         // loops never match.
-                        if(candidate_rcn1.lgspType.TypeID == 9 && (candidate_rcn1.lgspFlags & ((uint)2048 << negLevel)) == 0)
+                        if(candidate_rcn1.lgspType.TypeID == 9 && (candidate_rcn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) == 0)
                         {
                             uint prev__candidate_rcn1;
-                            prev__candidate_rcn1 = candidate_rcn1.lgspFlags & ((uint)2048 << negLevel);
-                            candidate_rcn1.lgspFlags |= (uint)2048 << negLevel;
+                            prev__candidate_rcn1 = candidate_rcn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+                            candidate_rcn1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
                             for(int search_index_edge_ey2 = 0; search_index_edge_ey2 < 2; ++search_index_edge_ey2)
                             {
                                 // Pass 0 walks the incoming list of rcn2 and pass 1 its outgoing
@@ -98,20 +98,20 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                 {
                                     // ey2 is any unbound edge of type id 5 at rcn2. Since fcy1 is
                                     // already marked, ey2 is never the start edge itself.
-                                    if(candidate_edge_ey2.lgspType.TypeID == 5 && (candidate_edge_ey2.lgspFlags & ((uint)2048 << negLevel)) == 0)
+                                    if(candidate_edge_ey2.lgspType.TypeID == 5 && (candidate_edge_ey2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) == 0)
                                     {
                                         uint prev__candidate_edge_ey2;
-                                        prev__candidate_edge_ey2 = candidate_edge_ey2.lgspFlags & ((uint)2048 << negLevel);
-                                        candidate_edge_ey2.lgspFlags |= (uint)2048 << negLevel;
+                                        prev__candidate_edge_ey2 = candidate_edge_ey2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+                                        candidate_edge_ey2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
                                         GRGEN_LGSP.LGSPNode candidate_n2 = (candidate_rcn2 == candidate_edge_ey2.lgspSource) ? candidate_edge_ey2.lgspTarget : candidate_edge_ey2.lgspSource;
                                         // n2, the far end of ey2, may be of any node type but must
                                         // be unbound. This keeps it distinct from rcn1, rcn2 and
                                         // the other pattern nodes.
-                                        if((candidate_n2.lgspFlags & ((uint)2048 << negLevel)) == 0)
+                                        if((candidate_n2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) == 0)
                                         {
                                             uint prev__candidate_n2;
-                                            prev__candidate_n2 = candidate_n2.lgspFlags & ((uint)2048 << negLevel);
-                                            candidate_n2.lgspFlags |= (uint)2048 << negLevel;
+                                            prev__candidate_n2 = candidate_n2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+                                            candidate_n2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
                                             for(int search_index_edge_ey1 = 0; search_index_edge_ey1 < 2; ++search_index_edge_ey1)
                                             {
                                                 GRGEN_LGSP.LGSPEdge head_candidate_edge_ey1 = search_index_edge_ey1 == 0 ? candidate_rcn2.lgspInhead : candidate_rcn2.lgspOuthead;
@@ -125,17 +125,17 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                     // fcy1 are marked, ey1 is always a third, distinct
                                                     // edge.
                                                     if(candidate_edge_ey1.lgspType.TypeID == 5
-                                                        && (candidate_edge_ey1.lgspFlags & ((uint)2048 << negLevel)) == 0
+                                                        && (candidate_edge_ey1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) == 0
                                                         && ((GRGEN_MODEL.IYDirectionEdge)candidate_edge_ey1).@AxisID.Equals(((GRGEN_MODEL.IYDirectionEdge)candidate_edge_ey2).@AxisID))
                                                     {
                                                         GRGEN_LGSP.LGSPNode candidate_n1 = (candidate_rcn2 == candidate_edge_ey1.lgspSource) ? candidate_edge_ey1.lgspTarget : candidate_edge_ey1.lgspSource;
                                                         // n1 must be unbound too, so n1 and n2 are always
                                                         // different nodes.
-                                                        if((candidate_n1.lgspFlags & ((uint)2048 << negLevel)) == 0)
+                                                        if((candidate_n1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) == 0)
                                                         {
                                                             uint prev__candidate_n1;
-                                                            prev__candidate_n1 = candidate_n1.lgspFlags & ((uint)2048 << negLevel);
-                                                            candidate_n1.lgspFlags |= (uint)2048 << negLevel;
+                                                            prev__candidate_n1 = candidate_n1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+                                                            candidate_n1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
                                                             // iterate over all status nodes
                                                             int type_id_candidate_s = 1;
                                                             GRGEN_LGSP.LGSPNode head_candidate_s = graph.nodesByTypeHeads[type_id_candidate_s];
@@ -147,7 +147,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                             {
                                                                 // Bound status nodes are skipped so that no element
                                                                 // is reused across roles.
-                                                                if((candidate_s.lgspFlags & ((uint)2048 << negLevel)) != 0)
+                                                                if((candidate_s.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0)
                                                                     continue;
                                                                 if(!((GRGEN_MODEL.IStatusNode)candidate_s).@State.Equals(GRGEN_MODEL.ENUM_States.@LAYOUT))
                                                                     continue;
@@ -184,18 +184,18 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                                     // The marks are cleared in reverse binding order,
                                                                     // restoring each saved bit, so the graph's flags are
                                                                     // left exactly as they were on entry.
-                                                                    candidate_n1.lgspFlags = candidate_n1.lgspFlags & ~((uint)2048 << negLevel) | prev__candidate_n1;
-                                                                    candidate_n2.lgspFlags = candidate_n2.lgspFlags & ~((uint)2048 << negLevel) | prev__candidate_n2;
-                                                                    candidate_edge_ey2.lgspFlags = candidate_edge_ey2.lgspFlags & ~((uint)2048 << negLevel) | prev__candidate_edge_ey2;
-                                                                    candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)2048 << negLevel) | prev__candidate_rcn1;
-                                                                    candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)2048 << negLevel) | prev__candidate_rcn2;
-                                                                    candidate_edge_fcy1.lgspFlags = candidate_edge_fcy1.lgspFlags & ~((uint)2048 << negLevel) | prev__candidate_edge_fcy1;
+                                                                    candidate_n1.lgspFlags = candidate_n1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_n1;
+                                                                    candidate_n2.lgspFlags = candidate_n2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_n2;
+                                                                    candidate_edge_ey2.lgspFlags = candidate_edge_ey2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_edge_ey2;
+                                                                    candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_rcn1;
+                                                                    candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_rcn2;
+                                                                    candidate_edge_fcy1.lgspFlags = candidate_edge_fcy1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_edge_fcy1;
                                                                     return matches;
                                                                 }
                                                             }
                                                             // When no status node qualifies, n1 is released and
                                                             // the search backtracks to the next ey1 candidate.
-                                                            candidate_n1.lgspFlags = candidate_n1.lgspFlags & ~((uint)2048 << negLevel) | prev__candidate_n1;
+                                                            candidate_n1.lgspFlags = candidate_n1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_n1;
                                                         }
                                                     }
                                                     if(search_index_edge_ey1 == 0)
@@ -209,9 +209,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                 }
                                                 while(candidate_edge_ey1 != head_candidate_edge_ey1);
                                             }
-                                            candidate_n2.lgspFlags = candidate_n2.lgspFlags & ~((uint)2048 << negLevel) | prev__candidate_n2;
+                                            candidate_n2.lgspFlags = candidate_n2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_n2;
                                         }
-                                        candidate_edge_ey2.lgspFlags = candidate_edge_ey2.lgspFlags & ~((uint)2048 << negLevel) | prev__candidate_edge_ey2;
+                                        candidate_edge_ey2.lgspFlags = candidate_edge_ey2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_edge_ey2;
                                     }
                                     if(search_index_edge_ey2 == 0)
                                     {
@@ -224,12 +224,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                 }
                                 while(candidate_edge_ey2 != head_candidate_edge_ey2);
                             }
-                            candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)2048 << negLevel) | prev__candidate_rcn1;
+                            candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_rcn1;
                         }
-                        candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)2048 << negLevel) | prev__candidate_rcn2;
+                        candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_rcn2;
                     }
                 }
-                candidate_edge_fcy1.lgspFlags = candidate_edge_fcy1.lgspFlags & ~((uint)2048 << negLevel) | prev__candidate_edge_fcy1;
+                candidate_edge_fcy1.lgspFlags = candidate_edge_fcy1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_edge_fcy1;
             }
             return matches;
         }

@@ -43,33 +43,33 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				// later steps cannot bind it a second time, which keeps the pattern
 				// homomorphism-free. The prior bit value is saved so the mark can be undone
 				// exactly, even when an outer search at the same level has already set it.
-				uint prev_xde3 = candidate_xde3.lgspFlags & (2048u << negLevel);
-				candidate_xde3.lgspFlags |= 2048u << negLevel;
+				uint prev_xde3 = candidate_xde3.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+				candidate_xde3.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 				// Condition 
 				if(((GRGEN_MODEL.IXDirectionEdge)candidate_xde3).AxisID != var_toAxisID) {
 					// Every early exit has to restore the saved bit. A leaked mark would make this
 					// element invisible to every later search that uses the same flag.
-					candidate_xde3.lgspFlags = candidate_xde3.lgspFlags & ~(2048u << negLevel) | prev_xde3;
+					candidate_xde3.lgspFlags = candidate_xde3.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_xde3;
 					continue;
 				}
 				// Both directions of xde3 
 				for(int direction_xde3 = 0; direction_xde3 < 2; direction_xde3++)
 				{
 					GRGEN_LGSP.LGSPNode candidate__node1 = direction_xde3 == 0 ? candidate_xde3.lgspSource : candidate_xde3.lgspTarget;
-					uint prev__node1 = candidate__node1.lgspFlags & (2048u << negLevel);
-					candidate__node1.lgspFlags |= 2048u << negLevel;
+					uint prev__node1 = candidate__node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+					candidate__node1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 					// rcn3 is whichever endpoint of xde3 is not _node1. Trying both directions
 					// lets an undirected-style match bind either end, so one edge can give up to
 					// two candidate pairs.
 					GRGEN_LGSP.LGSPNode candidate_rcn3 = candidate__node1 == candidate_xde3.lgspSource ? candidate_xde3.lgspTarget : candidate_xde3.lgspSource;
 					// Type 9 is the only node type accepted for rcn3. The flag test keeps rcn3
 					// from being the same node as _node1 when xde3 is a self-loop.
-					if(candidate_rcn3.lgspType.TypeID != 9 || (candidate_rcn3.lgspFlags & (2048u << negLevel)) != 0) {
-						candidate__node1.lgspFlags = candidate__node1.lgspFlags & ~(2048u << negLevel) | prev__node1;
+					if(candidate_rcn3.lgspType.TypeID != 9 || (candidate_rcn3.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
+						candidate__node1.lgspFlags = candidate__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__node1;
 						continue;
 					}
-					uint prev_rcn3 = candidate_rcn3.lgspFlags & (2048u << negLevel);
-					candidate_rcn3.lgspFlags |= 2048u << negLevel;
+					uint prev_rcn3 = candidate_rcn3.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+					candidate_rcn3.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 					// Extend incident fy2 from rcn3 
 					for(int direction_fy2 = 0; direction_fy2 < 2; direction_fy2++)
 					{
@@ -85,20 +85,20 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							// which advances to the next incident edge. Rejected edges are
 							// therefore skipped without stopping the walk round the circular list.
 							if(candidate_fy2.lgspType.TypeID != 5) continue;
-							uint prev_fy2 = candidate_fy2.lgspFlags & (2048u << negLevel);
-							candidate_fy2.lgspFlags |= 2048u << negLevel;
+							uint prev_fy2 = candidate_fy2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+							candidate_fy2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 							// Condition 
 							if(((GRGEN_MODEL.IYDirectionEdge)candidate_fy2).AxisID != 0) {
-								candidate_fy2.lgspFlags = candidate_fy2.lgspFlags & ~(2048u << negLevel) | prev_fy2;
+								candidate_fy2.lgspFlags = candidate_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_fy2;
 								continue;
 							}
 							GRGEN_LGSP.LGSPNode candidate_rcn2 = candidate_rcn3 == candidate_fy2.lgspSource ? candidate_fy2.lgspTarget : candidate_fy2.lgspSource;
-							if(candidate_rcn2.lgspType.TypeID != 9 || (candidate_rcn2.lgspFlags & (2048u << negLevel)) != 0) {
-								candidate_fy2.lgspFlags = candidate_fy2.lgspFlags & ~(2048u << negLevel) | prev_fy2;
+							if(candidate_rcn2.lgspType.TypeID != 9 || (candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
+								candidate_fy2.lgspFlags = candidate_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_fy2;
 								continue;
 							}
-							uint prev_rcn2 = candidate_rcn2.lgspFlags & (2048u << negLevel);
-							candidate_rcn2.lgspFlags |= 2048u << negLevel;
+							uint prev_rcn2 = candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+							candidate_rcn2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 							// Extend incident fy1 from rcn2 
 							for(int direction_fy1 = 0; direction_fy1 < 2; direction_fy1++)
 							{
@@ -111,13 +111,13 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									// set no mark of their own until rcn1. Rejecting fy1 therefore
 									// needs no restore, while the flag test still stops fy1 from
 									// reusing fy2.
-									if(candidate_fy1.lgspType.TypeID != 5 || (candidate_fy1.lgspFlags & (2048u << negLevel)) != 0) continue;
+									if(candidate_fy1.lgspType.TypeID != 5 || (candidate_fy1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) continue;
 									// Condition 
 									if(((GRGEN_MODEL.IYDirectionEdge)candidate_fy1).AxisID != 0) continue;
 									GRGEN_LGSP.LGSPNode candidate_rcn1 = candidate_rcn2 == candidate_fy1.lgspSource ? candidate_fy1.lgspTarget : candidate_fy1.lgspSource;
-									if(candidate_rcn1.lgspType.TypeID != 9 || (candidate_rcn1.lgspFlags & (2048u << negLevel)) != 0) continue;
-									uint prev_rcn1 = candidate_rcn1.lgspFlags & (2048u << negLevel);
-									candidate_rcn1.lgspFlags |= 2048u << negLevel;
+									if(candidate_rcn1.lgspType.TypeID != 9 || (candidate_rcn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) continue;
+									uint prev_rcn1 = candidate_rcn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+									candidate_rcn1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 									// Extend incident xde1 from rcn1 
 									for(int direction_xde1 = 0; direction_xde1 < 2; direction_xde1++)
 									{
@@ -126,15 +126,15 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										GRGEN_LGSP.LGSPEdge candidate_xde1 = head_candidate_xde1;
 										do
 										{
-											if(candidate_xde1.lgspType.TypeID != 4 || (candidate_xde1.lgspFlags & (2048u << negLevel)) != 0) continue;
+											if(candidate_xde1.lgspType.TypeID != 4 || (candidate_xde1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) continue;
 											// Condition 
 											if(((GRGEN_MODEL.IXDirectionEdge)candidate_xde1).AxisID != var_fromAxisID) continue;
 											// _node0 has no type check, so any node type at the
 											// far end of xde1 is accepted.
 											GRGEN_LGSP.LGSPNode candidate__node0 = candidate_rcn1 == candidate_xde1.lgspSource ? candidate_xde1.lgspTarget : candidate_xde1.lgspSource;
-											if((candidate__node0.lgspFlags & (2048u << negLevel)) != 0) continue;
-											uint prev__node0 = candidate__node0.lgspFlags & (2048u << negLevel);
-											candidate__node0.lgspFlags |= 2048u << negLevel;
+											if((candidate__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) continue;
+											uint prev__node0 = candidate__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+											candidate__node0.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 											// Lookup s 
 											int type_id_candidate_s = 1;
 											GRGEN_LGSP.LGSPNode head_candidate_s = graph.nodesByTypeHeads[type_id_candidate_s];
@@ -143,7 +143,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											// status nodes produce two matches for the same axes.
 											for(GRGEN_LGSP.LGSPNode candidate_s = head_candidate_s.lgspTypeNext; candidate_s != head_candidate_s; candidate_s = candidate_s.lgspTypeNext)
 											{
-												if((candidate_s.lgspFlags & (2048u << negLevel)) != 0) continue;
+												if((candidate_s.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) continue;
 												// Condition 
 												if(((GRGEN_MODEL.IStatusNode)candidate_s).State != GRGEN_MODEL.ENUM_States.LAYOUT) continue;
 												// The match object is reused from the list's pool.
@@ -194,35 +194,35 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													// elements stay flagged and stop matching on later
 													// calls. s and fy1 were never marked, so they need
 													// no restore.
-													candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~(2048u << negLevel) | prev__node0;
-													candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~(2048u << negLevel) | prev_rcn1;
-													candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << negLevel) | prev_rcn2;
-													candidate_fy2.lgspFlags = candidate_fy2.lgspFlags & ~(2048u << negLevel) | prev_fy2;
-													candidate_rcn3.lgspFlags = candidate_rcn3.lgspFlags & ~(2048u << negLevel) | prev_rcn3;
-													candidate__node1.lgspFlags = candidate__node1.lgspFlags & ~(2048u << negLevel) | prev__node1;
-													candidate_xde3.lgspFlags = candidate_xde3.lgspFlags & ~(2048u << negLevel) | prev_xde3;
+													candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__node0;
+													candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_rcn1;
+													candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_rcn2;
+													candidate_fy2.lgspFlags = candidate_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_fy2;
+													candidate_rcn3.lgspFlags = candidate_rcn3.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_rcn3;
+													candidate__node1.lgspFlags = candidate__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__node1;
+													candidate_xde3.lgspFlags = candidate_xde3.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_xde3;
 													return matches;
 												}
 											}
 											// _node0 is unmarked after each xde1 candidate so that
 											// the next xde1 can bind the same node.
-											candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~(2048u << negLevel) | prev__node0;
+											candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__node0;
 										}
 										while((candidate_xde1 = direction_xde1 == 0 ? candidate_xde1.lgspInNext : candidate_xde1.lgspOutNext) != head_candidate_xde1);
 									}
-									candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~(2048u << negLevel) | prev_rcn1;
+									candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_rcn1;
 								}
 								while((candidate_fy1 = direction_fy1 == 0 ? candidate_fy1.lgspInNext : candidate_fy1.lgspOutNext) != head_candidate_fy1);
 							}
-							candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << negLevel) | prev_rcn2;
-							candidate_fy2.lgspFlags = candidate_fy2.lgspFlags & ~(2048u << negLevel) | prev_fy2;
+							candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_rcn2;
+							candidate_fy2.lgspFlags = candidate_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_fy2;
 						}
 						while((candidate_fy2 = direction_fy2 == 0 ? candidate_fy2.lgspInNext : candidate_fy2.lgspOutNext) != head_candidate_fy2);
 					}
-					candidate_rcn3.lgspFlags = candidate_rcn3.lgspFlags & ~(2048u << negLevel) | prev_rcn3;
-					candidate__node1.lgspFlags = candidate__node1.lgspFlags & ~(2048u << negLevel) | prev__node1;
+					candidate_rcn3.lgspFlags = candidate_rcn3.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_rcn3;
+					candidate__node1.lgspFlags = candidate__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__node1;
 				}
-				candidate_xde3.lgspFlags = candidate_xde3.lgspFlags & ~(2048u << negLevel) | prev_xde3;
+				candidate_xde3.lgspFlags = candidate_xde3.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_xde3;
 			}
 			// The whole space has been searched. The returned list is the shared instance field,
 			// so the caller must use it before the next match call clears it.

@@ -46,34 +46,34 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			GRGEN_LGSP.LGSPEdge head_candidate_xde2 = graph.edgesByTypeHeads[type_id_candidate_xde2];
 			for(GRGEN_LGSP.LGSPEdge candidate_xde2 = head_candidate_xde2.lgspTypeNext; candidate_xde2 != head_candidate_xde2; candidate_xde2 = candidate_xde2.lgspTypeNext)
 			{
-				// The bit 2048 << isoSpace marks an element as already bound in this match
+				// The bit IS_MATCHED << isoSpace marks an element as already bound in this match
 				// attempt, so no node or edge is used for two pattern elements; the old bit is
 				// saved first and restored on every exit path, leaving flags as they were.
-				uint prev__candidate_xde2 = candidate_xde2.lgspFlags & 2048u << isoSpace;
-				candidate_xde2.lgspFlags |= 2048u << isoSpace;
+				uint prev__candidate_xde2 = candidate_xde2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+				candidate_xde2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 				if(((GRGEN_MODEL.IXDirectionEdge)candidate_xde2).AxisID != var_toAxisID)
 				{
-					candidate_xde2.lgspFlags = candidate_xde2.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xde2;
+					candidate_xde2.lgspFlags = candidate_xde2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xde2;
 					continue;
 				}
 				// Both directions of xde2
 				for(int directionRunCounter_xde2 = 0; directionRunCounter_xde2 < 2; ++directionRunCounter_xde2)
 				{
 					GRGEN_LGSP.LGSPNode candidate__node0 = directionRunCounter_xde2 == 0 ? candidate_xde2.lgspSource : candidate_xde2.lgspTarget;
-					uint prev__candidate__node0 = candidate__node0.lgspFlags & 2048u << isoSpace;
-					candidate__node0.lgspFlags |= 2048u << isoSpace;
+					uint prev__candidate__node0 = candidate__node0.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+					candidate__node0.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 					// rcn2 is the other end of xde2 from _node0, so with both direction runs each
 					// end of the edge is tried once as _node0.
 					GRGEN_LGSP.LGSPNode candidate_rcn2 = candidate__node0 == candidate_xde2.lgspSource ? candidate_xde2.lgspTarget : candidate_xde2.lgspSource;
 					// rcn2 must be of node type 9 and not already bound; this rules out a
 					// self-loop on xde2, where rcn2 would equal _node0, which was just marked.
-					if(candidate_rcn2.lgspType.TypeID != 9 || (candidate_rcn2.lgspFlags & 2048u << isoSpace) != 0)
+					if(candidate_rcn2.lgspType.TypeID != 9 || (candidate_rcn2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
 					{
-						candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~(2048u << isoSpace) | prev__candidate__node0;
+						candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__node0;
 						continue;
 					}
-					uint prev__candidate_rcn2 = candidate_rcn2.lgspFlags & 2048u << isoSpace;
-					candidate_rcn2.lgspFlags |= 2048u << isoSpace;
+					uint prev__candidate_rcn2 = candidate_rcn2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+					candidate_rcn2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 					// Both directions of fy1 at rcn2
 					for(int directionRunCounter_fy1 = 0; directionRunCounter_fy1 < 2; ++directionRunCounter_fy1)
 					{
@@ -92,7 +92,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									GRGEN_LGSP.LGSPNode candidate_rcn1 = candidate_rcn2 == candidate_fy1.lgspSource ? candidate_fy1.lgspTarget : candidate_fy1.lgspSource;
 									// rcn1 must be of type 9 and unbound, so it cannot be rcn2 or
 									// _node0.
-									if(candidate_rcn1.lgspType.TypeID == 9 && (candidate_rcn1.lgspFlags & 2048u << isoSpace) == 0)
+									if(candidate_rcn1.lgspType.TypeID == 9 && (candidate_rcn1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) == 0)
 									{
 										// Both directions of xde1 at rcn1
 										for(int directionRunCounter_xde1 = 0; directionRunCounter_xde1 < 2; ++directionRunCounter_xde1)
@@ -106,7 +106,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													// xde1 must be an X edge of type 4, must not be
 													// xde2, and must carry the from axis, while xde2
 													// carries the to axis.
-													if(candidate_xde1.lgspType.TypeID == 4 && (candidate_xde1.lgspFlags & 2048u << isoSpace) == 0 && ((GRGEN_MODEL.IXDirectionEdge)candidate_xde1).AxisID == var_fromAxisID)
+													if(candidate_xde1.lgspType.TypeID == 4 && (candidate_xde1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) == 0 && ((GRGEN_MODEL.IXDirectionEdge)candidate_xde1).AxisID == var_fromAxisID)
 													{
 														// Lookup state node s by its type
 														int type_id_candidate_s = 1;
@@ -116,7 +116,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 														// structure is reported once per node.
 														for(GRGEN_LGSP.LGSPNode candidate_s = head_candidate_s.lgspTypeNext; candidate_s != head_candidate_s; candidate_s = candidate_s.lgspTypeNext)
 														{
-															if((candidate_s.lgspFlags & 2048u << isoSpace) == 0 && ((GRGEN_MODEL.IStatusNode)candidate_s).State == GRGEN_MODEL.ENUM_States.LAYOUT)
+															if((candidate_s.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) == 0 && ((GRGEN_MODEL.IStatusNode)candidate_s).State == GRGEN_MODEL.ENUM_States.LAYOUT)
 															{
 																Rule_makeTSpace.Match_makeTSpace match = matches.GetNextUnfilledPosition();
 																match._node_rcn1 = candidate_rcn1;
@@ -150,9 +150,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																	// rcn2, _node0 and xde2, which are still set; rcn1,
 																	// xde1, fy1 and s are only tested, never marked, so
 																	// they need no restore.
-																	candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev__candidate_rcn2;
-																	candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~(2048u << isoSpace) | prev__candidate__node0;
-																	candidate_xde2.lgspFlags = candidate_xde2.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xde2;
+																	candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_rcn2;
+																	candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__node0;
+																	candidate_xde2.lgspFlags = candidate_xde2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xde2;
 																	return matches;
 																}
 															}
@@ -170,10 +170,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							while(candidate_fy1 != head_candidate_fy1);
 						}
 					}
-					candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev__candidate_rcn2;
-					candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~(2048u << isoSpace) | prev__candidate__node0;
+					candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_rcn2;
+					candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate__node0;
 				}
-				candidate_xde2.lgspFlags = candidate_xde2.lgspFlags & ~(2048u << isoSpace) | prev__candidate_xde2;
+				candidate_xde2.lgspFlags = candidate_xde2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__candidate_xde2;
 			}
 			return matches;
 		}

@@ -14,7 +14,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public class Action_missingEastWestWindows : GRGEN_LGSP.LGSPAction, GRGEN_LIBGR.IAction, IAction_missingEastWestWindows
 	{
-		private const uint IsMatchedFlag = 2048u;
+		private const uint IsMatchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		public Rule_missingEastWestWindows _rulePattern;
 

@@ -15,10 +15,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	{
 		/// <summary>
 		/// The bit set on a graph element while it is bound in the current partial match; shifted
-		/// left by negLevel so each nesting level uses its own bit, e.g. level 0 is 2048 and level
+		/// left by negLevel so each nesting level uses its own bit, e.g. level 0 is IS_MATCHED and level
 		/// 1 is 4096.
 		/// </summary>
-		private const uint MatchedFlag = 2048u;
+		private const uint MatchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		public Rule_missingNorthSouthDoors _rulePattern;
 		private GRGEN_LGSP.LGSPMatchesList<Rule_missingNorthSouthDoors.Match_missingNorthSouthDoors, Rule_missingNorthSouthDoors.IMatch_missingNorthSouthDoors> matches;

@@ -57,7 +57,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// </summary>
 		public GRGEN_LIBGR.IMatchesExact<Rule_realignXEdge.IMatch_realignXEdge> myMatch(GRGEN_LGSP.LGSPActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IXDirectionEdge realignXEdge_edge_xde1, double realignXEdge_var_offset)
 		{
-			const uint isMatchedFlag = 2048u;
+			const uint isMatchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 			// The match list is reused between calls, so the results of the previous call are
 			// cleared first.
 			matches.Clear();
@@ -108,7 +108,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				bool found_idpt_0 = false;
 				// Each independent subpattern searches in its own isomorphy space: the flag is
 				// shifted one bit higher, so elements bound in the main pattern do not block reuse
-				// inside the subpattern. With isoSpace 1 the bit is 2048 << 1 = 4096.
+				// inside the subpattern. With isoSpace 1 the bit is IS_MATCHED << 1 = 4096.
 				++isoSpace;
 				// Inside the independent subpattern, sn1 is marked in the new space so the
 				// subpattern's edges cannot bind it again where uniqueness is checked.

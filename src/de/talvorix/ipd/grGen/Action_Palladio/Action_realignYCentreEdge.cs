@@ -62,20 +62,20 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				if(node_rcn2.lgspType.TypeID != 9) {
 					continue;
 				}
-				// The bit 2048u << isoSpace marks an element as already bound in the current
+				// The bit IS_MATCHED << isoSpace marks an element as already bound in the current
 				// isomorphism space. The old bit is saved so that every exit path can restore it
 				// exactly, leaving nested or enclosing searches undisturbed.
-				uint prev_node_rcn2 = node_rcn2.lgspFlags & 2048u << isoSpace;
-				node_rcn2.lgspFlags |= 2048u << isoSpace;
+				uint prev_node_rcn2 = node_rcn2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+				node_rcn2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 				GRGEN_LGSP.LGSPNode node_rcn1 = node_rcn2==edge_y1.lgspSource ? edge_y1.lgspTarget : edge_y1.lgspSource;
 				if(node_rcn1.lgspType.TypeID != 9) {
-					node_rcn2.lgspFlags = node_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_node_rcn2;
+					node_rcn2.lgspFlags = node_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rcn2;
 					continue;
 				}
 				// Together with the mark set on node_rcn2, this rejects a self-loop, so rcn1 and
 				// rcn2 are always two different nodes.
-				if((node_rcn1.lgspFlags & 2048u << isoSpace) != 0) {
-					node_rcn2.lgspFlags = node_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_node_rcn2;
+				if((node_rcn1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0) {
+					node_rcn2.lgspFlags = node_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rcn2;
 					continue;
 				}
 				int type_id_candidate_node_s = 1;
@@ -118,11 +118,11 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						graph.MoveHeadAfter(candidate_node_s);
 						// The mark must be cleared before the early return as well. Otherwise
 						// node_rcn2 would stay marked and block later matches.
-						node_rcn2.lgspFlags = node_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_node_rcn2;
+						node_rcn2.lgspFlags = node_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rcn2;
 						return matches;
 					}
 				}
-				node_rcn2.lgspFlags = node_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_node_rcn2;
+				node_rcn2.lgspFlags = node_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rcn2;
 			}
 
 			return matches;
@@ -130,12 +130,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 
 		private bool matchIndependent_idpt_0(GRGEN_LGSP.LGSPNode node_rcn1, GRGEN_LGSP.LGSPNode node_rcn2, int isoSpace)
 		{
-			uint prev_node_rcn1 = node_rcn1.lgspFlags & 2048u << isoSpace;
-			node_rcn1.lgspFlags |= 2048u << isoSpace;
+			uint prev_node_rcn1 = node_rcn1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+			node_rcn1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 			// node_rcn1 was just marked in this space, so a set bit here can only mean node_rcn2
 			// is the same node. The independent pattern needs them distinct.
-			if((node_rcn2.lgspFlags & 2048u << isoSpace) != 0) {
-				node_rcn1.lgspFlags = node_rcn1.lgspFlags & ~(2048u << isoSpace) | prev_node_rcn1;
+			if((node_rcn2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0) {
+				node_rcn1.lgspFlags = node_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rcn1;
 				return false;
 			}
 			for(int for_3_directed = 0; for_3_directed < 2; ++for_3_directed)
@@ -151,8 +151,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					{
 						if(candidate_edge_xde21.lgspType.TypeID == 4)
 						{
-							uint prev_edge_xde21 = candidate_edge_xde21.lgspFlags & 2048u << isoSpace;
-							candidate_edge_xde21.lgspFlags |= 2048u << isoSpace;
+							uint prev_edge_xde21 = candidate_edge_xde21.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+							candidate_edge_xde21.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 							for(int for_4_directed = 0; for_4_directed < 2; ++for_4_directed)
 							{
 								GRGEN_LGSP.LGSPEdge head_candidate_edge_xde22 = for_4_directed==0 ? node_rcn2.lgspInhead : node_rcn2.lgspOuthead;
@@ -164,10 +164,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										// The flag test keeps xde22 distinct from xde21, which is
 										// already marked, even though both are taken from the
 										// edges of node_rcn2.
-										if(candidate_edge_xde22.lgspType.TypeID == 4 && (candidate_edge_xde22.lgspFlags & 2048u << isoSpace) == 0)
+										if(candidate_edge_xde22.lgspType.TypeID == 4 && (candidate_edge_xde22.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) == 0)
 										{
-											uint prev_edge_xde22 = candidate_edge_xde22.lgspFlags & 2048u << isoSpace;
-											candidate_edge_xde22.lgspFlags |= 2048u << isoSpace;
+											uint prev_edge_xde22 = candidate_edge_xde22.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+											candidate_edge_xde22.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 											for(int for_5_directed = 0; for_5_directed < 2; ++for_5_directed)
 											{
 												GRGEN_LGSP.LGSPEdge head_candidate_edge_xde12 = for_5_directed==0 ? node_rcn1.lgspInhead : node_rcn1.lgspOuthead;
@@ -179,16 +179,16 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 														// The flag test stops xde12 from reusing an edge
 														// already bound as xde21 or xde22 when both nodes
 														// share it.
-														if(candidate_edge_xde12.lgspType.TypeID == 4 && (candidate_edge_xde12.lgspFlags & 2048u << isoSpace) == 0)
+														if(candidate_edge_xde12.lgspType.TypeID == 4 && (candidate_edge_xde12.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) == 0)
 														{
-															uint prev_edge_xde12 = candidate_edge_xde12.lgspFlags & 2048u << isoSpace;
-															candidate_edge_xde12.lgspFlags |= 2048u << isoSpace;
+															uint prev_edge_xde12 = candidate_edge_xde12.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+															candidate_edge_xde12.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 															// The rcn1 and rcn2 edges are paired by equal
 															// Offset: xde12 must equal xde22 here, and xde11
 															// must equal xde21 below. A mismatch only unmarks
 															// xde12 and moves to the next candidate.
 															if(((GRGEN_MODEL.IXDirectionEdge)candidate_edge_xde12).Offset != ((GRGEN_MODEL.IXDirectionEdge)candidate_edge_xde22).Offset) {
-																candidate_edge_xde12.lgspFlags = candidate_edge_xde12.lgspFlags & ~(2048u << isoSpace) | prev_edge_xde12;
+																candidate_edge_xde12.lgspFlags = candidate_edge_xde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_xde12;
 															}
 															else
 															{
@@ -203,7 +203,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																			// xde11 is not marked, because no later element is
 																			// searched after it. The flag test alone keeps it
 																			// apart from the three edges already bound.
-																			if(candidate_edge_xde11.lgspType.TypeID == 4 && (candidate_edge_xde11.lgspFlags & 2048u << isoSpace) == 0
+																			if(candidate_edge_xde11.lgspType.TypeID == 4 && (candidate_edge_xde11.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) == 0
 																				&& ((GRGEN_MODEL.IXDirectionEdge)candidate_edge_xde11).Offset == ((GRGEN_MODEL.IXDirectionEdge)candidate_edge_xde21).Offset)
 																			{
 																				// Only the first complete quadruple is recorded. The
@@ -216,38 +216,38 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																				matched_independent_realignYCentreEdge_idpt_0._edge_xde21 = candidate_edge_xde21;
 																				matched_independent_realignYCentreEdge_idpt_0._edge_xde22 = candidate_edge_xde22;
 																				// re-set visited flags
-																				candidate_edge_xde12.lgspFlags = candidate_edge_xde12.lgspFlags & ~(2048u << isoSpace) | prev_edge_xde12;
-																				candidate_edge_xde22.lgspFlags = candidate_edge_xde22.lgspFlags & ~(2048u << isoSpace) | prev_edge_xde22;
-																				candidate_edge_xde21.lgspFlags = candidate_edge_xde21.lgspFlags & ~(2048u << isoSpace) | prev_edge_xde21;
+																				candidate_edge_xde12.lgspFlags = candidate_edge_xde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_xde12;
+																				candidate_edge_xde22.lgspFlags = candidate_edge_xde22.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_xde22;
+																				candidate_edge_xde21.lgspFlags = candidate_edge_xde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_xde21;
 																				// restore flags
-																				node_rcn1.lgspFlags = node_rcn1.lgspFlags & ~(2048u << isoSpace) | prev_node_rcn1;
+																				node_rcn1.lgspFlags = node_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rcn1;
 																				return true;
 																			}
 																		} while( (candidate_edge_xde11 = for_6_directed==0 ? candidate_edge_xde11.lgspInNext : candidate_edge_xde11.lgspOutNext) != head_candidate_edge_xde11 );
 																	}
 																}
 																// re-set visited flag
-																candidate_edge_xde12.lgspFlags = candidate_edge_xde12.lgspFlags & ~(2048u << isoSpace) | prev_edge_xde12;
+																candidate_edge_xde12.lgspFlags = candidate_edge_xde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_xde12;
 															}
 														}
 													} while( (candidate_edge_xde12 = for_5_directed==0 ? candidate_edge_xde12.lgspInNext : candidate_edge_xde12.lgspOutNext) != head_candidate_edge_xde12 );
 												}
 											}
 											// re-set visited flag
-											candidate_edge_xde22.lgspFlags = candidate_edge_xde22.lgspFlags & ~(2048u << isoSpace) | prev_edge_xde22;
+											candidate_edge_xde22.lgspFlags = candidate_edge_xde22.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_xde22;
 										}
 									} while( (candidate_edge_xde22 = for_4_directed==0 ? candidate_edge_xde22.lgspInNext : candidate_edge_xde22.lgspOutNext) != head_candidate_edge_xde22 );
 								}
 							}
 							// re-set visited flag
-							candidate_edge_xde21.lgspFlags = candidate_edge_xde21.lgspFlags & ~(2048u << isoSpace) | prev_edge_xde21;
+							candidate_edge_xde21.lgspFlags = candidate_edge_xde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_xde21;
 						}
 					} while( (candidate_edge_xde21 = for_3_directed==0 ? candidate_edge_xde21.lgspInNext : candidate_edge_xde21.lgspOutNext) != head_candidate_edge_xde21 );
 				}
 			}
 
 			// restore flags in the enclosing pattern
-			node_rcn1.lgspFlags = node_rcn1.lgspFlags & ~(2048u << isoSpace) | prev_node_rcn1;
+			node_rcn1.lgspFlags = node_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rcn1;
 			return false;
 		}
 

@@ -13,7 +13,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		
 		private GRGEN_LGSP.LGSPMatchesList<Rule_realignYEdge.Match_realignYEdge, Rule_realignYEdge.IMatch_realignYEdge> matches;
 
-		private const uint isMatchedFlag = 2048u;
+		private const uint isMatchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		public Action_realignYEdge() {
 			_rulePattern = Rule_realignYEdge.Instance;

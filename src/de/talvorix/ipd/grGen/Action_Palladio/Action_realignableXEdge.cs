@@ -12,7 +12,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 {
 	public class Action_realignableXEdge : GRGEN_LGSP.LGSPAction, GRGEN_LIBGR.IAction, IAction_realignableXEdge
 	{
-		private const uint IsMatchedFlag = 2048u;
+		private const uint IsMatchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		public Rule_realignableXEdge _rulePattern;
 

@@ -70,31 +70,31 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					GRGEN_LGSP.LGSPNode candidate_rcn2 = dir_y1 == 0 ? candidate_y1.lgspSource : candidate_y1.lgspTarget;
 					if(candidate_rcn2.lgspType.TypeID != 9)
 						continue;
-					// Each nesting level marks the elements it has bound with its own bit, 2048u
+					// Each nesting level marks the elements it has bound with its own bit, IS_MATCHED
 					// << isoSpace. A candidate already carrying that bit is bound at this level,
 					// which keeps the matched elements distinct. The old bit is saved in prev_* so
 					// it can be put back exactly as found.
-					uint prev_rcn2 = candidate_rcn2.lgspFlags & (2048u << isoSpace);
-					candidate_rcn2.lgspFlags |= 2048u << isoSpace;
+					uint prev_rcn2 = candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+					candidate_rcn2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 					// rcn1 is the opposite end of y1. The flag test below rejects a y1 whose two
 					// ends are the same node.
 					GRGEN_LGSP.LGSPNode candidate_rcn1 = candidate_rcn2 == candidate_y1.lgspSource ? candidate_y1.lgspTarget : candidate_y1.lgspSource;
-					if(candidate_rcn1.lgspType.TypeID != 9 || (candidate_rcn1.lgspFlags & (2048u << isoSpace)) != 0)
+					if(candidate_rcn1.lgspType.TypeID != 9 || (candidate_rcn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0)
 					{
-						candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_rcn2;
+						candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_rcn2;
 						continue;
 					}
 
 					// Independent pattern idpt_1: lowest y-edges of rcn1 and rcn2 share the same axis
 					++isoSpace;
-					uint prev_idpt1_rcn1 = candidate_rcn1.lgspFlags & (2048u << isoSpace);
-					candidate_rcn1.lgspFlags |= 2048u << isoSpace;
+					uint prev_idpt1_rcn1 = candidate_rcn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+					candidate_rcn1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 					// Only rcn1 is marked at this level so far. A set bit on rcn2 here would mean
 					// rcn1 and rcn2 are the same node.
-					if((candidate_rcn2.lgspFlags & (2048u << isoSpace)) == 0)
+					if((candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 					{
-						uint prev_idpt1_rcn2 = candidate_rcn2.lgspFlags & (2048u << isoSpace);
-						candidate_rcn2.lgspFlags |= 2048u << isoSpace;
+						uint prev_idpt1_rcn2 = candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+						candidate_rcn2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 						for(int dir_idpt1_fy2 = 0; dir_idpt1_fy2 < 2; ++dir_idpt1_fy2)
 						{
 							GRGEN_LGSP.LGSPEdge head_idpt1_fy2 = dir_idpt1_fy2 == 0 ? candidate_rcn2.lgspInhead : candidate_rcn2.lgspOuthead;
@@ -108,12 +108,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								// walk would never end.
 								if(candidate_idpt1_fy2.lgspType.TypeID != 5)
 									continue;
-								uint prev_idpt1_fy2 = candidate_idpt1_fy2.lgspFlags & (2048u << isoSpace);
-								candidate_idpt1_fy2.lgspFlags |= 2048u << isoSpace;
+								uint prev_idpt1_fy2 = candidate_idpt1_fy2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+								candidate_idpt1_fy2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 								// Negative: rcn2 has a y-edge with a smaller axis
 								++isoSpace;
-								uint prev_neg1_rcn2 = candidate_rcn2.lgspFlags & (2048u << isoSpace);
-								candidate_rcn2.lgspFlags |= 2048u << isoSpace;
+								uint prev_neg1_rcn2 = candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+								candidate_rcn2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 								for(int dir_neg1 = 0; dir_neg1 < 2; ++dir_neg1)
 								{
 									GRGEN_LGSP.LGSPEdge head_neg1 = dir_neg1 == 0 ? candidate_rcn2.lgspInhead : candidate_rcn2.lgspOuthead;
@@ -127,32 +127,32 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											GRGEN_LGSP.LGSPNode other_neg1 = candidate_rcn2 == candidate_neg1.lgspSource ? candidate_neg1.lgspTarget : candidate_neg1.lgspSource;
 											// Only rcn2 is marked at this level, so a self-loop on
 											// rcn2 is not counted as a smaller edge.
-											if((other_neg1.lgspFlags & (2048u << isoSpace)) == 0)
+											if((other_neg1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 											{
 												// Each rejection must undo its marks and lower
 												// isoSpace in the reverse order of setting them.
 												// Otherwise later candidates would be wrongly
 												// refused.
-												candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_neg1_rcn2;
+												candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg1_rcn2;
 												--isoSpace;
-												candidate_idpt1_fy2.lgspFlags = candidate_idpt1_fy2.lgspFlags & ~(2048u << isoSpace) | prev_idpt1_fy2;
+												candidate_idpt1_fy2.lgspFlags = candidate_idpt1_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_fy2;
 												goto next_idpt1_fy2;
 											}
 										}
 									}
 									while((candidate_neg1 = dir_neg1 == 0 ? candidate_neg1.lgspInNext : candidate_neg1.lgspOutNext) != head_neg1);
 								}
-								candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_neg1_rcn2;
+								candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg1_rcn2;
 								--isoSpace;
 								GRGEN_LGSP.LGSPNode candidate_idpt1_node1 = candidate_rcn2 == candidate_idpt1_fy2.lgspSource ? candidate_idpt1_fy2.lgspTarget : candidate_idpt1_fy2.lgspSource;
 								// node1 must be a node other than rcn1 and rcn2.
-								if((candidate_idpt1_node1.lgspFlags & (2048u << isoSpace)) != 0)
+								if((candidate_idpt1_node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0)
 								{
-									candidate_idpt1_fy2.lgspFlags = candidate_idpt1_fy2.lgspFlags & ~(2048u << isoSpace) | prev_idpt1_fy2;
+									candidate_idpt1_fy2.lgspFlags = candidate_idpt1_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_fy2;
 									continue;
 								}
-								uint prev_idpt1_node1 = candidate_idpt1_node1.lgspFlags & (2048u << isoSpace);
-								candidate_idpt1_node1.lgspFlags |= 2048u << isoSpace;
+								uint prev_idpt1_node1 = candidate_idpt1_node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+								candidate_idpt1_node1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 								for(int dir_idpt1_fy1 = 0; dir_idpt1_fy1 < 2; ++dir_idpt1_fy1)
 								{
 									GRGEN_LGSP.LGSPEdge head_idpt1_fy1 = dir_idpt1_fy1 == 0 ? candidate_rcn1.lgspInhead : candidate_rcn1.lgspOuthead;
@@ -165,18 +165,18 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										// It must also carry the same AxisID, so the lowest axes
 										// at both ends agree.
 										if(candidate_idpt1_fy1.lgspType.TypeID == 5
-											&& (candidate_idpt1_fy1.lgspFlags & (2048u << isoSpace)) == 0
+											&& (candidate_idpt1_fy1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0
 											&& ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt1_fy1).AxisID == ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt1_fy2).AxisID)
 										{
 											GRGEN_LGSP.LGSPNode candidate_idpt1_node0 = candidate_rcn1 == candidate_idpt1_fy1.lgspSource ? candidate_idpt1_fy1.lgspTarget : candidate_idpt1_fy1.lgspSource;
 											// node0 must differ from every node already bound in
 											// this pattern: rcn1, rcn2 and node1.
-											if((candidate_idpt1_node0.lgspFlags & (2048u << isoSpace)) == 0)
+											if((candidate_idpt1_node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 											{
 												// Negative: rcn1 has a y-edge with a smaller axis
 												++isoSpace;
-												uint prev_neg2_rcn1 = candidate_rcn1.lgspFlags & (2048u << isoSpace);
-												candidate_rcn1.lgspFlags |= 2048u << isoSpace;
+												uint prev_neg2_rcn1 = candidate_rcn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+												candidate_rcn1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 												for(int dir_neg2 = 0; dir_neg2 < 2; ++dir_neg2)
 												{
 													GRGEN_LGSP.LGSPEdge head_neg2 = dir_neg2 == 0 ? candidate_rcn1.lgspInhead : candidate_rcn1.lgspOuthead;
@@ -188,9 +188,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 														if(candidate_neg2.lgspType.TypeID == 5 && ((GRGEN_MODEL.IYDirectionEdge)candidate_neg2).AxisID < ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt1_fy1).AxisID)
 														{
 															GRGEN_LGSP.LGSPNode other_neg2 = candidate_rcn1 == candidate_neg2.lgspSource ? candidate_neg2.lgspTarget : candidate_neg2.lgspSource;
-															if((other_neg2.lgspFlags & (2048u << isoSpace)) == 0)
+															if((other_neg2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 															{
-																candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~(2048u << isoSpace) | prev_neg2_rcn1;
+																candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg2_rcn1;
 																--isoSpace;
 																goto next_idpt1_fy1;
 															}
@@ -198,7 +198,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													}
 													while((candidate_neg2 = dir_neg2 == 0 ? candidate_neg2.lgspInNext : candidate_neg2.lgspOutNext) != head_neg2);
 												}
-												candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~(2048u << isoSpace) | prev_neg2_rcn1;
+												candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg2_rcn1;
 												--isoSpace;
 												// Only the existence of one such pair matters, so
 												// the first hit is stored and the search stops. The
@@ -213,10 +213,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												// The marks are cleared before jumping out. The goto
 												// skips the normal unwinding further down, so stale
 												// bits would otherwise stay on the graph.
-												candidate_idpt1_node1.lgspFlags = candidate_idpt1_node1.lgspFlags & ~(2048u << isoSpace) | prev_idpt1_node1;
-												candidate_idpt1_fy2.lgspFlags = candidate_idpt1_fy2.lgspFlags & ~(2048u << isoSpace) | prev_idpt1_fy2;
-												candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_idpt1_rcn2;
-												candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~(2048u << isoSpace) | prev_idpt1_rcn1;
+												candidate_idpt1_node1.lgspFlags = candidate_idpt1_node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_node1;
+												candidate_idpt1_fy2.lgspFlags = candidate_idpt1_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_fy2;
+												candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_rcn2;
+												candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_rcn1;
 												--isoSpace;
 												goto idpt1_found;
 											}
@@ -225,30 +225,30 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									}
 									while((candidate_idpt1_fy1 = dir_idpt1_fy1 == 0 ? candidate_idpt1_fy1.lgspInNext : candidate_idpt1_fy1.lgspOutNext) != head_idpt1_fy1);
 								}
-								candidate_idpt1_node1.lgspFlags = candidate_idpt1_node1.lgspFlags & ~(2048u << isoSpace) | prev_idpt1_node1;
-								candidate_idpt1_fy2.lgspFlags = candidate_idpt1_fy2.lgspFlags & ~(2048u << isoSpace) | prev_idpt1_fy2;
+								candidate_idpt1_node1.lgspFlags = candidate_idpt1_node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_node1;
+								candidate_idpt1_fy2.lgspFlags = candidate_idpt1_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_fy2;
 							next_idpt1_fy2: ;
 							}
 							while((candidate_idpt1_fy2 = dir_idpt1_fy2 == 0 ? candidate_idpt1_fy2.lgspInNext : candidate_idpt1_fy2.lgspOutNext) != head_idpt1_fy2);
 						}
-						candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_idpt1_rcn2;
+						candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_rcn2;
 					}
-					candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~(2048u << isoSpace) | prev_idpt1_rcn1;
+					candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_rcn1;
 					--isoSpace;
 					// rcn2 keeps its outer mark until every path that used it has finished. Each
 					// path that leaves this y1 direction clears it.
-					candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_rcn2;
+					candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_rcn2;
 					continue;
 
 				idpt1_found: ;
 					// Independent pattern idpt_2: highest y-edges of rcn1 and rcn2 share the same axis
 					++isoSpace;
-					uint prev_idpt2_rcn1 = candidate_rcn1.lgspFlags & (2048u << isoSpace);
-					candidate_rcn1.lgspFlags |= 2048u << isoSpace;
-					if((candidate_rcn2.lgspFlags & (2048u << isoSpace)) == 0)
+					uint prev_idpt2_rcn1 = candidate_rcn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+					candidate_rcn1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+					if((candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 					{
-						uint prev_idpt2_rcn2 = candidate_rcn2.lgspFlags & (2048u << isoSpace);
-						candidate_rcn2.lgspFlags |= 2048u << isoSpace;
+						uint prev_idpt2_rcn2 = candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+						candidate_rcn2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 						for(int dir_idpt2_fy2 = 0; dir_idpt2_fy2 < 2; ++dir_idpt2_fy2)
 						{
 							GRGEN_LGSP.LGSPEdge head_idpt2_fy2 = dir_idpt2_fy2 == 0 ? candidate_rcn2.lgspInhead : candidate_rcn2.lgspOuthead;
@@ -259,12 +259,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							{
 								if(candidate_idpt2_fy2.lgspType.TypeID != 5)
 									continue;
-								uint prev_idpt2_fy2 = candidate_idpt2_fy2.lgspFlags & (2048u << isoSpace);
-								candidate_idpt2_fy2.lgspFlags |= 2048u << isoSpace;
+								uint prev_idpt2_fy2 = candidate_idpt2_fy2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+								candidate_idpt2_fy2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 								// Negative: rcn2 has a y-edge with a greater axis
 								++isoSpace;
-								uint prev_neg3_rcn2 = candidate_rcn2.lgspFlags & (2048u << isoSpace);
-								candidate_rcn2.lgspFlags |= 2048u << isoSpace;
+								uint prev_neg3_rcn2 = candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+								candidate_rcn2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 								for(int dir_neg3 = 0; dir_neg3 < 2; ++dir_neg3)
 								{
 									GRGEN_LGSP.LGSPEdge head_neg3 = dir_neg3 == 0 ? candidate_rcn2.lgspInhead : candidate_rcn2.lgspOuthead;
@@ -279,27 +279,27 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										if(candidate_neg3.lgspType.TypeID == 5 && ((GRGEN_MODEL.IYDirectionEdge)candidate_neg3).AxisID > ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt2_fy2).AxisID)
 										{
 											GRGEN_LGSP.LGSPNode other_neg3 = candidate_rcn2 == candidate_neg3.lgspSource ? candidate_neg3.lgspTarget : candidate_neg3.lgspSource;
-											if((other_neg3.lgspFlags & (2048u << isoSpace)) == 0)
+											if((other_neg3.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 											{
-												candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_neg3_rcn2;
+												candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg3_rcn2;
 												--isoSpace;
-												candidate_idpt2_fy2.lgspFlags = candidate_idpt2_fy2.lgspFlags & ~(2048u << isoSpace) | prev_idpt2_fy2;
+												candidate_idpt2_fy2.lgspFlags = candidate_idpt2_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_fy2;
 												goto next_idpt2_fy2;
 											}
 										}
 									}
 									while((candidate_neg3 = dir_neg3 == 0 ? candidate_neg3.lgspInNext : candidate_neg3.lgspOutNext) != head_neg3);
 								}
-								candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_neg3_rcn2;
+								candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg3_rcn2;
 								--isoSpace;
 								GRGEN_LGSP.LGSPNode candidate_idpt2_node1 = candidate_rcn2 == candidate_idpt2_fy2.lgspSource ? candidate_idpt2_fy2.lgspTarget : candidate_idpt2_fy2.lgspSource;
-								if((candidate_idpt2_node1.lgspFlags & (2048u << isoSpace)) != 0)
+								if((candidate_idpt2_node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0)
 								{
-									candidate_idpt2_fy2.lgspFlags = candidate_idpt2_fy2.lgspFlags & ~(2048u << isoSpace) | prev_idpt2_fy2;
+									candidate_idpt2_fy2.lgspFlags = candidate_idpt2_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_fy2;
 									continue;
 								}
-								uint prev_idpt2_node1 = candidate_idpt2_node1.lgspFlags & (2048u << isoSpace);
-								candidate_idpt2_node1.lgspFlags |= 2048u << isoSpace;
+								uint prev_idpt2_node1 = candidate_idpt2_node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+								candidate_idpt2_node1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 								for(int dir_idpt2_fy1 = 0; dir_idpt2_fy1 < 2; ++dir_idpt2_fy1)
 								{
 									GRGEN_LGSP.LGSPEdge head_idpt2_fy1 = dir_idpt2_fy1 == 0 ? candidate_rcn1.lgspInhead : candidate_rcn1.lgspOuthead;
@@ -309,16 +309,16 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									do
 									{
 										if(candidate_idpt2_fy1.lgspType.TypeID == 5
-											&& (candidate_idpt2_fy1.lgspFlags & (2048u << isoSpace)) == 0
+											&& (candidate_idpt2_fy1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0
 											&& ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt2_fy1).AxisID == ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt2_fy2).AxisID)
 										{
 											GRGEN_LGSP.LGSPNode candidate_idpt2_node0 = candidate_rcn1 == candidate_idpt2_fy1.lgspSource ? candidate_idpt2_fy1.lgspTarget : candidate_idpt2_fy1.lgspSource;
-											if((candidate_idpt2_node0.lgspFlags & (2048u << isoSpace)) == 0)
+											if((candidate_idpt2_node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 											{
 												// Negative: rcn1 has a y-edge with a greater axis
 												++isoSpace;
-												uint prev_neg4_rcn1 = candidate_rcn1.lgspFlags & (2048u << isoSpace);
-												candidate_rcn1.lgspFlags |= 2048u << isoSpace;
+												uint prev_neg4_rcn1 = candidate_rcn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+												candidate_rcn1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 												for(int dir_neg4 = 0; dir_neg4 < 2; ++dir_neg4)
 												{
 													GRGEN_LGSP.LGSPEdge head_neg4 = dir_neg4 == 0 ? candidate_rcn1.lgspInhead : candidate_rcn1.lgspOuthead;
@@ -332,9 +332,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 															GRGEN_LGSP.LGSPNode other_neg4 = candidate_rcn1 == candidate_neg4.lgspSource ? candidate_neg4.lgspTarget : candidate_neg4.lgspSource;
 															// A self-loop on rcn1 is ignored in the same way as
 															// in the other negative checks.
-															if((other_neg4.lgspFlags & (2048u << isoSpace)) == 0)
+															if((other_neg4.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 															{
-																candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~(2048u << isoSpace) | prev_neg4_rcn1;
+																candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg4_rcn1;
 																--isoSpace;
 																goto next_idpt2_fy1;
 															}
@@ -342,7 +342,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													}
 													while((candidate_neg4 = dir_neg4 == 0 ? candidate_neg4.lgspInNext : candidate_neg4.lgspOutNext) != head_neg4);
 												}
-												candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~(2048u << isoSpace) | prev_neg4_rcn1;
+												candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg4_rcn1;
 												--isoSpace;
 												matched_independent_realignableYCentreEdge_idpt_2._node_rcn1 = candidate_rcn1;
 												matched_independent_realignableYCentreEdge_idpt_2._node__node0 = candidate_idpt2_node0;
@@ -350,10 +350,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												matched_independent_realignableYCentreEdge_idpt_2._node__node1 = candidate_idpt2_node1;
 												matched_independent_realignableYCentreEdge_idpt_2._edge_fyde11 = candidate_idpt2_fy1;
 												matched_independent_realignableYCentreEdge_idpt_2._edge_fyde21 = candidate_idpt2_fy2;
-												candidate_idpt2_node1.lgspFlags = candidate_idpt2_node1.lgspFlags & ~(2048u << isoSpace) | prev_idpt2_node1;
-												candidate_idpt2_fy2.lgspFlags = candidate_idpt2_fy2.lgspFlags & ~(2048u << isoSpace) | prev_idpt2_fy2;
-												candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_idpt2_rcn2;
-												candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~(2048u << isoSpace) | prev_idpt2_rcn1;
+												candidate_idpt2_node1.lgspFlags = candidate_idpt2_node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_node1;
+												candidate_idpt2_fy2.lgspFlags = candidate_idpt2_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_fy2;
+												candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_rcn2;
+												candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_rcn1;
 												--isoSpace;
 												goto idpt2_found;
 											}
@@ -362,17 +362,17 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									}
 									while((candidate_idpt2_fy1 = dir_idpt2_fy1 == 0 ? candidate_idpt2_fy1.lgspInNext : candidate_idpt2_fy1.lgspOutNext) != head_idpt2_fy1);
 								}
-								candidate_idpt2_node1.lgspFlags = candidate_idpt2_node1.lgspFlags & ~(2048u << isoSpace) | prev_idpt2_node1;
-								candidate_idpt2_fy2.lgspFlags = candidate_idpt2_fy2.lgspFlags & ~(2048u << isoSpace) | prev_idpt2_fy2;
+								candidate_idpt2_node1.lgspFlags = candidate_idpt2_node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_node1;
+								candidate_idpt2_fy2.lgspFlags = candidate_idpt2_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_fy2;
 							next_idpt2_fy2: ;
 							}
 							while((candidate_idpt2_fy2 = dir_idpt2_fy2 == 0 ? candidate_idpt2_fy2.lgspInNext : candidate_idpt2_fy2.lgspOutNext) != head_idpt2_fy2);
 						}
-						candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_idpt2_rcn2;
+						candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_rcn2;
 					}
-					candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~(2048u << isoSpace) | prev_idpt2_rcn1;
+					candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_rcn1;
 					--isoSpace;
-					candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_rcn2;
+					candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_rcn2;
 					continue;
 
 				idpt2_found: ;
@@ -388,11 +388,11 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 
 						// Independent pattern idpt_0: x-edges of rcn1 and rcn2 have matching offsets
 						++isoSpace;
-						uint prev_idpt0_rcn1 = candidate_rcn1.lgspFlags & (2048u << isoSpace);
-						candidate_rcn1.lgspFlags |= 2048u << isoSpace;
+						uint prev_idpt0_rcn1 = candidate_rcn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+						candidate_rcn1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 						// The check for rcn1 and rcn2 being the same node is repeated at this
 						// level, because a new isoSpace starts with no marks.
-						if((candidate_rcn2.lgspFlags & (2048u << isoSpace)) == 0)
+						if((candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 						{
 							for(int dir_xde21 = 0; dir_xde21 < 2; ++dir_xde21)
 							{
@@ -404,8 +404,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								{
 									if(candidate_xde21.lgspType.TypeID != 4)
 										continue;
-									uint prev_xde21 = candidate_xde21.lgspFlags & (2048u << isoSpace);
-									candidate_xde21.lgspFlags |= 2048u << isoSpace;
+									uint prev_xde21 = candidate_xde21.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+									candidate_xde21.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 									for(int dir_xde22 = 0; dir_xde22 < 2; ++dir_xde22)
 									{
 										GRGEN_LGSP.LGSPEdge head_xde22 = dir_xde22 == 0 ? candidate_rcn2.lgspInhead : candidate_rcn2.lgspOuthead;
@@ -416,10 +416,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										{
 											// xde22 must be a different type 4 edge from xde21.
 											// Both are x-edges of rcn2.
-											if(candidate_xde22.lgspType.TypeID != 4 || (candidate_xde22.lgspFlags & (2048u << isoSpace)) != 0)
+											if(candidate_xde22.lgspType.TypeID != 4 || (candidate_xde22.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0)
 												continue;
-											uint prev_xde22 = candidate_xde22.lgspFlags & (2048u << isoSpace);
-											candidate_xde22.lgspFlags |= 2048u << isoSpace;
+											uint prev_xde22 = candidate_xde22.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+											candidate_xde22.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 											for(int dir_xde12 = 0; dir_xde12 < 2; ++dir_xde12)
 											{
 												GRGEN_LGSP.LGSPEdge head_xde12 = dir_xde12 == 0 ? candidate_rcn1.lgspInhead : candidate_rcn1.lgspOuthead;
@@ -428,10 +428,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												GRGEN_LGSP.LGSPEdge candidate_xde12 = head_xde12;
 												do
 												{
-													if(candidate_xde12.lgspType.TypeID != 4 || (candidate_xde12.lgspFlags & (2048u << isoSpace)) != 0)
+													if(candidate_xde12.lgspType.TypeID != 4 || (candidate_xde12.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0)
 														continue;
-													uint prev_xde12 = candidate_xde12.lgspFlags & (2048u << isoSpace);
-													candidate_xde12.lgspFlags |= 2048u << isoSpace;
+													uint prev_xde12 = candidate_xde12.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+													candidate_xde12.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 													// Offsets are compared crosswise: xde12 pairs with
 													// xde22 and xde11 with xde21. Example: if rcn2 has
 													// x-edges with offsets 2 and 5, rcn1 needs two
@@ -450,7 +450,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																// bound on rcn2 carry the same bit and are excluded
 																// as well.
 																if(candidate_xde11.lgspType.TypeID == 4
-																	&& (candidate_xde11.lgspFlags & (2048u << isoSpace)) == 0
+																	&& (candidate_xde11.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0
 																	&& ((GRGEN_MODEL.IXDirectionEdge)candidate_xde11).Offset == ((GRGEN_MODEL.IXDirectionEdge)candidate_xde21).Offset)
 																{
 																	matched_independent_realignableYCentreEdge_idpt_0._node_rcn1 = candidate_rcn1;
@@ -459,10 +459,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																	matched_independent_realignableYCentreEdge_idpt_0._edge_xde12 = candidate_xde12;
 																	matched_independent_realignableYCentreEdge_idpt_0._edge_xde21 = candidate_xde21;
 																	matched_independent_realignableYCentreEdge_idpt_0._edge_xde22 = candidate_xde22;
-																	candidate_xde12.lgspFlags = candidate_xde12.lgspFlags & ~(2048u << isoSpace) | prev_xde12;
-																	candidate_xde22.lgspFlags = candidate_xde22.lgspFlags & ~(2048u << isoSpace) | prev_xde22;
-																	candidate_xde21.lgspFlags = candidate_xde21.lgspFlags & ~(2048u << isoSpace) | prev_xde21;
-																	candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~(2048u << isoSpace) | prev_idpt0_rcn1;
+																	candidate_xde12.lgspFlags = candidate_xde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_xde12;
+																	candidate_xde22.lgspFlags = candidate_xde22.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_xde22;
+																	candidate_xde21.lgspFlags = candidate_xde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_xde21;
+																	candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt0_rcn1;
 																	--isoSpace;
 																	goto idpt0_found;
 																}
@@ -470,20 +470,20 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 															while((candidate_xde11 = dir_xde11 == 0 ? candidate_xde11.lgspInNext : candidate_xde11.lgspOutNext) != head_xde11);
 														}
 													}
-													candidate_xde12.lgspFlags = candidate_xde12.lgspFlags & ~(2048u << isoSpace) | prev_xde12;
+													candidate_xde12.lgspFlags = candidate_xde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_xde12;
 												}
 												while((candidate_xde12 = dir_xde12 == 0 ? candidate_xde12.lgspInNext : candidate_xde12.lgspOutNext) != head_xde12);
 											}
-											candidate_xde22.lgspFlags = candidate_xde22.lgspFlags & ~(2048u << isoSpace) | prev_xde22;
+											candidate_xde22.lgspFlags = candidate_xde22.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_xde22;
 										}
 										while((candidate_xde22 = dir_xde22 == 0 ? candidate_xde22.lgspInNext : candidate_xde22.lgspOutNext) != head_xde22);
 									}
-									candidate_xde21.lgspFlags = candidate_xde21.lgspFlags & ~(2048u << isoSpace) | prev_xde21;
+									candidate_xde21.lgspFlags = candidate_xde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_xde21;
 								}
 								while((candidate_xde21 = dir_xde21 == 0 ? candidate_xde21.lgspInNext : candidate_xde21.lgspOutNext) != head_xde21);
 							}
 						}
-						candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~(2048u << isoSpace) | prev_idpt0_rcn1;
+						candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt0_rcn1;
 						--isoSpace;
 						// The extra pattern here reads only rcn1 and rcn2, never s. If it fails
 						// for one status node it fails for all of them, so the loop over s stops
@@ -521,11 +521,11 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							graph.MoveHeadAfter(candidate_y1);
 							// The early return skips the restore at the end of the loop, so rcn2's
 							// outer mark is cleared here.
-							candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_rcn2;
+							candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_rcn2;
 							return matches;
 						}
 					}
-					candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~(2048u << isoSpace) | prev_rcn2;
+					candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_rcn2;
 				}
 			}
 			return matches;

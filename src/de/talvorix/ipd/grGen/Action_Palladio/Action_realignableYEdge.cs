@@ -23,7 +23,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		private static Action_realignableYEdge instance = new Action_realignableYEdge();
 
 		// flag marking an element as matched in isomorphy space 0
-		private const uint matchedFlag = 2048u;
+		private const uint matchedFlag = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 
 		public Action_realignableYEdge()
 		{

@@ -58,26 +58,26 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				return matches;
 			// The previous bit is saved rather than cleared on exit so a caller that already
 			// marked this node, such as an enclosing search, keeps its mark.
-			uint prev_sameMaxXInterval_node_rn1 = candidate_sameMaxXInterval_node_rn1.lgspFlags & (2048u << isoSpace);
-			candidate_sameMaxXInterval_node_rn1.lgspFlags |= 2048u << isoSpace;
+			uint prev_sameMaxXInterval_node_rn1 = candidate_sameMaxXInterval_node_rn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+			candidate_sameMaxXInterval_node_rn1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 
 			// Preset sameMaxXInterval_node_rn2 
 			GRGEN_LGSP.LGSPNode candidate_sameMaxXInterval_node_rn2 = (GRGEN_LGSP.LGSPNode)sameMaxXInterval_node_rn2;
 			if(candidate_sameMaxXInterval_node_rn2.lgspType.TypeID != 8 && candidate_sameMaxXInterval_node_rn2.lgspType.TypeID != 9)
 			{
 				// The early exit must restore rn1's mark, since it was set before rn2 was checked.
-				candidate_sameMaxXInterval_node_rn1.lgspFlags = candidate_sameMaxXInterval_node_rn1.lgspFlags & ~(2048u << isoSpace) | prev_sameMaxXInterval_node_rn1;
+				candidate_sameMaxXInterval_node_rn1.lgspFlags = candidate_sameMaxXInterval_node_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_sameMaxXInterval_node_rn1;
 				return matches;
 			}
 			// If rn2 is already marked it is the same node as rn1, so the two rooms must be
 			// distinct for any match.
-			if((candidate_sameMaxXInterval_node_rn2.lgspFlags & (2048u << isoSpace)) != 0)
+			if((candidate_sameMaxXInterval_node_rn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0)
 			{
-				candidate_sameMaxXInterval_node_rn1.lgspFlags = candidate_sameMaxXInterval_node_rn1.lgspFlags & ~(2048u << isoSpace) | prev_sameMaxXInterval_node_rn1;
+				candidate_sameMaxXInterval_node_rn1.lgspFlags = candidate_sameMaxXInterval_node_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_sameMaxXInterval_node_rn1;
 				return matches;
 			}
-			uint prev_sameMaxXInterval_node_rn2 = candidate_sameMaxXInterval_node_rn2.lgspFlags & (2048u << isoSpace);
-			candidate_sameMaxXInterval_node_rn2.lgspFlags |= 2048u << isoSpace;
+			uint prev_sameMaxXInterval_node_rn2 = candidate_sameMaxXInterval_node_rn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+			candidate_sameMaxXInterval_node_rn2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 
 			// Extend IncomingOrOutgoing sameMaxXInterval_edge_fxde2 from sameMaxXInterval_node_rn2 
 			for(int dir_sameMaxXInterval_edge_fxde2 = 0; dir_sameMaxXInterval_edge_fxde2 < 2; ++dir_sameMaxXInterval_edge_fxde2)
@@ -90,8 +90,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					{
 						if(candidate_sameMaxXInterval_edge_fxde2.lgspType.TypeID == 4)
 						{
-							uint prev_sameMaxXInterval_edge_fxde2 = candidate_sameMaxXInterval_edge_fxde2.lgspFlags & (2048u << isoSpace);
-							candidate_sameMaxXInterval_edge_fxde2.lgspFlags |= 2048u << isoSpace;
+							uint prev_sameMaxXInterval_edge_fxde2 = candidate_sameMaxXInterval_edge_fxde2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+							candidate_sameMaxXInterval_edge_fxde2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 
 							// NegativePattern: a direction edge with greater AxisID at sameMaxXInterval_node_rn2 
 							++isoSpace;
@@ -99,8 +99,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							// collide with the main match's marks; only rn2 is marked there, so a
 							// neighbour reached through a qualifying edge counts unless it is rn2
 							// itself.
-							uint prev_neg_sameMaxXInterval_node_rn2 = candidate_sameMaxXInterval_node_rn2.lgspFlags & (2048u << isoSpace);
-							candidate_sameMaxXInterval_node_rn2.lgspFlags |= 2048u << isoSpace;
+							uint prev_neg_sameMaxXInterval_node_rn2 = candidate_sameMaxXInterval_node_rn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+							candidate_sameMaxXInterval_node_rn2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 							bool negativeFound_rn2 = false;
 							for(int dir_neg_rn2 = 0; dir_neg_rn2 < 2 && !negativeFound_rn2; ++dir_neg_rn2)
 							{
@@ -117,7 +117,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										if(candidate_neg_rn2_edge.lgspType.TypeID == 4 && ((GRGEN_MODEL.IXDirectionEdge)candidate_neg_rn2_edge).AxisID > ((GRGEN_MODEL.IXDirectionEdge)candidate_sameMaxXInterval_edge_fxde2).AxisID)
 										{
 											GRGEN_LGSP.LGSPNode candidate_neg_rn2_node = (object)candidate_sameMaxXInterval_node_rn2 == (object)candidate_neg_rn2_edge.lgspSource ? candidate_neg_rn2_edge.lgspTarget : candidate_neg_rn2_edge.lgspSource;
-											if((candidate_neg_rn2_node.lgspFlags & (2048u << isoSpace)) == 0)
+											if((candidate_neg_rn2_node.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 											{
 												negativeFound_rn2 = true;
 												break;
@@ -131,28 +131,28 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							// The negative level mark must be cleared and isoSpace lowered before
 							// any further test, otherwise later flag checks would read the wrong
 							// bit.
-							candidate_sameMaxXInterval_node_rn2.lgspFlags = candidate_sameMaxXInterval_node_rn2.lgspFlags & ~(2048u << isoSpace) | prev_neg_sameMaxXInterval_node_rn2;
+							candidate_sameMaxXInterval_node_rn2.lgspFlags = candidate_sameMaxXInterval_node_rn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg_sameMaxXInterval_node_rn2;
 							--isoSpace;
 
 							if(negativeFound_rn2)
 							{
 								// The edge failed maximality, so its mark is released and the scan
 								// moves to the next edge.
-								candidate_sameMaxXInterval_edge_fxde2.lgspFlags = candidate_sameMaxXInterval_edge_fxde2.lgspFlags & ~(2048u << isoSpace) | prev_sameMaxXInterval_edge_fxde2;
+								candidate_sameMaxXInterval_edge_fxde2.lgspFlags = candidate_sameMaxXInterval_edge_fxde2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_sameMaxXInterval_edge_fxde2;
 							}
 							else
 							{
 								// Implicit opposite sameMaxXInterval_node__node1 from sameMaxXInterval_edge_fxde2 
 								GRGEN_LGSP.LGSPNode candidate_sameMaxXInterval_node__node1 = (object)candidate_sameMaxXInterval_node_rn2 == (object)candidate_sameMaxXInterval_edge_fxde2.lgspSource ? candidate_sameMaxXInterval_edge_fxde2.lgspTarget : candidate_sameMaxXInterval_edge_fxde2.lgspSource;
 								// The node opposite fxde2 may not coincide with rn1 or rn2.
-								if((candidate_sameMaxXInterval_node__node1.lgspFlags & (2048u << isoSpace)) != 0)
+								if((candidate_sameMaxXInterval_node__node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0)
 								{
-									candidate_sameMaxXInterval_edge_fxde2.lgspFlags = candidate_sameMaxXInterval_edge_fxde2.lgspFlags & ~(2048u << isoSpace) | prev_sameMaxXInterval_edge_fxde2;
+									candidate_sameMaxXInterval_edge_fxde2.lgspFlags = candidate_sameMaxXInterval_edge_fxde2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_sameMaxXInterval_edge_fxde2;
 								}
 								else
 								{
-									uint prev_sameMaxXInterval_node__node1 = candidate_sameMaxXInterval_node__node1.lgspFlags & (2048u << isoSpace);
-									candidate_sameMaxXInterval_node__node1.lgspFlags |= 2048u << isoSpace;
+									uint prev_sameMaxXInterval_node__node1 = candidate_sameMaxXInterval_node__node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+									candidate_sameMaxXInterval_node__node1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 
 									// Extend IncomingOrOutgoing sameMaxXInterval_edge_fxde1 from sameMaxXInterval_node_rn1 
 									for(int dir_sameMaxXInterval_edge_fxde1 = 0; dir_sameMaxXInterval_edge_fxde1 < 2; ++dir_sameMaxXInterval_edge_fxde1)
@@ -168,7 +168,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												// an edge), and must carry exactly the same AxisID
 												// as fxde2.
 												if(candidate_sameMaxXInterval_edge_fxde1.lgspType.TypeID == 4
-													&& (candidate_sameMaxXInterval_edge_fxde1.lgspFlags & (2048u << isoSpace)) == 0
+													&& (candidate_sameMaxXInterval_edge_fxde1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0
 													&& ((GRGEN_MODEL.IXDirectionEdge)candidate_sameMaxXInterval_edge_fxde1).AxisID == ((GRGEN_MODEL.IXDirectionEdge)candidate_sameMaxXInterval_edge_fxde2).AxisID)
 												{
 													// Implicit opposite sameMaxXInterval_node__node0 from sameMaxXInterval_edge_fxde1 
@@ -176,12 +176,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													// Rejects the case where the far end of fxde1 is
 													// already bound, for example rn2 or the node
 													// opposite fxde2, keeping all four nodes distinct.
-													if((candidate_sameMaxXInterval_node__node0.lgspFlags & (2048u << isoSpace)) == 0)
+													if((candidate_sameMaxXInterval_node__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 													{
 														// NegativePattern: a direction edge with greater AxisID at sameMaxXInterval_node_rn1 
 														++isoSpace;
-														uint prev_neg_sameMaxXInterval_node_rn1 = candidate_sameMaxXInterval_node_rn1.lgspFlags & (2048u << isoSpace);
-														candidate_sameMaxXInterval_node_rn1.lgspFlags |= 2048u << isoSpace;
+														uint prev_neg_sameMaxXInterval_node_rn1 = candidate_sameMaxXInterval_node_rn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+														candidate_sameMaxXInterval_node_rn1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 														bool negativeFound_rn1 = false;
 														for(int dir_neg_rn1 = 0; dir_neg_rn1 < 2 && !negativeFound_rn1; ++dir_neg_rn1)
 														{
@@ -196,7 +196,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																	if(candidate_neg_rn1_edge.lgspType.TypeID == 4 && ((GRGEN_MODEL.IXDirectionEdge)candidate_neg_rn1_edge).AxisID > ((GRGEN_MODEL.IXDirectionEdge)candidate_sameMaxXInterval_edge_fxde1).AxisID)
 																	{
 																		GRGEN_LGSP.LGSPNode candidate_neg_rn1_node = (object)candidate_sameMaxXInterval_node_rn1 == (object)candidate_neg_rn1_edge.lgspSource ? candidate_neg_rn1_edge.lgspTarget : candidate_neg_rn1_edge.lgspSource;
-																		if((candidate_neg_rn1_node.lgspFlags & (2048u << isoSpace)) == 0)
+																		if((candidate_neg_rn1_node.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 																		{
 																			negativeFound_rn1 = true;
 																			break;
@@ -207,7 +207,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																while(candidate_neg_rn1_edge != head_candidate_neg_rn1_edge);
 															}
 														}
-														candidate_sameMaxXInterval_node_rn1.lgspFlags = candidate_sameMaxXInterval_node_rn1.lgspFlags & ~(2048u << isoSpace) | prev_neg_sameMaxXInterval_node_rn1;
+														candidate_sameMaxXInterval_node_rn1.lgspFlags = candidate_sameMaxXInterval_node_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg_sameMaxXInterval_node_rn1;
 														--isoSpace;
 
 														if(!negativeFound_rn1)
@@ -244,10 +244,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																// in reverse order before the early return; a
 																// leftover bit would make the next search treat that
 																// element as already bound.
-																candidate_sameMaxXInterval_node__node1.lgspFlags = candidate_sameMaxXInterval_node__node1.lgspFlags & ~(2048u << isoSpace) | prev_sameMaxXInterval_node__node1;
-																candidate_sameMaxXInterval_edge_fxde2.lgspFlags = candidate_sameMaxXInterval_edge_fxde2.lgspFlags & ~(2048u << isoSpace) | prev_sameMaxXInterval_edge_fxde2;
-																candidate_sameMaxXInterval_node_rn2.lgspFlags = candidate_sameMaxXInterval_node_rn2.lgspFlags & ~(2048u << isoSpace) | prev_sameMaxXInterval_node_rn2;
-																candidate_sameMaxXInterval_node_rn1.lgspFlags = candidate_sameMaxXInterval_node_rn1.lgspFlags & ~(2048u << isoSpace) | prev_sameMaxXInterval_node_rn1;
+																candidate_sameMaxXInterval_node__node1.lgspFlags = candidate_sameMaxXInterval_node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_sameMaxXInterval_node__node1;
+																candidate_sameMaxXInterval_edge_fxde2.lgspFlags = candidate_sameMaxXInterval_edge_fxde2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_sameMaxXInterval_edge_fxde2;
+																candidate_sameMaxXInterval_node_rn2.lgspFlags = candidate_sameMaxXInterval_node_rn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_sameMaxXInterval_node_rn2;
+																candidate_sameMaxXInterval_node_rn1.lgspFlags = candidate_sameMaxXInterval_node_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_sameMaxXInterval_node_rn1;
 																return matches;
 															}
 														}
@@ -260,8 +260,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									}
 									// Marks are released once all fxde1 candidates for this fxde2
 									// are tried, so the next fxde2 starts from a clean state.
-									candidate_sameMaxXInterval_node__node1.lgspFlags = candidate_sameMaxXInterval_node__node1.lgspFlags & ~(2048u << isoSpace) | prev_sameMaxXInterval_node__node1;
-									candidate_sameMaxXInterval_edge_fxde2.lgspFlags = candidate_sameMaxXInterval_edge_fxde2.lgspFlags & ~(2048u << isoSpace) | prev_sameMaxXInterval_edge_fxde2;
+									candidate_sameMaxXInterval_node__node1.lgspFlags = candidate_sameMaxXInterval_node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_sameMaxXInterval_node__node1;
+									candidate_sameMaxXInterval_edge_fxde2.lgspFlags = candidate_sameMaxXInterval_edge_fxde2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_sameMaxXInterval_edge_fxde2;
 								}
 							}
 						}
@@ -271,8 +271,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				}
 			}
 			// Normal exit undoes the two preset marks in reverse order of setting.
-			candidate_sameMaxXInterval_node_rn2.lgspFlags = candidate_sameMaxXInterval_node_rn2.lgspFlags & ~(2048u << isoSpace) | prev_sameMaxXInterval_node_rn2;
-			candidate_sameMaxXInterval_node_rn1.lgspFlags = candidate_sameMaxXInterval_node_rn1.lgspFlags & ~(2048u << isoSpace) | prev_sameMaxXInterval_node_rn1;
+			candidate_sameMaxXInterval_node_rn2.lgspFlags = candidate_sameMaxXInterval_node_rn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_sameMaxXInterval_node_rn2;
+			candidate_sameMaxXInterval_node_rn1.lgspFlags = candidate_sameMaxXInterval_node_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_sameMaxXInterval_node_rn1;
 			return matches;
 		}
 

@@ -52,25 +52,25 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			uint prev__candidate_node_rn1;
 			// Save only this level's bit before setting it. Every exit restores it from this
 			// value, so a mark set by an enclosing search survives this one.
-			prev__candidate_node_rn1 = node_rn1.lgspFlags & (2048u << negLevel);
-			node_rn1.lgspFlags = node_rn1.lgspFlags | (2048u << negLevel);
+			prev__candidate_node_rn1 = node_rn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+			node_rn1.lgspFlags = node_rn1.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
 			// Preset sameMaxYInterval_node_rn2
 			LGSPNode node_rn2 = (LGSPNode)sameMaxYInterval_node_rn2;
 			// rn1 is already marked at this point, so every early return from here on must undo
 			// that first.
 			if((node_rn2.lgspType.TypeID!=8 && node_rn2.lgspType.TypeID!=9)) {
-				node_rn1.lgspFlags = (node_rn1.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node_rn1;
+				node_rn1.lgspFlags = (node_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node_rn1;
 				return matches;
 			}
 			// rn1 already carries this level's bit from the step above, so passing the same node
 			// as both rooms never matches. Both presets must be distinct nodes.
-			if((node_rn2.lgspFlags & (2048u << negLevel)) != 0) {
-				node_rn1.lgspFlags = (node_rn1.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node_rn1;
+			if((node_rn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
+				node_rn1.lgspFlags = (node_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node_rn1;
 				return matches;
 			}
 			uint prev__candidate_node_rn2;
-			prev__candidate_node_rn2 = node_rn2.lgspFlags & (2048u << negLevel);
-			node_rn2.lgspFlags = node_rn2.lgspFlags | (2048u << negLevel);
+			prev__candidate_node_rn2 = node_rn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+			node_rn2.lgspFlags = node_rn2.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
 			// Lookup _edge_fyde21 incident to node_rn2
 			for(int direction_run__edge_fyde21 = 0; direction_run__edge_fyde21 < 2; ++direction_run__edge_fyde21)
 			{
@@ -88,14 +88,14 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							continue;
 						}
 						uint prev__candidate__edge_fyde21;
-						prev__candidate__edge_fyde21 = cur_candidate__edge_fyde21.lgspFlags & (2048u << negLevel);
-						cur_candidate__edge_fyde21.lgspFlags = cur_candidate__edge_fyde21.lgspFlags | (2048u << negLevel);
+						prev__candidate__edge_fyde21 = cur_candidate__edge_fyde21.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+						cur_candidate__edge_fyde21.lgspFlags = cur_candidate__edge_fyde21.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
 						// Negative pattern: node_rn2 has a y direction edge with a greater axis to an unmatched node
 						++negLevel;
 						bool neg_0_found = false;
 						uint prev_neg_0__candidate_node_rn2;
-						prev_neg_0__candidate_node_rn2 = node_rn2.lgspFlags & (2048u << negLevel);
-						node_rn2.lgspFlags = node_rn2.lgspFlags | (2048u << negLevel);
+						prev_neg_0__candidate_node_rn2 = node_rn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+						node_rn2.lgspFlags = node_rn2.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
 						for(int direction_run_neg_0__edge0 = 0; direction_run_neg_0__edge0 < 2 && !neg_0_found; ++direction_run_neg_0__edge0)
 						{
 							LGSPEdge head_candidate_neg_0__edge0 = direction_run_neg_0__edge0 == 0 ? node_rn2.lgspInhead : node_rn2.lgspOuthead;
@@ -116,7 +116,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									LGSPNode node_neg_0__node0 = node_rn2 == cur_candidate_neg_0__edge0.lgspSource ? cur_candidate_neg_0__edge0.lgspTarget : cur_candidate_neg_0__edge0.lgspSource;
 									// The neighbour must differ from rn2 itself, so a y edge
 									// looping back to rn2 does not count as a greater axis.
-									if((node_neg_0__node0.lgspFlags & (2048u << negLevel)) != 0) {
+									if((node_neg_0__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 										continue;
 									}
 									neg_0_found = true;
@@ -125,25 +125,25 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								while( (cur_candidate_neg_0__edge0 = direction_run_neg_0__edge0 == 0 ? cur_candidate_neg_0__edge0.lgspInNext : cur_candidate_neg_0__edge0.lgspOutNext) != head_candidate_neg_0__edge0 );
 							}
 						}
-						node_rn2.lgspFlags = (node_rn2.lgspFlags & ~(2048u << negLevel)) | prev_neg_0__candidate_node_rn2;
+						node_rn2.lgspFlags = (node_rn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev_neg_0__candidate_node_rn2;
 						--negLevel;
 						// The continue below skips the restore at the loop end, so the edge's bit
 						// has to be cleared here first.
 						if(neg_0_found) {
-							cur_candidate__edge_fyde21.lgspFlags = (cur_candidate__edge_fyde21.lgspFlags & ~(2048u << negLevel)) | prev__candidate__edge_fyde21;
+							cur_candidate__edge_fyde21.lgspFlags = (cur_candidate__edge_fyde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate__edge_fyde21;
 							continue;
 						}
 						// Implicit TheOther _node__node1 from _edge_fyde21
 						LGSPNode node__node1 = node_rn2 == cur_candidate__edge_fyde21.lgspSource ? cur_candidate__edge_fyde21.lgspTarget : cur_candidate__edge_fyde21.lgspSource;
 						// The far end of fyde21 must not be rn1 or rn2, which are the only nodes
 						// marked at this level.
-						if((node__node1.lgspFlags & (2048u << negLevel)) != 0) {
-							cur_candidate__edge_fyde21.lgspFlags = (cur_candidate__edge_fyde21.lgspFlags & ~(2048u << negLevel)) | prev__candidate__edge_fyde21;
+						if((node__node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
+							cur_candidate__edge_fyde21.lgspFlags = (cur_candidate__edge_fyde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate__edge_fyde21;
 							continue;
 						}
 						uint prev__candidate_node__node1;
-						prev__candidate_node__node1 = node__node1.lgspFlags & (2048u << negLevel);
-						node__node1.lgspFlags = node__node1.lgspFlags | (2048u << negLevel);
+						prev__candidate_node__node1 = node__node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+						node__node1.lgspFlags = node__node1.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
 						// Lookup _edge_fyde11 incident to node_rn1
 						for(int direction_run__edge_fyde11 = 0; direction_run__edge_fyde11 < 2; ++direction_run__edge_fyde11)
 						{
@@ -158,7 +158,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									}
 									// This stops fyde11 from reusing fyde21 when rn1 and rn2 are
 									// joined by that very y edge.
-									if((cur_candidate__edge_fyde11.lgspFlags & (2048u << negLevel)) != 0) {
+									if((cur_candidate__edge_fyde11.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 										continue;
 									}
 									// Both rooms need an edge on the same axis. Together with the
@@ -171,15 +171,15 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									LGSPNode node__node0 = node_rn1 == cur_candidate__edge_fyde11.lgspSource ? cur_candidate__edge_fyde11.lgspTarget : cur_candidate__edge_fyde11.lgspSource;
 									// The far end of fyde11 must differ from rn1, rn2 and node1,
 									// so all four matched nodes are distinct.
-									if((node__node0.lgspFlags & (2048u << negLevel)) != 0) {
+									if((node__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 										continue;
 									}
 									// Negative pattern: node_rn1 has a y direction edge with a greater axis to an unmatched node
 									++negLevel;
 									bool neg_1_found = false;
 									uint prev_neg_1__candidate_node_rn1;
-									prev_neg_1__candidate_node_rn1 = node_rn1.lgspFlags & (2048u << negLevel);
-									node_rn1.lgspFlags = node_rn1.lgspFlags | (2048u << negLevel);
+									prev_neg_1__candidate_node_rn1 = node_rn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+									node_rn1.lgspFlags = node_rn1.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
 									for(int direction_run_neg_1__edge0 = 0; direction_run_neg_1__edge0 < 2 && !neg_1_found; ++direction_run_neg_1__edge0)
 									{
 										LGSPEdge head_candidate_neg_1__edge0 = direction_run_neg_1__edge0 == 0 ? node_rn1.lgspInhead : node_rn1.lgspOuthead;
@@ -197,7 +197,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													continue;
 												}
 												LGSPNode node_neg_1__node0 = node_rn1 == cur_candidate_neg_1__edge0.lgspSource ? cur_candidate_neg_1__edge0.lgspTarget : cur_candidate_neg_1__edge0.lgspSource;
-												if((node_neg_1__node0.lgspFlags & (2048u << negLevel)) != 0) {
+												if((node_neg_1__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 													continue;
 												}
 												neg_1_found = true;
@@ -206,7 +206,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											while( (cur_candidate_neg_1__edge0 = direction_run_neg_1__edge0 == 0 ? cur_candidate_neg_1__edge0.lgspInNext : cur_candidate_neg_1__edge0.lgspOutNext) != head_candidate_neg_1__edge0 );
 										}
 									}
-									node_rn1.lgspFlags = (node_rn1.lgspFlags & ~(2048u << negLevel)) | prev_neg_1__candidate_node_rn1;
+									node_rn1.lgspFlags = (node_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev_neg_1__candidate_node_rn1;
 									--negLevel;
 									// Nothing was marked for fyde11 or node0, so skipping here
 									// needs no restore.
@@ -240,10 +240,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										// Restore in reverse order of marking before leaving
 										// early, because the normal clean-up at the end is
 										// skipped.
-										node__node1.lgspFlags = (node__node1.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node__node1;
-										cur_candidate__edge_fyde21.lgspFlags = (cur_candidate__edge_fyde21.lgspFlags & ~(2048u << negLevel)) | prev__candidate__edge_fyde21;
-										node_rn2.lgspFlags = (node_rn2.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node_rn2;
-										node_rn1.lgspFlags = (node_rn1.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node_rn1;
+										node__node1.lgspFlags = (node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node__node1;
+										cur_candidate__edge_fyde21.lgspFlags = (cur_candidate__edge_fyde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate__edge_fyde21;
+										node_rn2.lgspFlags = (node_rn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node_rn2;
+										node_rn1.lgspFlags = (node_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node_rn1;
 										return matches;
 									}
 								}
@@ -252,14 +252,14 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						}
 						// Unmark node1 and fyde21 before moving on, so the next fyde21 candidate
 						// sees a clean state.
-						node__node1.lgspFlags = (node__node1.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node__node1;
-						cur_candidate__edge_fyde21.lgspFlags = (cur_candidate__edge_fyde21.lgspFlags & ~(2048u << negLevel)) | prev__candidate__edge_fyde21;
+						node__node1.lgspFlags = (node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node__node1;
+						cur_candidate__edge_fyde21.lgspFlags = (cur_candidate__edge_fyde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate__edge_fyde21;
 					}
 					while( (cur_candidate__edge_fyde21 = direction_run__edge_fyde21 == 0 ? cur_candidate__edge_fyde21.lgspInNext : cur_candidate__edge_fyde21.lgspOutNext) != head_candidate__edge_fyde21 );
 				}
 			}
-			node_rn2.lgspFlags = (node_rn2.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node_rn2;
-			node_rn1.lgspFlags = (node_rn1.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node_rn1;
+			node_rn2.lgspFlags = (node_rn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node_rn2;
+			node_rn1.lgspFlags = (node_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node_rn1;
 			return matches;
 		}
 

@@ -33,27 +33,27 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// Preset rn1:RoomNode
 			GRGEN_LGSP.LGSPNode node_cur_rn1 = (GRGEN_LGSP.LGSPNode)sameMinXInterval_node_rn1;
 			if(node_cur_rn1.lgspType.TypeID != 8 && node_cur_rn1.lgspType.TypeID != 9) return matches;
-			// Bit 2048 shifted by negLevel marks an element as in use at the current nesting
+			// Bit IS_MATCHED shifted by negLevel marks an element as in use at the current nesting
 			// level; the old bit is saved so it can be restored exactly on every exit path, not
 			// just cleared.
-			uint node_cur_rn1_searchNum = node_cur_rn1.lgspFlags & 2048u << negLevel;
-			node_cur_rn1.lgspFlags = node_cur_rn1.lgspFlags | 2048u << negLevel;
+			uint node_cur_rn1_searchNum = node_cur_rn1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
+			node_cur_rn1.lgspFlags = node_cur_rn1.lgspFlags | (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 			// Preset rn2:RoomNode, must differ from rn1
 			GRGEN_LGSP.LGSPNode node_cur_rn2 = (GRGEN_LGSP.LGSPNode)sameMinXInterval_node_rn2;
 			if(node_cur_rn2.lgspType.TypeID != 8 && node_cur_rn2.lgspType.TypeID != 9) {
 				// Every early return must first restore rn1's saved flag bit, or the mark would
 				// leak into later matching calls on the same graph.
-				node_cur_rn1.lgspFlags = node_cur_rn1.lgspFlags & ~(2048u << negLevel) | node_cur_rn1_searchNum;
+				node_cur_rn1.lgspFlags = node_cur_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | node_cur_rn1_searchNum;
 				return matches;
 			}
 			// If rn2 is already flagged at this level it is the same node as rn1, so the pattern
 			// cannot match with both rooms bound to one node.
-			if((node_cur_rn2.lgspFlags & 2048u << negLevel) != 0) {
-				node_cur_rn1.lgspFlags = node_cur_rn1.lgspFlags & ~(2048u << negLevel) | node_cur_rn1_searchNum;
+			if((node_cur_rn2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) != 0) {
+				node_cur_rn1.lgspFlags = node_cur_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | node_cur_rn1_searchNum;
 				return matches;
 			}
-			uint node_cur_rn2_searchNum = node_cur_rn2.lgspFlags & 2048u << negLevel;
-			node_cur_rn2.lgspFlags = node_cur_rn2.lgspFlags | 2048u << negLevel;
+			uint node_cur_rn2_searchNum = node_cur_rn2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
+			node_cur_rn2.lgspFlags = node_cur_rn2.lgspFlags | (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 			// Extend IncomingOrOutgoing fxde21:XDirectionEdge from rn2
 			for(int directionRunCounter_fxde21 = 0; directionRunCounter_fxde21 < 2; ++directionRunCounter_fxde21)
 			{
@@ -71,14 +71,14 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					if(candidate_fxde21.lgspType.TypeID != 4) {
 						continue;
 					}
-					uint edge_cur_fxde21_searchNum = candidate_fxde21.lgspFlags & 2048u << negLevel;
-					candidate_fxde21.lgspFlags = candidate_fxde21.lgspFlags | 2048u << negLevel;
+					uint edge_cur_fxde21_searchNum = candidate_fxde21.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
+					candidate_fxde21.lgspFlags = candidate_fxde21.lgspFlags | (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 					// Negative: rn2 must have no x-direction edge with a smaller axis
 					++negLevel;
-					uint neg_node_rn2_searchNum = node_cur_rn2.lgspFlags & 2048u << negLevel;
+					uint neg_node_rn2_searchNum = node_cur_rn2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 					// Marking rn2 at the inner level means an edge whose other end is rn2 itself
 					// (a loop) is rejected by the check on the far node below.
-					node_cur_rn2.lgspFlags = node_cur_rn2.lgspFlags | 2048u << negLevel;
+					node_cur_rn2.lgspFlags = node_cur_rn2.lgspFlags | (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 					bool negativeMatched_fxde21 = false;
 					for(int directionRunCounter_neg_rn2 = 0; directionRunCounter_neg_rn2 < 2 && !negativeMatched_fxde21; ++directionRunCounter_neg_rn2)
 					{
@@ -97,31 +97,31 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								continue;
 							}
 							GRGEN_LGSP.LGSPNode candidate_neg_rn2_node = candidate_neg_rn2.lgspSource == node_cur_rn2 ? candidate_neg_rn2.lgspTarget : candidate_neg_rn2.lgspSource;
-							if((candidate_neg_rn2_node.lgspFlags & 2048u << negLevel) != 0) {
+							if((candidate_neg_rn2_node.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) != 0) {
 								continue;
 							}
 							negativeMatched_fxde21 = true;
 							break;
 						} while((candidate_neg_rn2 = directionRunCounter_neg_rn2 == 0 ? candidate_neg_rn2.lgspInNext : candidate_neg_rn2.lgspOutNext) != head_candidate_neg_rn2);
 					}
-					node_cur_rn2.lgspFlags = node_cur_rn2.lgspFlags & ~(2048u << negLevel) | neg_node_rn2_searchNum;
+					node_cur_rn2.lgspFlags = node_cur_rn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | neg_node_rn2_searchNum;
 					--negLevel;
 					if(negativeMatched_fxde21) {
 						// On rejection the edge's saved flag bit is restored before moving on,
 						// since the loop body's normal cleanup at the end is skipped by continue.
-						candidate_fxde21.lgspFlags = candidate_fxde21.lgspFlags & ~(2048u << negLevel) | edge_cur_fxde21_searchNum;
+						candidate_fxde21.lgspFlags = candidate_fxde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | edge_cur_fxde21_searchNum;
 						continue;
 					}
 					// Implicit SourceOrTarget _node1 from fxde21
 					GRGEN_LGSP.LGSPNode candidate_node__node1 = candidate_fxde21.lgspSource == node_cur_rn2 ? candidate_fxde21.lgspTarget : candidate_fxde21.lgspSource;
 					// The far node of fxde21 must not already be bound, which rules out rn1 and
 					// rn2 themselves as _node1.
-					if((candidate_node__node1.lgspFlags & 2048u << negLevel) != 0) {
-						candidate_fxde21.lgspFlags = candidate_fxde21.lgspFlags & ~(2048u << negLevel) | edge_cur_fxde21_searchNum;
+					if((candidate_node__node1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) != 0) {
+						candidate_fxde21.lgspFlags = candidate_fxde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | edge_cur_fxde21_searchNum;
 						continue;
 					}
-					uint node_cur__node1_searchNum = candidate_node__node1.lgspFlags & 2048u << negLevel;
-					candidate_node__node1.lgspFlags = candidate_node__node1.lgspFlags | 2048u << negLevel;
+					uint node_cur__node1_searchNum = candidate_node__node1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
+					candidate_node__node1.lgspFlags = candidate_node__node1.lgspFlags | (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 					// Extend IncomingOrOutgoing fxde11:XDirectionEdge from rn1
 					for(int directionRunCounter_fxde11 = 0; directionRunCounter_fxde11 < 2; ++directionRunCounter_fxde11)
 					{
@@ -136,7 +136,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							}
 							// An edge already bound at this level is skipped, so fxde11 can never
 							// be the same edge as fxde21.
-							if((candidate_fxde11.lgspFlags & 2048u << negLevel) != 0) {
+							if((candidate_fxde11.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) != 0) {
 								continue;
 							}
 							// Both chosen edges must have exactly equal AxisID; for example axes 3
@@ -149,13 +149,13 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							// Unlike _node1, _node0 is only checked and not marked, so _node0 may
 							// be the same node as _node1; it cannot be rn1, rn2 or, when distinct,
 							// a bound node other than _node1.
-							if((candidate_node__node0.lgspFlags & 2048u << negLevel) != 0) {
+							if((candidate_node__node0.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) != 0) {
 								continue;
 							}
 							// Negative: rn1 must have no x-direction edge with a smaller axis
 							++negLevel;
-							uint neg_node_rn1_searchNum = node_cur_rn1.lgspFlags & 2048u << negLevel;
-							node_cur_rn1.lgspFlags = node_cur_rn1.lgspFlags | 2048u << negLevel;
+							uint neg_node_rn1_searchNum = node_cur_rn1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
+							node_cur_rn1.lgspFlags = node_cur_rn1.lgspFlags | (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 							bool negativeMatched_fxde11 = false;
 							for(int directionRunCounter_neg_rn1 = 0; directionRunCounter_neg_rn1 < 2 && !negativeMatched_fxde11; ++directionRunCounter_neg_rn1)
 							{
@@ -172,7 +172,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										continue;
 									}
 									GRGEN_LGSP.LGSPNode candidate_neg_rn1_node = candidate_neg_rn1.lgspSource == node_cur_rn1 ? candidate_neg_rn1.lgspTarget : candidate_neg_rn1.lgspSource;
-									if((candidate_neg_rn1_node.lgspFlags & 2048u << negLevel) != 0) {
+									if((candidate_neg_rn1_node.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) != 0) {
 										continue;
 									}
 									negativeMatched_fxde11 = true;
@@ -181,7 +181,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							}
 							// rn1's inner-level bit is restored before negLevel drops back, so the
 							// outer mark on rn1 at level 0 is left intact.
-							node_cur_rn1.lgspFlags = node_cur_rn1.lgspFlags & ~(2048u << negLevel) | neg_node_rn1_searchNum;
+							node_cur_rn1.lgspFlags = node_cur_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | neg_node_rn1_searchNum;
 							--negLevel;
 							if(negativeMatched_fxde11) {
 								continue;
@@ -216,24 +216,24 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								// All marks set so far are undone in reverse order of setting
 								// before returning early, since the normal cleanup after the loops
 								// is skipped.
-								candidate_node__node1.lgspFlags = candidate_node__node1.lgspFlags & ~(2048u << negLevel) | node_cur__node1_searchNum;
-								candidate_fxde21.lgspFlags = candidate_fxde21.lgspFlags & ~(2048u << negLevel) | edge_cur_fxde21_searchNum;
-								node_cur_rn2.lgspFlags = node_cur_rn2.lgspFlags & ~(2048u << negLevel) | node_cur_rn2_searchNum;
-								node_cur_rn1.lgspFlags = node_cur_rn1.lgspFlags & ~(2048u << negLevel) | node_cur_rn1_searchNum;
+								candidate_node__node1.lgspFlags = candidate_node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | node_cur__node1_searchNum;
+								candidate_fxde21.lgspFlags = candidate_fxde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | edge_cur_fxde21_searchNum;
+								node_cur_rn2.lgspFlags = node_cur_rn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | node_cur_rn2_searchNum;
+								node_cur_rn1.lgspFlags = node_cur_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | node_cur_rn1_searchNum;
 								return matches;
 							}
 						} while((candidate_fxde11 = directionRunCounter_fxde11 == 0 ? candidate_fxde11.lgspInNext : candidate_fxde11.lgspOutNext) != head_candidate_fxde11);
 					}
 					// Clean-up for this fxde21 candidate before the next one; without it the edge
 					// and _node1 would stay marked and block later candidates.
-					candidate_node__node1.lgspFlags = candidate_node__node1.lgspFlags & ~(2048u << negLevel) | node_cur__node1_searchNum;
-					candidate_fxde21.lgspFlags = candidate_fxde21.lgspFlags & ~(2048u << negLevel) | edge_cur_fxde21_searchNum;
+					candidate_node__node1.lgspFlags = candidate_node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | node_cur__node1_searchNum;
+					candidate_fxde21.lgspFlags = candidate_fxde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | edge_cur_fxde21_searchNum;
 				} while((candidate_fxde21 = directionRunCounter_fxde21 == 0 ? candidate_fxde21.lgspInNext : candidate_fxde21.lgspOutNext) != head_candidate_fxde21);
 			}
 			// Reached only when every candidate is exhausted; the result may be empty but the
 			// flags are always restored.
-			node_cur_rn2.lgspFlags = node_cur_rn2.lgspFlags & ~(2048u << negLevel) | node_cur_rn2_searchNum;
-			node_cur_rn1.lgspFlags = node_cur_rn1.lgspFlags & ~(2048u << negLevel) | node_cur_rn1_searchNum;
+			node_cur_rn2.lgspFlags = node_cur_rn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | node_cur_rn2_searchNum;
+			node_cur_rn1.lgspFlags = node_cur_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | node_cur_rn1_searchNum;
 			return matches;
 		}
 		public GRGEN_LIBGR.IRulePattern RulePattern { get { return _rulePattern; } }

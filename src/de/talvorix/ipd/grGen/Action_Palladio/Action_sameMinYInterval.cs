@@ -35,26 +35,26 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			if(!(node_rn1.lgspType.TypeID==8 || node_rn1.lgspType.TypeID==9 )) {
 				return matches;
 			}
-			// The bit 2048u shifted by negLevel marks elements bound at the current nesting level.
+			// The bit IS_MATCHED shifted by negLevel marks elements bound at the current nesting level.
 			// The prior value is saved so the bit is restored exactly rather than cleared, which
 			// keeps any marking already set by an enclosing search.
-			uint prev__candidate_node_rn1 = node_rn1.lgspFlags & 2048u << negLevel;
-			node_rn1.lgspFlags |= 2048u << negLevel;
+			uint prev__candidate_node_rn1 = node_rn1.lgspFlags & (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel;
+			node_rn1.lgspFlags |= (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel;
 			de.talvorix.ipd.grGen.lgsp.LGSPNode node_rn2 = (de.talvorix.ipd.grGen.lgsp.LGSPNode)sameMinYInterval_node_rn2;
 			// By this point rn1 has already been marked, so every exit path from here has to
 			// restore rn1's flag first.
 			if(!(node_rn2.lgspType.TypeID==8 || node_rn2.lgspType.TypeID==9 )) {
-				node_rn1.lgspFlags = (node_rn1.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node_rn1;
+				node_rn1.lgspFlags = (node_rn1.lgspFlags & ~((uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node_rn1;
 				return matches;
 			}
 			// rn1 and rn2 must be distinct elements. If the caller passes the same room twice, rn2
 			// already carries rn1's mark and no match is produced.
-			if((node_rn2.lgspFlags & 2048u << negLevel) != 0) {
-				node_rn1.lgspFlags = (node_rn1.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node_rn1;
+			if((node_rn2.lgspFlags & (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel) != 0) {
+				node_rn1.lgspFlags = (node_rn1.lgspFlags & ~((uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node_rn1;
 				return matches;
 			}
-			uint prev__candidate_node_rn2 = node_rn2.lgspFlags & 2048u << negLevel;
-			node_rn2.lgspFlags |= 2048u << negLevel;
+			uint prev__candidate_node_rn2 = node_rn2.lgspFlags & (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel;
+			node_rn2.lgspFlags |= (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel;
 			// Pass 0 walks the incoming list and pass 1 walks the outgoing list, so edges are
 			// matched whatever their direction.
 			for(int directionRunCounter_edge_fyde21 = 0; directionRunCounter_edge_fyde21 < 2; ++directionRunCounter_edge_fyde21)
@@ -70,14 +70,14 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					if(candidate_edge_fyde21.lgspType.TypeID!=5) {
 						continue;
 					}
-					uint prev__candidate_edge_fyde21 = candidate_edge_fyde21.lgspFlags & 2048u << negLevel;
-					candidate_edge_fyde21.lgspFlags |= 2048u << negLevel;
+					uint prev__candidate_edge_fyde21 = candidate_edge_fyde21.lgspFlags & (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel;
+					candidate_edge_fyde21.lgspFlags |= (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel;
 					// A negative check runs at a higher flag level. Only marks set for that check
 					// count as "used" inside it, and the outer bindings stay visible at their own
 					// level.
 					++negLevel;
-					uint prev__candidate_node_rn2_prevnegLevel = node_rn2.lgspFlags & 2048u << negLevel;
-					node_rn2.lgspFlags |= 2048u << negLevel;
+					uint prev__candidate_node_rn2_prevnegLevel = node_rn2.lgspFlags & (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel;
+					node_rn2.lgspFlags |= (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel;
 					bool negative_fyde12_found = false;
 					for(int directionRunCounter_edge_fyde12 = 0; directionRunCounter_edge_fyde12 < 2 && !negative_fyde12_found; ++directionRunCounter_edge_fyde12)
 					{
@@ -100,7 +100,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							de.talvorix.ipd.grGen.lgsp.LGSPNode candidate_node__node3 = (node_rn2==candidate_edge_fyde12.lgspSource) ? candidate_edge_fyde12.lgspTarget : candidate_edge_fyde12.lgspSource;
 							// A neighbour already marked at this level, which here is only rn2
 							// itself, cannot serve as the other end of the competing edge.
-							if((candidate_node__node3.lgspFlags & 2048u << negLevel) != 0) {
+							if((candidate_node__node3.lgspFlags & (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel) != 0) {
 								continue;
 							}
 							// One lower edge is enough to reject fyde21, so the search stops at
@@ -112,23 +112,23 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					} // end of [negative edge(fyde12) loop (directionRunCounter_edge_fyde12)]
 					// The negative-level mark on rn2 is cleared before negLevel is lowered.
 					// Otherwise the shifted bit would be left behind on the node.
-					node_rn2.lgspFlags = (node_rn2.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node_rn2_prevnegLevel;
+					node_rn2.lgspFlags = (node_rn2.lgspFlags & ~((uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node_rn2_prevnegLevel;
 					--negLevel;
 					if(negative_fyde12_found) {
 						// fyde21 is rejected here, so its mark must be undone before moving on to
 						// the next candidate edge.
-						candidate_edge_fyde21.lgspFlags = (candidate_edge_fyde21.lgspFlags & ~(2048u << negLevel)) | prev__candidate_edge_fyde21;
+						candidate_edge_fyde21.lgspFlags = (candidate_edge_fyde21.lgspFlags & ~((uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_edge_fyde21;
 						continue;
 					}
 					de.talvorix.ipd.grGen.lgsp.LGSPNode candidate_node__node1 = (node_rn2==candidate_edge_fyde21.lgspSource) ? candidate_edge_fyde21.lgspTarget : candidate_edge_fyde21.lgspSource;
 					// node1 must not be an element already bound in this match, such as rn1 or
 					// rn2.
-					if((candidate_node__node1.lgspFlags & 2048u << negLevel) != 0) {
-						candidate_edge_fyde21.lgspFlags = (candidate_edge_fyde21.lgspFlags & ~(2048u << negLevel)) | prev__candidate_edge_fyde21;
+					if((candidate_node__node1.lgspFlags & (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel) != 0) {
+						candidate_edge_fyde21.lgspFlags = (candidate_edge_fyde21.lgspFlags & ~((uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_edge_fyde21;
 						continue;
 					}
-					uint prev__candidate_node__node1 = candidate_node__node1.lgspFlags & 2048u << negLevel;
-					candidate_node__node1.lgspFlags |= 2048u << negLevel;
+					uint prev__candidate_node__node1 = candidate_node__node1.lgspFlags & (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel;
+					candidate_node__node1.lgspFlags |= (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel;
 					for(int directionRunCounter_edge_fyde11 = 0; directionRunCounter_edge_fyde11 < 2; ++directionRunCounter_edge_fyde11)
 					{
 						de.talvorix.ipd.grGen.lgsp.LGSPEdge head_candidate_edge_fyde11 = directionRunCounter_edge_fyde11 == 0 ? node_rn1.lgspInhead : node_rn1.lgspOuthead;
@@ -142,7 +142,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							}
 							// fyde11 must differ from fyde21. This matters when the same edge
 							// joins rn1 and rn2, because it could otherwise be bound twice.
-							if((candidate_edge_fyde11.lgspFlags & 2048u << negLevel) != 0) {
+							if((candidate_edge_fyde11.lgspFlags & (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel) != 0) {
 								continue;
 							}
 							// Both edges must reference the same AxisID. That shared value is the
@@ -153,12 +153,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							de.talvorix.ipd.grGen.lgsp.LGSPNode candidate_node__node0 = (node_rn1==candidate_edge_fyde11.lgspSource) ? candidate_edge_fyde11.lgspTarget : candidate_edge_fyde11.lgspSource;
 							// node0 must not already be bound. This excludes rn1, rn2 and node1,
 							// so node0 and node1 are different elements.
-							if((candidate_node__node0.lgspFlags & 2048u << negLevel) != 0) {
+							if((candidate_node__node0.lgspFlags & (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel) != 0) {
 								continue;
 							}
 							++negLevel;
-							uint prev__candidate_node_rn1_prevnegLevel = node_rn1.lgspFlags & 2048u << negLevel;
-							node_rn1.lgspFlags |= 2048u << negLevel;
+							uint prev__candidate_node_rn1_prevnegLevel = node_rn1.lgspFlags & (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel;
+							node_rn1.lgspFlags |= (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel;
 							bool negative_fyde22_found = false;
 							for(int directionRunCounter_edge_fyde22 = 0; directionRunCounter_edge_fyde22 < 2 && !negative_fyde22_found; ++directionRunCounter_edge_fyde22)
 							{
@@ -177,7 +177,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										continue;
 									}
 									de.talvorix.ipd.grGen.lgsp.LGSPNode candidate_node__node2 = (node_rn1==candidate_edge_fyde22.lgspSource) ? candidate_edge_fyde22.lgspTarget : candidate_edge_fyde22.lgspSource;
-									if((candidate_node__node2.lgspFlags & 2048u << negLevel) != 0) {
+									if((candidate_node__node2.lgspFlags & (uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel) != 0) {
 										continue;
 									}
 									negative_fyde22_found = true;
@@ -185,7 +185,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								} while((candidate_edge_fyde22 = directionRunCounter_edge_fyde22 == 0 ? candidate_edge_fyde22.lgspInNext : candidate_edge_fyde22.lgspOutNext) != head_candidate_edge_fyde22);
 								} // end of [negative edge(fyde22)]
 							} // end of [negative edge(fyde22) loop (directionRunCounter_edge_fyde22)]
-							node_rn1.lgspFlags = (node_rn1.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node_rn1_prevnegLevel;
+							node_rn1.lgspFlags = (node_rn1.lgspFlags & ~((uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node_rn1_prevnegLevel;
 							--negLevel;
 							if(negative_fyde22_found) {
 								continue;
@@ -215,10 +215,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								// Every early return must restore each flag bit set on the way in,
 								// in reverse order of setting. A bit left set would make later
 								// searches treat that element as already bound and skip it.
-								candidate_node__node1.lgspFlags = (candidate_node__node1.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node__node1;
-								candidate_edge_fyde21.lgspFlags = (candidate_edge_fyde21.lgspFlags & ~(2048u << negLevel)) | prev__candidate_edge_fyde21;
-								node_rn2.lgspFlags = (node_rn2.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node_rn2;
-								node_rn1.lgspFlags = (node_rn1.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node_rn1;
+								candidate_node__node1.lgspFlags = (candidate_node__node1.lgspFlags & ~((uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node__node1;
+								candidate_edge_fyde21.lgspFlags = (candidate_edge_fyde21.lgspFlags & ~((uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_edge_fyde21;
+								node_rn2.lgspFlags = (node_rn2.lgspFlags & ~((uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node_rn2;
+								node_rn1.lgspFlags = (node_rn1.lgspFlags & ~((uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node_rn1;
 								return matches;
 							}
 						} while((candidate_edge_fyde11 = directionRunCounter_edge_fyde11 == 0 ? candidate_edge_fyde11.lgspInNext : candidate_edge_fyde11.lgspOutNext) != head_candidate_edge_fyde11);
@@ -226,13 +226,13 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					}
 					// This unwinds node1 and fyde21 before the next fyde21 candidate is tried, in
 					// reverse of the order they were bound.
-					candidate_node__node1.lgspFlags = (candidate_node__node1.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node__node1;
-					candidate_edge_fyde21.lgspFlags = (candidate_edge_fyde21.lgspFlags & ~(2048u << negLevel)) | prev__candidate_edge_fyde21;
+					candidate_node__node1.lgspFlags = (candidate_node__node1.lgspFlags & ~((uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node__node1;
+					candidate_edge_fyde21.lgspFlags = (candidate_edge_fyde21.lgspFlags & ~((uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_edge_fyde21;
 				} while((candidate_edge_fyde21 = directionRunCounter_edge_fyde21 == 0 ? candidate_edge_fyde21.lgspInNext : candidate_edge_fyde21.lgspOutNext) != head_candidate_edge_fyde21);
 				}
 			}
-			node_rn2.lgspFlags = (node_rn2.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node_rn2;
-			node_rn1.lgspFlags = (node_rn1.lgspFlags & ~(2048u << negLevel)) | prev__candidate_node_rn1;
+			node_rn2.lgspFlags = (node_rn2.lgspFlags & ~((uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node_rn2;
+			node_rn1.lgspFlags = (node_rn1.lgspFlags & ~((uint)de.talvorix.ipd.grGen.lgsp.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_node_rn1;
 			return matches;
 		}
 

@@ -58,21 +58,21 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			uint prev__candidate_node_rn1;
 			// Mark rn1 as matched so the rn2 check below can reject the same node bound twice; the
 			// previous bit is saved so every exit can restore it.
-			prev__candidate_node_rn1 = node_rn1.lgspFlags & (2048u << patternGraphLookupPos);
-			node_rn1.lgspFlags |= 2048u << patternGraphLookupPos;
+			prev__candidate_node_rn1 = node_rn1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << patternGraphLookupPos);
+			node_rn1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << patternGraphLookupPos;
 
 			// Lookup setOffset_node_rn2 
 			GRGEN_LGSP.LGSPNode node_rn2 = (GRGEN_LGSP.LGSPNode)setOffset_node_rn2;
 			if(node_rn2.lgspType.TypeID != 8 && node_rn2.lgspType.TypeID != 9) {
 				// Every early return must restore rn1's flag bit, or the next match call would see
 				// rn1 as still bound.
-				node_rn1.lgspFlags = (node_rn1.lgspFlags & ~(2048u << patternGraphLookupPos)) | prev__candidate_node_rn1;
+				node_rn1.lgspFlags = (node_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << patternGraphLookupPos)) | prev__candidate_node_rn1;
 				return matches;
 			}
 			// rn1 and rn2 must be distinct nodes: if rn2 carries the bit just set on rn1, they are
 			// the same node and nothing can match.
-			if((node_rn2.lgspFlags & 2048u << patternGraphLookupPos) != 0) {
-				node_rn1.lgspFlags = (node_rn1.lgspFlags & ~(2048u << patternGraphLookupPos)) | prev__candidate_node_rn1;
+			if((node_rn2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << patternGraphLookupPos) != 0) {
+				node_rn1.lgspFlags = (node_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << patternGraphLookupPos)) | prev__candidate_node_rn1;
 				return matches;
 			}
 			// Pass 0 walks rn1's incoming edges and pass 1 its outgoing edges, so a link in either
@@ -140,7 +140,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								{
 									node_rn1.MoveOutHeadAfter(candidate_setOffset_edge_de);
 								}
-								node_rn1.lgspFlags = (node_rn1.lgspFlags & ~(2048u << patternGraphLookupPos)) | prev__candidate_node_rn1;
+								node_rn1.lgspFlags = (node_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << patternGraphLookupPos)) | prev__candidate_node_rn1;
 								return matches;
 							}
 							candidate_setOffset_node_s = candidate_setOffset_node_s.lgspTypeNext;
@@ -151,7 +151,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			}
 			// Normal end of the search: restore rn1's flag bit before returning whatever was
 			// collected, which may be empty.
-			node_rn1.lgspFlags = (node_rn1.lgspFlags & ~(2048u << patternGraphLookupPos)) | prev__candidate_node_rn1;
+			node_rn1.lgspFlags = (node_rn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << patternGraphLookupPos)) | prev__candidate_node_rn1;
 			return matches;
 		}
 

@@ -56,25 +56,25 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					GRGEN_LGSP.LGSPNode node_self = sourceTarget == 0 ? source : target;
 					if((node_self.lgspType.TypeID==8||node_self.lgspType.TypeID==9))
 					{
-						// The 2048u << negLevel bit marks node_self as already bound in this match
+						// The IS_MATCHED << negLevel bit marks node_self as already bound in this match
 						// attempt; the old bit is saved in contained_edge so every exit path can
 						// restore it exactly, including when the node was already marked by an
 						// outer search.
-						uint contained_edge = node_self.lgspFlags & (2048u << negLevel);
-						node_self.lgspFlags |= (2048u << negLevel);
+						uint contained_edge = node_self.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+						node_self.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
 						GRGEN_LGSP.LGSPNode node_n1 = node_self==edge.lgspSource ? edge.lgspTarget : edge.lgspSource;
 						if(node_n1.lgspType.TypeID!=9) { // dynamic type check
 							// Every early exit must restore node_self's flag to its saved value,
 							// or later searches would see a stale mark and wrongly reject the node
 							// as already bound.
-							node_self.lgspFlags = (node_self.lgspFlags & ~(2048u << negLevel)) | contained_edge;
+							node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
 							continue;
 						}
 						// node_n1 must be a different node from node_self; if it carries the same
 						// mark bit it is node_self itself (a loop edge), so the candidate is
 						// dropped.
-						if((node_n1.lgspFlags & (2048u << negLevel)) != 0){
-							node_self.lgspFlags = (node_self.lgspFlags & ~(2048u << negLevel)) | contained_edge;
+						if((node_n1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0){
+							node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
 							continue;
 						}
 						// Pass 0 walks node_n1's incoming edges and pass 1 its outgoing edges,
@@ -139,7 +139,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												else 
 												{ node_n1.MoveOutHeadAfter(candidate_edge__edge1); }
 												graph.MoveHeadAfter(edge);
-												node_self.lgspFlags = (node_self.lgspFlags & ~(2048u << negLevel)) | contained_edge;
+												node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
 												return matches;
 											}
 										}
@@ -148,7 +148,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								} while( directionRunCounter==0 ? (candidate_edge__edge1 = candidate_edge__edge1.lgspInNext) != head_candidate_edge__edge1 : (candidate_edge__edge1 = candidate_edge__edge1.lgspOutNext) != head_candidate_edge__edge1 );
 							}
 						}
-						node_self.lgspFlags = (node_self.lgspFlags & ~(2048u << negLevel)) | contained_edge;
+						node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
 					}
 				}
 				}
@@ -382,17 +382,17 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					{
 						// The mark bit is saved and set just as in makeIntoLoggia; every exit
 						// below must restore it from contained_edge.
-						uint contained_edge = node_self.lgspFlags & (2048u << negLevel);
-						node_self.lgspFlags |= (2048u << negLevel);
+						uint contained_edge = node_self.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+						node_self.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
 						GRGEN_LGSP.LGSPNode node_n1 = node_self==edge.lgspSource ? edge.lgspTarget : edge.lgspSource;
 						if(node_n1.lgspType.TypeID!=9) { // dynamic type check
-							node_self.lgspFlags = (node_self.lgspFlags & ~(2048u << negLevel)) | contained_edge;
+							node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
 							continue;
 						}
 						// Rejects the candidate when node_n1 is node_self itself, reached through
 						// a loop edge.
-						if((node_n1.lgspFlags & (2048u << negLevel)) != 0){
-							node_self.lgspFlags = (node_self.lgspFlags & ~(2048u << negLevel)) | contained_edge;
+						if((node_n1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0){
+							node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
 							continue;
 						}
 						for(int directionRunCounter = 0; directionRunCounter < 2; ++directionRunCounter)
@@ -446,7 +446,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												else 
 												{ node_n1.MoveOutHeadAfter(candidate_edge__edge1); }
 												graph.MoveHeadAfter(edge);
-												node_self.lgspFlags = (node_self.lgspFlags & ~(2048u << negLevel)) | contained_edge;
+												node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
 												return matches;
 											}
 										}
@@ -455,7 +455,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								} while( directionRunCounter==0 ? (candidate_edge__edge1 = candidate_edge__edge1.lgspInNext) != head_candidate_edge__edge1 : (candidate_edge__edge1 = candidate_edge__edge1.lgspOutNext) != head_candidate_edge__edge1 );
 							}
 						}
-						node_self.lgspFlags = (node_self.lgspFlags & ~(2048u << negLevel)) | contained_edge;
+						node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
 					}
 				}
 				}

@@ -38,8 +38,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		{
 			// Marks the elements bound in the current partial match so none is bound twice.
 			// Shifting by negLevel gives each nesting level its own bit; here it is always 0, so
-			// the bit is 2048.
-			const uint isMatched = 2048u;
+			// the bit is IS_MATCHED.
+			const uint isMatched = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED;
 			GRGEN_LGSP.LGSPGraph graph = actionEnv.graph;
 			matches.Clear();
 			int negLevel = 0;

@@ -75,27 +75,27 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					if(node__node1.lgspType.TypeID!=8 && node__node1.lgspType.TypeID!=9) {
 						continue;
 					}
-					// Each search depth owns one flag bit, 2048 shifted left by search_step, so a
+					// Each search depth owns one flag bit, IS_MATCHED shifted left by search_step, so a
 					// node bound here is marked as in use and cannot be bound a second time to
 					// another pattern node at this depth. The earlier state of that bit is saved
 					// so it can be put back exactly when the candidate is dropped.
-					uint prev__candidate__node1 = node__node1.lgspFlags & (2048u << search_step);
-					node__node1.lgspFlags |= (2048u << search_step);
+					uint prev__candidate__node1 = node__node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step);
+					node__node1.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step);
 					// Implicit node ext from edge ey
 					GRGEN_LGSP.LGSPNode node_ext = (node__node1==candidate_ey.lgspSource ? candidate_ey.lgspTarget : candidate_ey.lgspSource);
 					// If the other end of ey is already flagged at this depth, it is the same node
 					// as _node1, as with a self-loop, and the pairing is rejected. Only _node1's
 					// bit is rolled back here because ext's bit was never set.
-					if((node_ext.lgspFlags & (2048u << search_step))!=0) {
-						node__node1.lgspFlags = node__node1.lgspFlags & ~(2048u << search_step) | prev__candidate__node1;
+					if((node_ext.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step))!=0) {
+						node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step) | prev__candidate__node1;
 						continue;
 					}
-					uint prev__candidate_node_ext = node_ext.lgspFlags & (2048u << search_step);
-					node_ext.lgspFlags |= (2048u << search_step);
+					uint prev__candidate_node_ext = node_ext.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step);
+					node_ext.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step);
 					if(!((node_ext.lgspType == GRGEN_MODEL.NodeType_OrientationNode.typeVar || node_ext.lgspType == GRGEN_MODEL.NodeType_PorticoNode.typeVar) ))
 					{
-						node_ext.lgspFlags = node_ext.lgspFlags & ~(2048u << search_step) | prev__candidate_node_ext;
-						node__node1.lgspFlags = node__node1.lgspFlags & ~(2048u << search_step) | prev__candidate__node1;
+						node_ext.lgspFlags = node_ext.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step) | prev__candidate_node_ext;
+						node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step) | prev__candidate__node1;
 						continue;
 					}
 					// Edge ex is also undirected, so both the incoming and the outgoing ring of
@@ -118,17 +118,17 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								// _node0 must differ from both ey endpoints already bound. This
 								// continue skips its flag restore, which is correct because
 								// nothing has been set for _node0 yet.
-								if((node__node0.lgspFlags & (2048u << search_step))!=0) {
+								if((node__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step))!=0) {
 									continue;
 								}
-								uint prev__candidate__node0 = node__node0.lgspFlags & (2048u << search_step);
-								node__node0.lgspFlags |= (2048u << search_step);
+								uint prev__candidate__node0 = node__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step);
+								node__node0.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step);
 								// Lookup node s
 								int type_id_candidate_node_s = 1;
 								GRGEN_LGSP.LGSPNode head_candidate_node_s = graph.nodesByTypeHeads[type_id_candidate_node_s];
 								for(GRGEN_LGSP.LGSPNode node_s = head_candidate_node_s.lgspTypeNext; node_s != head_candidate_node_s; node_s = node_s.lgspTypeNext)
 								{
-									if((node_s.lgspFlags & (2048u << search_step))!=0) {
+									if((node_s.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step))!=0) {
 										continue;
 									}
 									if(((GRGEN_MODEL.IStatusNode)node_s).State != GRGEN_MODEL.ENUM_States.OPENINGS)
@@ -156,19 +156,19 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											if(node__node2.lgspType.TypeID!=8 && node__node2.lgspType.TypeID!=9) {
 												continue;
 											}
-											uint prev__candidate__node2 = node__node2.lgspFlags & (2048u << search_step);
-											node__node2.lgspFlags |= (2048u << search_step);
+											uint prev__candidate__node2 = node__node2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step);
+											node__node2.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step);
 											GRGEN_LGSP.LGSPNode node_ey = (node__node2==candidate_neg_ey.lgspSource ? candidate_neg_ey.lgspTarget : candidate_neg_ey.lgspSource);
-											if((node_ey.lgspFlags & (2048u << search_step))!=0) {
-												node__node2.lgspFlags = node__node2.lgspFlags & ~(2048u << search_step) | prev__candidate__node2;
+											if((node_ey.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step))!=0) {
+												node__node2.lgspFlags = node__node2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step) | prev__candidate__node2;
 												continue;
 											}
-											uint prev__candidate_node_ey = node_ey.lgspFlags & (2048u << search_step);
-											node_ey.lgspFlags |= (2048u << search_step);
+											uint prev__candidate_node_ey = node_ey.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step);
+											node_ey.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step);
 											if(!((node_ey.lgspType == GRGEN_MODEL.NodeType_OrientationNode.typeVar || node_ey.lgspType == GRGEN_MODEL.NodeType_PorticoNode.typeVar) ))
 											{
-												node_ey.lgspFlags = node_ey.lgspFlags & ~(2048u << search_step) | prev__candidate_node_ey;
-												node__node2.lgspFlags = node__node2.lgspFlags & ~(2048u << search_step) | prev__candidate__node2;
+												node_ey.lgspFlags = node_ey.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step) | prev__candidate_node_ey;
+												node__node2.lgspFlags = node__node2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step) | prev__candidate__node2;
 												continue;
 											}
 											for(int i_expoints = 0; i_expoints < 2; ++i_expoints)
@@ -198,7 +198,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 														// match already bound. A wall edge that leads back
 														// into the matched nodes does not count as one lying
 														// further out.
-														if((node_expoints.lgspFlags & (2048u << search_step))!=0) {
+														if((node_expoints.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step))!=0) {
 															continue;
 														}
 														negative_found = true;
@@ -208,8 +208,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												}
 												if(negative_found) break;
 											}
-											node_ey.lgspFlags = node_ey.lgspFlags & ~(2048u << search_step) | prev__candidate_node_ey;
-											node__node2.lgspFlags = node__node2.lgspFlags & ~(2048u << search_step) | prev__candidate__node2;
+											node_ey.lgspFlags = node_ey.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step) | prev__candidate_node_ey;
+											node__node2.lgspFlags = node__node2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step) | prev__candidate__node2;
 											if(negative_found) break;
 										}
 										if(negative_found) break;
@@ -243,22 +243,22 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										// Every flag set on the path to this match is cleared
 										// before returning. Otherwise a stale bit would make later
 										// searches skip these nodes.
-										node__node0.lgspFlags = node__node0.lgspFlags & ~(2048u << search_step) | prev__candidate__node0;
-										node_ext.lgspFlags = node_ext.lgspFlags & ~(2048u << search_step) | prev__candidate_node_ext;
-										node__node1.lgspFlags = node__node1.lgspFlags & ~(2048u << search_step) | prev__candidate__node1;
+										node__node0.lgspFlags = node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step) | prev__candidate__node0;
+										node_ext.lgspFlags = node_ext.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step) | prev__candidate_node_ext;
+										node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step) | prev__candidate__node1;
 										return matches;
 									}
 								}
 								// This restore runs once per edge ex that gets as far as setting
 								// the _node0 flag, including when the status loop ends by finding
 								// a blocking edge.
-								node__node0.lgspFlags = node__node0.lgspFlags & ~(2048u << search_step) | prev__candidate__node0;
+								node__node0.lgspFlags = node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step) | prev__candidate__node0;
 							}
 							while( (i_ext_exp2 == 0 ? (candidate_ext_exp2 = candidate_ext_exp2.lgspInNext) != head_candidate_ext_exp2 : (candidate_ext_exp2 = candidate_ext_exp2.lgspOutNext) != head_candidate_ext_exp2 ) );
 						}
 					}
-					node_ext.lgspFlags = node_ext.lgspFlags & ~(2048u << search_step) | prev__candidate_node_ext;
-					node__node1.lgspFlags = node__node1.lgspFlags & ~(2048u << search_step) | prev__candidate__node1;
+					node_ext.lgspFlags = node_ext.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step) | prev__candidate_node_ext;
+					node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << search_step) | prev__candidate__node1;
 				}
 			}
 			return matches;
