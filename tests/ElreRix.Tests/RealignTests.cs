@@ -144,8 +144,8 @@ namespace ElreRix.Tests
             double[] ys = { -A, A, B };
             foreach (Wall w in host.Walls)
             {
-                Line l = (Line)((LocationCurve)w.Location).Curve;
-                XYZ p = l.get_EndPoint(0), q = l.get_EndPoint(1);
+                Curve c = ((LocationCurve)w.Location).Curve;
+                XYZ p = c.get_EndPoint(0), q = c.get_EndPoint(1);
                 // Every realignment shifts by 1, so each coordinate is a grid position or one off it.
                 Assert.True(OnOrOneOff(p.X, xs) && OnOrOneOff(q.X, xs) && OnOrOneOff(p.Y, ys) && OnOrOneOff(q.Y, ys));
                 // The plan stays symmetric about the axis.
