@@ -138,7 +138,7 @@ namespace ElreRix
                     if (ia == null) return false;
                     // A maxMatches of 0 asks GrGen for every match, so moveMatch can cycle through
                     // all of them. os carries the rule's parameters in declaration order.
-                    curMatches = (IMatches)ia.Match(locProcEnv, 0, os);
+                    curMatches = ia.Match(locProcEnv, 0, os);
                     return true;
                 }
             }
@@ -435,13 +435,13 @@ namespace ElreRix
 
             //doors.
             locActions.addRandomNorthSouthCentreDoor.ApplyStar(locProcEnv);
-            int ppc = 0;
+            int attempts = 0;
             // Doors are added one at a time until the flood check passes. The counter caps the
             // loop at 1000 additions, so it ends even if the layout can never become fully
             // accessible, and setParameters then runs anyway.
-            while (!isEverythingAccesible() && ppc < 1000)
+            while (!isEverythingAccesible() && attempts < 1000)
             {
-                ppc++;
+                attempts++;
                 if (rng.Next(100) > 50)
                 {
                     locActions.addRandomEastWestDoors.Apply(locProcEnv);
@@ -600,7 +600,7 @@ namespace ElreRix
             IMatchesExact<Rule_makeAllISpaces.IMatch_makeAllISpaces> m = rule.Match(locProcEnv, 1);
             if (m.Count > 0)
             {
-                Rule_makeAllISpaces.IMatch_makeAllISpaces e = m.First as Rule_makeAllISpaces.IMatch_makeAllISpaces;
+                Rule_makeAllISpaces.IMatch_makeAllISpaces e = m.First;
                 rule.Modify(locProcEnv, e);
                 return true;
             }
@@ -640,7 +640,7 @@ namespace ElreRix
             IMatchesExact<Rule_makeAllPlusSpaces.IMatch_makeAllPlusSpaces> m = rule.Match(locProcEnv, 1);
             if (m.Count > 0)
             {
-                Rule_makeAllPlusSpaces.IMatch_makeAllPlusSpaces e = m.First as Rule_makeAllPlusSpaces.IMatch_makeAllPlusSpaces;
+                Rule_makeAllPlusSpaces.IMatch_makeAllPlusSpaces e = m.First;
                 rule.Modify(locProcEnv, e);
                 return true;
             }
@@ -681,7 +681,7 @@ namespace ElreRix
             IMatchesExact<Rule_makeAllTSpaces.IMatch_makeAllTSpaces> m = rule.Match(locProcEnv, 1);
             if (m.Count > 0)
             {
-                Rule_makeAllTSpaces.IMatch_makeAllTSpaces e = m.First as Rule_makeAllTSpaces.IMatch_makeAllTSpaces;
+                Rule_makeAllTSpaces.IMatch_makeAllTSpaces e = m.First;
                 rule.Modify(locProcEnv, e);
                 return true;
             }
@@ -1256,12 +1256,12 @@ namespace ElreRix
 
             //doors.
             locActions.addRandomNorthSouthCentreDoor.ApplyStar(locProcEnv);
-            int ppc = 0;
+            int attempts = 0;
             // Same capped loop as in generateRandomDerivation. After 1000 tries the method
             // continues without reaching full accessibility.
-            while (!isEverythingAccesible() && ppc < 1000)
+            while (!isEverythingAccesible() && attempts < 1000)
             {
-                ppc++;
+                attempts++;
                 if (rng.Next(100) > 50)
                 {
                     locActions.addRandomEastWestDoors.Apply(locProcEnv);
