@@ -232,10 +232,10 @@ namespace ElreRix
             btRealignXEdgeP.LargeImage = Tools.getBitmapImage("RealignXPositive");
             btRealignXEdgeP.SetContextualHelp(cHelp);
 
-            PulldownButtonData rpRealingYEdge = new PulldownButtonData("Perpendicular Realign", "Perpendicular");
-            rpRealingYEdge.ToolTip = "Rules to realing walls perpendicular to the axis of symmetry.";
-            rpRealingYEdge.Image = Tools.getBitmapImage("RealignPerpXS");
-            rpRealingYEdge.LargeImage = Tools.getBitmapImage("RealignPerp");
+            PulldownButtonData pbRealignYEdge = new PulldownButtonData("Perpendicular Realign", "Perpendicular");
+            pbRealignYEdge.ToolTip = "Rules to realing walls perpendicular to the axis of symmetry.";
+            pbRealignYEdge.Image = Tools.getBitmapImage("RealignPerpXS");
+            pbRealignYEdge.LargeImage = Tools.getBitmapImage("RealignPerp");
 
             //build button finish realign (Realign)
             PushButtonData btFinishRealign = new PushButtonData("Finish Realign", "Extensions", AddInPath, "ElreRix.btFinishRealign");
@@ -256,7 +256,7 @@ namespace ElreRix
 
             // Pulldown children cannot be attached through PulldownButtonData, so the returned
             // items are kept in order to add buttons to the created pulldowns.
-            IList<RibbonItem> lstPullRealign = rpRealign.AddStackedItems(btRealignXEdgeP, rpRealingYEdge);
+            IList<RibbonItem> lstPullRealign = rpRealign.AddStackedItems(btRealignXEdgeP, pbRealignYEdge);
             rpRealign.AddStackedItems(btFinishRealign, btRandomR);
 
             // AddStackedItems returns the created ribbon items in the same order as its arguments.
