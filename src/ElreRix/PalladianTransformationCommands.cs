@@ -352,10 +352,10 @@ namespace ElreRix
                 edtParameters .  setInstanceForProperty ( palContainer ) ;
 
                     // Subscribe to event that fires when the user makes any change in properties window
-                ChangedPropertyHandler handler1 = new ChangedPropertyHandler ( OnHandler1 ) ;
+                ChangedPropertyHandler propertyChangedHandler = new ChangedPropertyHandler ( OnPropertyChanged ) ;
                 // The handler closes the window, so each opening of the window takes one change
                 // before the redraw.
-                edtParameters . PropertyChanged += handler1 ;
+                edtParameters . PropertyChanged += propertyChangedHandler ;
 
                     // Subscribe to response to idle event to update
                 UIApplication uiapp = commandData.Application ;
@@ -375,7 +375,7 @@ namespace ElreRix
         /// <summary>
         /// Closes the window after the first change.
         /// </summary>
-        private void OnHandler1 ( object sender , EventArgs e)
+        private void OnPropertyChanged ( object sender , EventArgs e)
         {
                 // Flag the update for the next idle event and close the parameters window
             updateRequired = true ;
