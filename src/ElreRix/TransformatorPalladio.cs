@@ -161,7 +161,7 @@ namespace ElreRix
 
 				// First pass deletes walls whose EdgeID matches no graph edge; the second pass
 				// draws only edges that have no wall or column. A wall without the EdgeID parameter
-				// would fail here.
+				// would fail in the first pass.
 				ElementClassFilter wallFilter = new ElementClassFilter(typeof(Wall));
 				FilteredElementCollector fec = new FilteredElementCollector(app.ActiveUIDocument.Document);
 				ICollection<Element> walls = fec.WherePasses(wallFilter).ToElements();
@@ -523,14 +523,14 @@ namespace ElreRix
 				wiParam = wi.get_Parameter("EdgeID");
 				wiParam.Set(dEdge.GetHashCode());
 
-				FilteredElementCollector fecbasel = new FilteredElementCollector(app.ActiveUIDocument.Document);
-				fecbasel.OfClass(typeof(Grid));
-				FilteredElementIterator fecbaselIterator = fecbasel.GetElementIterator();
-				fecbaselIterator.Reset();
-				while (fecbaselIterator.MoveNext())
+				FilteredElementCollector fec = new FilteredElementCollector(app.ActiveUIDocument.Document);
+				fec.OfClass(typeof(Grid));
+				FilteredElementIterator fecIterator = fec.GetElementIterator();
+				fecIterator.Reset();
+				while (fecIterator.MoveNext())
 				{
-					Grid bLevel = fecbaselIterator.Current as Grid;
-					if (bLevel.Name.Equals("1"))
+					Grid grid = fecIterator.Current as Grid;
+					if (grid.Name.Equals("1"))
 						if (isXEdge && from == 0 && to == 1)
 						{
 							Options op = new Options();
@@ -708,15 +708,15 @@ namespace ElreRix
 		public void updateGrid(PalladioGraph locModel)
 		{
 			//Clear all gridlines
-			FilteredElementCollector fecbasel = new FilteredElementCollector(app.ActiveUIDocument.Document);
-			fecbasel.OfClass(typeof(Grid));
-			FilteredElementIterator fecbaselIterator = fecbasel.GetElementIterator();
-			fecbaselIterator.Reset();
+			FilteredElementCollector fec = new FilteredElementCollector(app.ActiveUIDocument.Document);
+			fec.OfClass(typeof(Grid));
+			FilteredElementIterator fecIterator = fec.GetElementIterator();
+			fecIterator.Reset();
 			IList<ElementId> allgrids = new List<ElementId>();
-			while (fecbaselIterator.MoveNext())
+			while (fecIterator.MoveNext())
 			{
-				Grid bLevel = fecbaselIterator.Current as Grid;
-				allgrids.Add(bLevel.Id);
+				Grid grid = fecIterator.Current as Grid;
+				allgrids.Add(grid.Id);
 			}
 
 			app.ActiveUIDocument.Document.Delete(allgrids);
@@ -727,16 +727,16 @@ namespace ElreRix
 			int startpos = 0;
 			//find orientation nodes to find how many gridlines
 			IEnumerable<INode> orientnodes = locModel.GetExactNodes(OrientationNode.TypeInstance);
-			foreach(OrientationNode oEdge in orientnodes)
+			foreach(OrientationNode oNode in orientnodes)
 			{
-				if(oEdge.Direction == ENUM_Directions.SOUTH)
+				if(oNode.Direction == ENUM_Directions.SOUTH)
 				{
-					IEnumerable<IEdge> ydirEdges = oEdge.GetExactIncident(YDirectionEdge.TypeInstance);
+					IEnumerable<IEdge> ydirEdges = oNode.GetExactIncident(YDirectionEdge.TypeInstance);
 					xdirgrids = ydirEdges.Count() - 1;
 				}
-				if (oEdge.Direction == ENUM_Directions.EAST)
+				if (oNode.Direction == ENUM_Directions.EAST)
 				{
-					IEnumerable<IEdge> xdirEdges = oEdge.GetExactIncident(XDirectionEdge.TypeInstance);
+					IEnumerable<IEdge> xdirEdges = oNode.GetExactIncident(XDirectionEdge.TypeInstance);
 					ydirgrids = xdirEdges.Count() - 1;
 					foreach (XDirectionEdge xEdge in xdirEdges)
 					{
@@ -752,8 +752,8 @@ namespace ElreRix
 			// plus one.
 			if (ydirgrids == 2)
 			{
-				IEnumerable<INode> baselevel = locModel.GetExactNodes(RoomCentreNode.TypeInstance);
-				ydirgrids = baselevel.Count()+1;
+				IEnumerable<INode> roomCentres = locModel.GetExactNodes(RoomCentreNode.TypeInstance);
+				ydirgrids = roomCentres.Count()+1;
 			}
 			
 			double fullZLength = 0.0;
@@ -775,7 +775,7 @@ namespace ElreRix
 			offsetFromCenter = (getParameter(locModel, "x_" + 0, 10.0) + wallWidth)/ -2.0;
 			// X grids are drawn in mirrored pairs, i+1 and -(i+1), by flipping the sign of the
 			// offset.
-			for (int i = 0; i <= (int) xdirgrids / 2 -1; i++)
+			for (int i = 0; i <= xdirgrids / 2 -1; i++)
 			{
 				offsetFromCenter += getParameter(locModel, "x_" + i, 10.0)+wallWidth;
 				drawGridLine(true, offsetFromCenter, zOffsetFromCenter, fullLength, (i+1).ToString());
@@ -784,7 +784,7 @@ namespace ElreRix
 				offsetFromCenter *= -1.0;
 			}
 			fullZLength = 0.0;
-			for (int i = 0; i < (int)xdirgrids / 2; i++)
+			for (int i = 0; i < xdirgrids / 2; i++)
 			{
 				fullZLength += (getParameter(locModel, "x_"+i, 10.0) + wallWidth) * 2.0;
 			}
@@ -840,10 +840,10 @@ namespace ElreRix
 				fecIterator.Reset();
 				while (fecIterator.MoveNext())
 				{
-					Grid gridLevel = fecIterator.Current as Grid;
-					if (gridLevel.Name.Equals(name))
+					Grid grid = fecIterator.Current as Grid;
+					if (grid.Name.Equals(name))
 					{
-						app.ActiveUIDocument.Document.Delete(gridLevel);
+						app.ActiveUIDocument.Document.Delete(grid);
 					}
 				}
 			
@@ -887,8 +887,8 @@ namespace ElreRix
 			}
 			//family file needs to be located in the "Revit" folder next to the assembly
 			string locationOfGrappa = Assembly.GetAssembly(typeof(GrammarRibbon)).Location;
-			string locationOfAssembl = Path.GetDirectoryName(locationOfGrappa);
-			if (app.ActiveUIDocument.Document.LoadFamilySymbol(Path.Combine(locationOfAssembl+"\\Revit\\"+family), name, out fs))
+			string assemblyDirectory = Path.GetDirectoryName(locationOfGrappa);
+			if (app.ActiveUIDocument.Document.LoadFamilySymbol(Path.Combine(assemblyDirectory+"\\Revit\\"+family), name, out fs))
 			{
 				return fs;
 			}
@@ -965,15 +965,13 @@ namespace ElreRix
 			}
 			XYZ instance = p1.Add(normal.Multiply(offsetXPercentage * len));
 			instance = instance + app.Application.Create.NewXYZ(offsetY, 0, offsetZ);
-			FamilyInstance fam = app.ActiveUIDocument.Document.Create.NewFamilyInstance(instance, fs, wi, fromLevel, StructuralType.NonStructural);
-			return fam;
+			return app.ActiveUIDocument.Document.Create.NewFamilyInstance(instance, fs, wi, fromLevel, StructuralType.NonStructural);
 		}
 
 		private FamilyInstance drawFamilyInstance(FamilySymbol fs, double posX, double posY, double posZ)
 		{
 			XYZ instance = app.Application.Create.NewXYZ(posX, posY, posZ); ;
-			FamilyInstance fam = app.ActiveUIDocument.Document.Create.NewFamilyInstance(instance, fs, fromLevel, StructuralType.NonStructural );
-			return fam;
+			return app.ActiveUIDocument.Document.Create.NewFamilyInstance(instance, fs, fromLevel, StructuralType.NonStructural );
 		}
 
 		private bool flipRequired(bool isXDirection, bool isToExterior, bool isFromExterior, Interval fromExpansion, Interval toExpansion)
@@ -1031,8 +1029,8 @@ namespace ElreRix
 		public Autodesk.Revit.DB.Document importGroup()
 		{
 			string locationOfGrappa = Assembly.GetAssembly(typeof(GrammarRibbon)).Location;
-			string locationOfAssembl = Path.GetDirectoryName(locationOfGrappa);
-			return this.app.Application.OpenDocumentFile(Path.Combine(locationOfAssembl + "\\Revit\\PalladianEssentials.rvt"));
+			string assemblyDirectory = Path.GetDirectoryName(locationOfGrappa);
+			return this.app.Application.OpenDocumentFile(Path.Combine(assemblyDirectory + "\\Revit\\PalladianEssentials.rvt"));
 		}
 
 
@@ -1040,8 +1038,8 @@ namespace ElreRix
 		public void makeNewDocument()
 		{
 			string locationOfGrappa = Assembly.GetAssembly(typeof(GrammarRibbon)).Location; //lokalisera var filen är
-			string locationOfAssembl = Path.GetDirectoryName(locationOfGrappa); // hitta mappen den ligger i 
-			string fileLocation = Path.Combine(locationOfAssembl + "\\Revit\\PalladianTemplate.rte"); //mallen som skall användas (korrekta väggtyper med mera)
+			string assemblyDirectory = Path.GetDirectoryName(locationOfGrappa); // hitta mappen den ligger i 
+			string fileLocation = Path.Combine(assemblyDirectory + "\\Revit\\PalladianTemplate.rte"); //mallen som skall användas (korrekta väggtyper med mera)
 			// With no document open, a project is made from the template, saved to the temp folder
 			// and opened; a failed save is ignored.
 			if (app.ActiveUIDocument == null)	// om ingen profil är vald
@@ -1105,19 +1103,19 @@ namespace ElreRix
 		// Handling levels.
 		private void getLevels()
 		{
-			Autodesk.Revit.DB.Document m_doc = app.ActiveUIDocument.Document;
+			Autodesk.Revit.DB.Document doc = app.ActiveUIDocument.Document;
 			fromLevel = null;
 			toLevel = null;
 
 			// Reuses the lowest level as the base and forces its elevation to zero; the top level
 			// is the first level exactly 18.5 above it, and one is created at that height when
 			// none matches.
-			IOrderedEnumerable<Level> levels = FindAndSortLevels(m_doc);
+			IOrderedEnumerable<Level> levels = FindAndSortLevels(doc);
 
 			int nLevels = levels.Count();
 			if (nLevels == 0)
 			{
-				fromLevel = m_doc.Create.NewLevel(0);
+				fromLevel = doc.Create.NewLevel(0);
 			}
 			else
 			{
@@ -1136,7 +1134,7 @@ namespace ElreRix
 			}
 			if (toLevel == null)
 			{
-				toLevel = m_doc.Create.NewLevel(fromLevel.Elevation + 18.5);
+				toLevel = doc.Create.NewLevel(fromLevel.Elevation + 18.5);
 			}
 		}
 
@@ -1293,8 +1291,8 @@ namespace ElreRix
 		{
 			// Load file and parameters.
 			string locationOfGrappa = Assembly.GetAssembly(typeof(GrammarRibbon)).Location; //lokalisera var filen är
-			string locationOfAssembl = Path.GetDirectoryName(locationOfGrappa); // hitta mappen den ligger i 
-			string fileLocation = Path.Combine(locationOfAssembl + "\\Revit\\PalladianParameters.txt");
+			string assemblyDirectory = Path.GetDirectoryName(locationOfGrappa); // hitta mappen den ligger i 
+			string fileLocation = Path.Combine(assemblyDirectory + "\\Revit\\PalladianParameters.txt");
 			if (!File.Exists(fileLocation))
 			{
 				FileStream fs = File.Create(fileLocation);
