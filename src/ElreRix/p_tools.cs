@@ -46,9 +46,9 @@ namespace ElreRix
 			// StreamSource must be set between BeginInit and EndInit; setting it after EndInit has
 			// no effect on an already initialized image.
 			imageToBeShowed.BeginInit();
+			// The stream is rewound to the start of the data written by Save.
 			resourceFileLocalStream.Position = 0;
 			imageToBeShowed.StreamSource = resourceFileLocalStream;
-			// The stream is rewound to the start of the data written by Save.
 			imageToBeShowed.EndInit();
 
 			// The memory stream is not disposed here, so it lives as long as the returned image
