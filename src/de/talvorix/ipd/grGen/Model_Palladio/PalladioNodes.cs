@@ -9,7 +9,7 @@ using GRGEN_MODEL = de.talvorix.ipd.grGen.Model_Palladio;
 namespace de.talvorix.ipd.grGen.Model_Palladio
 {
 	//
-	// Interfaces of the node classes in Model_Palladio.cs and Palladio_FieldClassesCorrected.cs
+	// Interfaces of the node classes in Model_Palladio.cs and ExteriorSpaceOrientationPorticoNodes.cs
 	//
 
 	public interface IParameterNode : GRGEN_LIBGR.INode
