@@ -2,7 +2,7 @@ using System;
 using GRGEN_LIBGR = de.talvorix.ipd.grGen.libGr;
 using GRGEN_LGSP = de.talvorix.ipd.grGen.lgsp;
 using GRGEN_EXPR = de.talvorix.ipd.grGen.expression;
-using GRGEN_Palladio = de.talvorix.ipd.grGen.Model_Palladio;
+using GRGEN_MODEL = de.talvorix.ipd.grGen.Model_Palladio;
 
 namespace de.talvorix.ipd.grGen.Action_Palladio
 {
@@ -61,14 +61,14 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				// the outer match and each independent check on separate bits.
 				prev__candidate_xde1 = candidate_xde1.lgspFlags & IS_MATCHED_BY_INDEPENDENT << negLevel;
 				candidate_xde1.lgspFlags |= IS_MATCHED_BY_INDEPENDENT << negLevel;
-				if(!((GRGEN_Palladio.IXDirectionEdge)candidate_xde1).Wall) {
+				if(!((GRGEN_MODEL.IXDirectionEdge)candidate_xde1).Wall) {
 					// Every early exit clears this depth's bit and ORs back the saved value;
 					// skipping this would leave the edge marked and hide it from later searches
 					// and later calls.
 					candidate_xde1.lgspFlags = candidate_xde1.lgspFlags & ~(IS_MATCHED_BY_INDEPENDENT << negLevel) | prev__candidate_xde1;
 					continue;
 				}
-				if(((GRGEN_Palladio.IXDirectionEdge)candidate_xde1).Door) {
+				if(((GRGEN_MODEL.IXDirectionEdge)candidate_xde1).Door) {
 					candidate_xde1.lgspFlags = candidate_xde1.lgspFlags & ~(IS_MATCHED_BY_INDEPENDENT << negLevel) | prev__candidate_xde1;
 					continue;
 				}
@@ -82,7 +82,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				for(GRGEN_LGSP.LGSPEdge head_candidate_xde3 = graph.edgesByTypeHeads[type_id_candidate_xde3], candidate_xde3 = head_candidate_xde3.lgspTypeNext; candidate_xde3 != head_candidate_xde3; candidate_xde3 = candidate_xde3.lgspTypeNext)
 				{
 					// Condition
-					if(!(((GRGEN_Palladio.IXDirectionEdge)candidate_xde3).Window && ((GRGEN_Palladio.IXDirectionEdge)candidate_xde1).AxisID == ((GRGEN_Palladio.IXDirectionEdge)candidate_xde3).AxisID)) {
+					if(!(((GRGEN_MODEL.IXDirectionEdge)candidate_xde3).Window && ((GRGEN_MODEL.IXDirectionEdge)candidate_xde1).AxisID == ((GRGEN_MODEL.IXDirectionEdge)candidate_xde3).AxisID)) {
 						continue;
 					}
 					// Implicit source or target node of independent_grappa_rule_addEastWestDoors_idpt_3
@@ -122,7 +122,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					candidate_rn1.lgspFlags |= IS_MATCHED_BY_INDEPENDENT << negLevel;
 					// Implicit other node sn1:SpaceNode
 					GRGEN_LGSP.LGSPNode candidate_sn1 = candidate_rn1==candidate_xde1.lgspSource ? candidate_xde1.lgspTarget : candidate_xde1.lgspSource;
-					if(!GRGEN_Palladio.NodeType_SpaceNode.isMyType[candidate_sn1.lgspType.TypeID]) {
+					if(!GRGEN_MODEL.NodeType_SpaceNode.isMyType[candidate_sn1.lgspType.TypeID]) {
 						candidate_rn1.lgspFlags = candidate_rn1.lgspFlags & ~(IS_MATCHED_BY_INDEPENDENT << negLevel) | prev__candidate_rn1;
 						continue;
 					}
@@ -183,7 +183,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										}
 										// Strict ordering: the room's Y axis must be lower than
 										// the space's, so equal axis IDs fail this check.
-										if(!(((GRGEN_Palladio.IYDirectionEdge)candidate_yde1_idpt_2).AxisID < ((GRGEN_Palladio.IYDirectionEdge)candidate_yde2_idpt_2).AxisID)) {
+										if(!(((GRGEN_MODEL.IYDirectionEdge)candidate_yde1_idpt_2).AxisID < ((GRGEN_MODEL.IYDirectionEdge)candidate_yde2_idpt_2).AxisID)) {
 											continue;
 										}
 										matched_independent_grappa_rule_addEastWestDoors_idpt_2._node_rn1 = candidate_rn1;
@@ -225,7 +225,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							continue;
 						}
 						// Condition
-						if(!(((GRGEN_Palladio.IXDirectionEdge)candidate_xde1).AxisID == ((GRGEN_Palladio.IXDirectionEdge)candidate_xde2).AxisID)) {
+						if(!(((GRGEN_MODEL.IXDirectionEdge)candidate_xde1).AxisID == ((GRGEN_MODEL.IXDirectionEdge)candidate_xde2).AxisID)) {
 							continue;
 						}
 						// Implicit source or target node rn2
@@ -284,7 +284,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												// The pair must be mirrored around zero with the
 												// room's axis the negative one, for example -3 and
 												// 3; -3 and 2, or 0 and 0, both fail.
-												if(!(((GRGEN_Palladio.IYDirectionEdge)candidate_yde1_idpt_1).AxisID == ((GRGEN_Palladio.IYDirectionEdge)candidate_yde2_idpt_1).AxisID * -1 && ((GRGEN_Palladio.IYDirectionEdge)candidate_yde1_idpt_1).AxisID < ((GRGEN_Palladio.IYDirectionEdge)candidate_yde2_idpt_1).AxisID)) {
+												if(!(((GRGEN_MODEL.IYDirectionEdge)candidate_yde1_idpt_1).AxisID == ((GRGEN_MODEL.IYDirectionEdge)candidate_yde2_idpt_1).AxisID * -1 && ((GRGEN_MODEL.IYDirectionEdge)candidate_yde1_idpt_1).AxisID < ((GRGEN_MODEL.IYDirectionEdge)candidate_yde2_idpt_1).AxisID)) {
 													continue;
 												}
 												matched_independent_grappa_rule_addEastWestDoors_idpt_1._node_rn1 = candidate_rn1;
@@ -313,7 +313,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							}
 							// Implicit other node sn2:SpaceNode
 							GRGEN_LGSP.LGSPNode candidate_sn2 = candidate_rn2==candidate_xde2.lgspSource ? candidate_xde2.lgspTarget : candidate_xde2.lgspSource;
-							if(!GRGEN_Palladio.NodeType_SpaceNode.isMyType[candidate_sn2.lgspType.TypeID]) {
+							if(!GRGEN_MODEL.NodeType_SpaceNode.isMyType[candidate_sn2.lgspType.TypeID]) {
 								candidate_rn2.lgspFlags = candidate_rn2.lgspFlags & ~(IS_MATCHED_BY_INDEPENDENT << negLevel) | prev__candidate_rn2;
 								continue;
 							}
@@ -354,7 +354,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											}
 											// Same mirrored rule as for the rooms, but with <=, so
 											// a pair of axis IDs both equal to 0 passes here.
-											if(!(((GRGEN_Palladio.IYDirectionEdge)candidate_yde1_idpt_0).AxisID == ((GRGEN_Palladio.IYDirectionEdge)candidate_yde2_idpt_0).AxisID * -1 && ((GRGEN_Palladio.IYDirectionEdge)candidate_yde1_idpt_0).AxisID <= ((GRGEN_Palladio.IYDirectionEdge)candidate_yde2_idpt_0).AxisID)) {
+											if(!(((GRGEN_MODEL.IYDirectionEdge)candidate_yde1_idpt_0).AxisID == ((GRGEN_MODEL.IYDirectionEdge)candidate_yde2_idpt_0).AxisID * -1 && ((GRGEN_MODEL.IYDirectionEdge)candidate_yde1_idpt_0).AxisID <= ((GRGEN_MODEL.IYDirectionEdge)candidate_yde2_idpt_0).AxisID)) {
 												continue;
 											}
 											matched_independent_grappa_rule_addEastWestDoors_idpt_0._node_sn1 = candidate_sn1;
@@ -383,7 +383,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							for(GRGEN_LGSP.LGSPNode head_candidate_s = graph.nodesByTypeHeads[type_id_candidate_s], candidate_s = head_candidate_s.lgspTypeNext; candidate_s != head_candidate_s; candidate_s = candidate_s.lgspTypeNext)
 							{
 								// Condition
-								if(!(((GRGEN_Palladio.IStatusNode)candidate_s).State == GRGEN_Palladio.ENUM_States.OPENINGS)) {
+								if(!(((GRGEN_MODEL.IStatusNode)candidate_s).State == GRGEN_MODEL.ENUM_States.OPENINGS)) {
 									continue;
 								}
 								// Independent match objects are handed to this match and a new

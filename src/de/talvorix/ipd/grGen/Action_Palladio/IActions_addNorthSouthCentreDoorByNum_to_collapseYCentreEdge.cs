@@ -1,5 +1,5 @@
 using GRGEN_LIBGR = de.talvorix.ipd.grGen.libGr;
-using GR_Property = de.talvorix.ipd.grGen.Model_Palladio;
+using GRGEN_MODEL = de.talvorix.ipd.grGen.Model_Palladio;
 
 namespace de.talvorix.ipd.grGen.Action_Palladio
 {
@@ -60,21 +60,21 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// The edge is pre-bound, so only matches running through that exact edge instance are
 		/// found. Passing an edge from another graph finds nothing.
 		/// </summary>
-		GRGEN_LIBGR.IMatchesExact<Rule_addNorthSouthDoors.IMatch_addNorthSouthDoors> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GR_Property.IYDirectionEdge addNorthSouthDoors_edge_yde1);
+		GRGEN_LIBGR.IMatchesExact<Rule_addNorthSouthDoors.IMatch_addNorthSouthDoors> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IYDirectionEdge addNorthSouthDoors_edge_yde1);
 		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, Rule_addNorthSouthDoors.IMatch_addNorthSouthDoors match);
 		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<Rule_addNorthSouthDoors.IMatch_addNorthSouthDoors> matches);
-		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IYDirectionEdge addNorthSouthDoors_edge_yde1);
+		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge addNorthSouthDoors_edge_yde1);
 		/// <summary>
 		/// maxMatches is taken before actionEnv, as in every ApplyAll here.
 		/// </summary>
-		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IYDirectionEdge addNorthSouthDoors_edge_yde1);
+		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge addNorthSouthDoors_edge_yde1);
 		/// <summary>
 		/// Repeats only while the supplied edge still takes part in a match. If a rewrite removes
 		/// that edge, the loop ends there.
 		/// </summary>
-		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IYDirectionEdge addNorthSouthDoors_edge_yde1);
-		bool ApplyPlus(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IYDirectionEdge addNorthSouthDoors_edge_yde1);
-		bool ApplyMinMax(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int min, int max, GR_Property.IYDirectionEdge addNorthSouthDoors_edge_yde1);
+		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge addNorthSouthDoors_edge_yde1);
+		bool ApplyPlus(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge addNorthSouthDoors_edge_yde1);
+		bool ApplyMinMax(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int min, int max, GRGEN_MODEL.IYDirectionEdge addNorthSouthDoors_edge_yde1);
 	}
 
 	/// <summary>
@@ -110,14 +110,14 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// The edge parameter is named yde11, not yde1. Names are matched by position here, so the
 		/// suffix does not matter to callers.
 		/// </summary>
-		GRGEN_LIBGR.IMatchesExact<Rule_addNorthSouthWindows.IMatch_addNorthSouthWindows> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GR_Property.IYDirectionEdge addNorthSouthWindows_edge_yde11);
+		GRGEN_LIBGR.IMatchesExact<Rule_addNorthSouthWindows.IMatch_addNorthSouthWindows> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IYDirectionEdge addNorthSouthWindows_edge_yde11);
 		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, Rule_addNorthSouthWindows.IMatch_addNorthSouthWindows match);
 		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<Rule_addNorthSouthWindows.IMatch_addNorthSouthWindows> matches);
-		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IYDirectionEdge addNorthSouthWindows_edge_yde11);
-		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IYDirectionEdge addNorthSouthWindows_edge_yde11);
-		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IYDirectionEdge addNorthSouthWindows_edge_yde11);
-		bool ApplyPlus(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IYDirectionEdge addNorthSouthWindows_edge_yde11);
-		bool ApplyMinMax(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int min, int max, GR_Property.IYDirectionEdge addNorthSouthWindows_edge_yde11);
+		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge addNorthSouthWindows_edge_yde11);
+		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge addNorthSouthWindows_edge_yde11);
+		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge addNorthSouthWindows_edge_yde11);
+		bool ApplyPlus(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge addNorthSouthWindows_edge_yde11);
+		bool ApplyMinMax(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int min, int max, GRGEN_MODEL.IYDirectionEdge addNorthSouthWindows_edge_yde11);
 	}
 
 	/// <summary>
@@ -271,18 +271,18 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// n is typed as a plain INode, so any node kind can be passed. Whether it fits is decided
 		/// only by the pattern at match time.
 		/// </summary>
-		GRGEN_LIBGR.IMatchesExact<Rule_addWall.IMatch_addWall> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_LIBGR.INode addWall_node_n, GR_Property.IOrientationNode addWall_node_o);
+		GRGEN_LIBGR.IMatchesExact<Rule_addWall.IMatch_addWall> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_LIBGR.INode addWall_node_n, GRGEN_MODEL.IOrientationNode addWall_node_o);
 		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, Rule_addWall.IMatch_addWall match);
 		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<Rule_addWall.IMatch_addWall> matches);
-		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.INode addWall_node_n, GR_Property.IOrientationNode addWall_node_o);
-		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.INode addWall_node_n, GR_Property.IOrientationNode addWall_node_o);
+		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.INode addWall_node_n, GRGEN_MODEL.IOrientationNode addWall_node_o);
+		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.INode addWall_node_n, GRGEN_MODEL.IOrientationNode addWall_node_o);
 		/// <summary>
 		/// Repeats on the same node/orientation pair. It ends only once the rewrite stops that pair
 		/// from matching.
 		/// </summary>
-		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.INode addWall_node_n, GR_Property.IOrientationNode addWall_node_o);
-		bool ApplyPlus(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.INode addWall_node_n, GR_Property.IOrientationNode addWall_node_o);
-		bool ApplyMinMax(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int min, int max, GRGEN_LIBGR.INode addWall_node_n, GR_Property.IOrientationNode addWall_node_o);
+		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.INode addWall_node_n, GRGEN_MODEL.IOrientationNode addWall_node_o);
+		bool ApplyPlus(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.INode addWall_node_n, GRGEN_MODEL.IOrientationNode addWall_node_o);
+		bool ApplyMinMax(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int min, int max, GRGEN_LIBGR.INode addWall_node_n, GRGEN_MODEL.IOrientationNode addWall_node_o);
 	}
 
 	/// <summary>
@@ -356,22 +356,22 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public interface IAction_collapseXEdge
 	{
-		GRGEN_LIBGR.IMatchesExact<Rule_collapseXEdge.IMatch_collapseXEdge> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GR_Property.IXDirectionEdge collapseXEdge_edge_xde1);
+		GRGEN_LIBGR.IMatchesExact<Rule_collapseXEdge.IMatch_collapseXEdge> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IXDirectionEdge collapseXEdge_edge_xde1);
 		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, Rule_collapseXEdge.IMatch_collapseXEdge match);
 		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<Rule_collapseXEdge.IMatch_collapseXEdge> matches);
 		/// <summary>
 		/// Returns false when the edge does not currently satisfy the collapse pattern. Checking
 		/// with collapsableXEdge first gives the same answer.
 		/// </summary>
-		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IXDirectionEdge collapseXEdge_edge_xde1);
-		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IXDirectionEdge collapseXEdge_edge_xde1);
+		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IXDirectionEdge collapseXEdge_edge_xde1);
+		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IXDirectionEdge collapseXEdge_edge_xde1);
 		/// <summary>
 		/// Collapsing can remove the bound edge, after which the pattern cannot match again. In
 		/// that case ApplyStar performs at most one rewrite.
 		/// </summary>
-		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IXDirectionEdge collapseXEdge_edge_xde1);
-		bool ApplyPlus(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IXDirectionEdge collapseXEdge_edge_xde1);
-		bool ApplyMinMax(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int min, int max, GR_Property.IXDirectionEdge collapseXEdge_edge_xde1);
+		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IXDirectionEdge collapseXEdge_edge_xde1);
+		bool ApplyPlus(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IXDirectionEdge collapseXEdge_edge_xde1);
+		bool ApplyMinMax(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int min, int max, GRGEN_MODEL.IXDirectionEdge collapseXEdge_edge_xde1);
 	}
 
 	/// <summary>
@@ -382,17 +382,17 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// <summary>
 		/// The edge is named yde, without a numeric suffix, unlike the other Y-edge parameters.
 		/// </summary>
-		GRGEN_LIBGR.IMatchesExact<Rule_collapseYCentreEdge.IMatch_collapseYCentreEdge> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GR_Property.IYDirectionEdge collapseYCentreEdge_edge_yde);
+		GRGEN_LIBGR.IMatchesExact<Rule_collapseYCentreEdge.IMatch_collapseYCentreEdge> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IYDirectionEdge collapseYCentreEdge_edge_yde);
 		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, Rule_collapseYCentreEdge.IMatch_collapseYCentreEdge match);
 		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<Rule_collapseYCentreEdge.IMatch_collapseYCentreEdge> matches);
-		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IYDirectionEdge collapseYCentreEdge_edge_yde);
-		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IYDirectionEdge collapseYCentreEdge_edge_yde);
+		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge collapseYCentreEdge_edge_yde);
+		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge collapseYCentreEdge_edge_yde);
 		/// <summary>
 		/// As with collapseXEdge, the bound edge may vanish after the first merge, ending the
 		/// repetition.
 		/// </summary>
-		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IYDirectionEdge collapseYCentreEdge_edge_yde);
-		bool ApplyPlus(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GR_Property.IYDirectionEdge collapseYCentreEdge_edge_yde);
-		bool ApplyMinMax(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int min, int max, GR_Property.IYDirectionEdge collapseYCentreEdge_edge_yde);
+		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge collapseYCentreEdge_edge_yde);
+		bool ApplyPlus(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge collapseYCentreEdge_edge_yde);
+		bool ApplyMinMax(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int min, int max, GRGEN_MODEL.IYDirectionEdge collapseYCentreEdge_edge_yde);
 	}
 }

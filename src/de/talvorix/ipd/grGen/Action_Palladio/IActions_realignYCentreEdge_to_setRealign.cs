@@ -5,7 +5,7 @@ using GRGEN_LIBGR = de.talvorix.ipd.grGen.libGr;
 using GRGEN_LGSP = de.talvorix.ipd.grGen.lgsp;
 using GRGEN_EXPR = de.talvorix.ipd.grGen.expression;
 using GRGEN_MODEL = de.talvorix.ipd.grGen.Model_Palladio;
-using GRGEN_EXPL = de.talvorix.ipd.grGen.Action_Palladio;
+using GRGEN_ACTIONS = de.talvorix.ipd.grGen.Action_Palladio;
 
 namespace de.talvorix.ipd.grGen.Action_Palladio
 {
@@ -20,18 +20,18 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// to Modify or ModifyAll before the graph is changed in any other way, because a later
 		/// change can leave the matched elements stale.
 		/// </summary>
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_realignYCentreEdge.IMatch_realignYCentreEdge> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IYDirectionEdge realignYCentreEdge_edge_y1, double realignYCentreEdge_var_offset);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_realignYCentreEdge.IMatch_realignYCentreEdge> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IYDirectionEdge realignYCentreEdge_edge_y1, double realignYCentreEdge_var_offset);
 		/// <summary>
 		/// Rewrites the graph for a single match that Match returned. A match found under one
 		/// environment should be used with that same environment.
 		/// </summary>
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_realignYCentreEdge.IMatch_realignYCentreEdge match);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_realignYCentreEdge.IMatch_realignYCentreEdge match);
 		/// <summary>
 		/// Rewrites every match in the set, one after another. A rewrite can change elements that
 		/// later matches in the same set rely on, so each match should be independent of the
 		/// others.
 		/// </summary>
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_realignYCentreEdge.IMatch_realignYCentreEdge> matches);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_realignYCentreEdge.IMatch_realignYCentreEdge> matches);
 		/// <summary>
 		/// Finds at most one match and rewrites it. Returns false and leaves the graph as it was
 		/// when nothing matches.
@@ -69,9 +69,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public interface IAction_realignYEdge
 	{
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_realignYEdge.IMatch_realignYEdge> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IYDirectionEdge realignYEdge_edge_y1, double realignYEdge_var_offset);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_realignYEdge.IMatch_realignYEdge match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_realignYEdge.IMatch_realignYEdge> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_realignYEdge.IMatch_realignYEdge> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IYDirectionEdge realignYEdge_edge_y1, double realignYEdge_var_offset);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_realignYEdge.IMatch_realignYEdge match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_realignYEdge.IMatch_realignYEdge> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge realignYEdge_edge_y1, double realignYEdge_var_offset);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge realignYEdge_edge_y1, double realignYEdge_var_offset);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IYDirectionEdge realignYEdge_edge_y1, double realignYEdge_var_offset);
@@ -89,9 +89,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// maxMatches bounds how many matches are collected. A small value can hide matches that
 		/// ModifyAll would otherwise have rewritten.
 		/// </summary>
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_realignableXEdge.IMatch_realignableXEdge> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_realignableXEdge.IMatch_realignableXEdge match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_realignableXEdge.IMatch_realignableXEdge> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_realignableXEdge.IMatch_realignableXEdge> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_realignableXEdge.IMatch_realignableXEdge match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_realignableXEdge.IMatch_realignableXEdge> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
@@ -105,9 +105,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public interface IAction_realignableYCentreEdge
 	{
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_realignableYCentreEdge.IMatch_realignableYCentreEdge> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_realignableYCentreEdge.IMatch_realignableYCentreEdge match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_realignableYCentreEdge.IMatch_realignableYCentreEdge> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_realignableYCentreEdge.IMatch_realignableYCentreEdge> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_realignableYCentreEdge.IMatch_realignableYCentreEdge match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_realignableYCentreEdge.IMatch_realignableYCentreEdge> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
@@ -121,9 +121,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public interface IAction_realignableYEdge
 	{
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_realignableYEdge.IMatch_realignableYEdge> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_realignableYEdge.IMatch_realignableYEdge match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_realignableYEdge.IMatch_realignableYEdge> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_realignableYEdge.IMatch_realignableYEdge> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_realignableYEdge.IMatch_realignableYEdge match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_realignableYEdge.IMatch_realignableYEdge> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
@@ -141,9 +141,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// The rooms are passed in the order rn1, rn2. Swapping them names a different pair in the
 		/// pattern, which may change which room's value is taken as the reference.
 		/// </summary>
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_sameMaxXInterval.IMatch_sameMaxXInterval> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IRoomNode sameMaxXInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMaxXInterval_node_rn2);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_sameMaxXInterval.IMatch_sameMaxXInterval match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_sameMaxXInterval.IMatch_sameMaxXInterval> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_sameMaxXInterval.IMatch_sameMaxXInterval> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IRoomNode sameMaxXInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMaxXInterval_node_rn2);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_sameMaxXInterval.IMatch_sameMaxXInterval match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_sameMaxXInterval.IMatch_sameMaxXInterval> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode sameMaxXInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMaxXInterval_node_rn2);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode sameMaxXInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMaxXInterval_node_rn2);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode sameMaxXInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMaxXInterval_node_rn2);
@@ -157,9 +157,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public interface IAction_sameMaxYInterval
 	{
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_sameMaxYInterval.IMatch_sameMaxYInterval> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IRoomNode sameMaxYInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMaxYInterval_node_rn2);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_sameMaxYInterval.IMatch_sameMaxYInterval match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_sameMaxYInterval.IMatch_sameMaxYInterval> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_sameMaxYInterval.IMatch_sameMaxYInterval> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IRoomNode sameMaxYInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMaxYInterval_node_rn2);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_sameMaxYInterval.IMatch_sameMaxYInterval match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_sameMaxYInterval.IMatch_sameMaxYInterval> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode sameMaxYInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMaxYInterval_node_rn2);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode sameMaxYInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMaxYInterval_node_rn2);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode sameMaxYInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMaxYInterval_node_rn2);
@@ -172,9 +172,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public interface IAction_sameMinXInterval
 	{
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_sameMinXInterval.IMatch_sameMinXInterval> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IRoomNode sameMinXInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMinXInterval_node_rn2);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_sameMinXInterval.IMatch_sameMinXInterval match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_sameMinXInterval.IMatch_sameMinXInterval> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_sameMinXInterval.IMatch_sameMinXInterval> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IRoomNode sameMinXInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMinXInterval_node_rn2);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_sameMinXInterval.IMatch_sameMinXInterval match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_sameMinXInterval.IMatch_sameMinXInterval> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode sameMinXInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMinXInterval_node_rn2);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode sameMinXInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMinXInterval_node_rn2);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode sameMinXInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMinXInterval_node_rn2);
@@ -187,9 +187,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public interface IAction_sameMinYInterval
 	{
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_sameMinYInterval.IMatch_sameMinYInterval> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IRoomNode sameMinYInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMinYInterval_node_rn2);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_sameMinYInterval.IMatch_sameMinYInterval match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_sameMinYInterval.IMatch_sameMinYInterval> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_sameMinYInterval.IMatch_sameMinYInterval> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IRoomNode sameMinYInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMinYInterval_node_rn2);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_sameMinYInterval.IMatch_sameMinYInterval match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_sameMinYInterval.IMatch_sameMinYInterval> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode sameMinYInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMinYInterval_node_rn2);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode sameMinYInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMinYInterval_node_rn2);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode sameMinYInterval_node_rn1, GRGEN_MODEL.IRoomNode sameMinYInterval_node_rn2);
@@ -203,9 +203,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public interface IAction_setEmpty
 	{
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setEmpty.IMatch_setEmpty> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_setEmpty.IMatch_setEmpty match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setEmpty.IMatch_setEmpty> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setEmpty.IMatch_setEmpty> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_setEmpty.IMatch_setEmpty match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setEmpty.IMatch_setEmpty> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
@@ -219,9 +219,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public interface IAction_setExtensions
 	{
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setExtensions.IMatch_setExtensions> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_setExtensions.IMatch_setExtensions match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setExtensions.IMatch_setExtensions> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setExtensions.IMatch_setExtensions> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_setExtensions.IMatch_setExtensions match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setExtensions.IMatch_setExtensions> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
@@ -234,9 +234,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public interface IAction_setGrid
 	{
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setGrid.IMatch_setGrid> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_setGrid.IMatch_setGrid match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setGrid.IMatch_setGrid> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setGrid.IMatch_setGrid> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_setGrid.IMatch_setGrid match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setGrid.IMatch_setGrid> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
@@ -249,9 +249,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public interface IAction_setLayout
 	{
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setLayout.IMatch_setLayout> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_setLayout.IMatch_setLayout match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setLayout.IMatch_setLayout> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setLayout.IMatch_setLayout> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_setLayout.IMatch_setLayout match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setLayout.IMatch_setLayout> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
@@ -269,9 +269,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// Arguments go in the fixed order rn1, rn2, offset, scale. The same order applies to every
 		/// Apply variant below.
 		/// </summary>
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setOffset.IMatch_setOffset> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IRoomNode setOffset_node_rn1, GRGEN_MODEL.IRoomNode setOffset_node_rn2, double setOffset_var_offset, int setOffset_var_scale);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_setOffset.IMatch_setOffset match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setOffset.IMatch_setOffset> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setOffset.IMatch_setOffset> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_MODEL.IRoomNode setOffset_node_rn1, GRGEN_MODEL.IRoomNode setOffset_node_rn2, double setOffset_var_offset, int setOffset_var_scale);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_setOffset.IMatch_setOffset match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setOffset.IMatch_setOffset> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode setOffset_node_rn1, GRGEN_MODEL.IRoomNode setOffset_node_rn2, double setOffset_var_offset, int setOffset_var_scale);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode setOffset_node_rn1, GRGEN_MODEL.IRoomNode setOffset_node_rn2, double setOffset_var_offset, int setOffset_var_scale);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_MODEL.IRoomNode setOffset_node_rn1, GRGEN_MODEL.IRoomNode setOffset_node_rn2, double setOffset_var_offset, int setOffset_var_scale);
@@ -289,9 +289,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public interface IAction_setOpenings
 	{
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setOpenings.IMatch_setOpenings> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_setOpenings.IMatch_setOpenings match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setOpenings.IMatch_setOpenings> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setOpenings.IMatch_setOpenings> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_setOpenings.IMatch_setOpenings match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setOpenings.IMatch_setOpenings> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
@@ -309,9 +309,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		/// Whether a name matches is decided by the rule when it searches, so an unknown name gives
 		/// an empty match set rather than an error at this call.
 		/// </summary>
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setParameter.IMatch_setParameter> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, string setParameter_var_name, double setParameter_var_value);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_setParameter.IMatch_setParameter match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setParameter.IMatch_setParameter> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setParameter.IMatch_setParameter> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches, string setParameter_var_name, double setParameter_var_value);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_setParameter.IMatch_setParameter match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setParameter.IMatch_setParameter> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, string setParameter_var_name, double setParameter_var_value);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, string setParameter_var_name, double setParameter_var_value);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, string setParameter_var_name, double setParameter_var_value);
@@ -324,9 +324,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public interface IAction_setParameters
 	{
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setParameters.IMatch_setParameters> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_setParameters.IMatch_setParameters match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setParameters.IMatch_setParameters> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setParameters.IMatch_setParameters> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_setParameters.IMatch_setParameters match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setParameters.IMatch_setParameters> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
@@ -339,9 +339,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	/// </summary>
 	public interface IAction_setRealign
 	{
-		GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setRealign.IMatch_setRealign> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
-		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_EXPL.Rule_setRealign.IMatch_setRealign match);
-		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_EXPL.Rule_setRealign.IMatch_setRealign> matches);
+		GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setRealign.IMatch_setRealign> Match(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int maxMatches);
+		void Modify(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_ACTIONS.Rule_setRealign.IMatch_setRealign match);
+		void ModifyAll(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.IMatchesExact<GRGEN_ACTIONS.Rule_setRealign.IMatch_setRealign> matches);
 		bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);
 		bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv);

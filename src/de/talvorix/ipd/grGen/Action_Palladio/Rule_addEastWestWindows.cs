@@ -152,10 +152,10 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			Match_addEastWestWindows curMatch = (Match_addEastWestWindows)_curMatch;
 			// Only the two edges are read back from the match; the nodes o1, o2 and s serve as
 			// matching context only, and nothing is added, removed or retyped here.
-			GRGEN_LGSP.LGSPEdge edge_xde = curMatch._edge_xde1;
+			GRGEN_LGSP.LGSPEdge edge_xde1 = curMatch._edge_xde1;
 			GRGEN_LGSP.LGSPEdge edge_xde2 = curMatch._edge_xde2;
-			GRGEN_MODEL.@IXDirectionEdge jo_edge_xde = curMatch.edge_xde1;
-			GRGEN_MODEL.@IXDirectionEdge jo_edge_xde2 = curMatch.edge_xde2;
+			GRGEN_MODEL.@IXDirectionEdge iedge_xde1 = curMatch.edge_xde1;
+			GRGEN_MODEL.@IXDirectionEdge iedge_xde2 = curMatch.edge_xde2;
 			// The added-name arrays are empty because the rule creates no elements, but the graph
 			// still expects them to be set before any change is made.
 			graph.SettingAddedNodeNames( addEastWestWindows_addedNodeNames );
@@ -165,27 +165,27 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				// ChangingEdgeAttribute is announced before the field is written, so graph
 				// observers and the change log see the assignment while the old value is still
 				// readable.
-				graph.ChangingEdgeAttribute(edge_xde, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Window, GRGEN_LIBGR.AttributeChangeType.Assign, tmp_var_Window, null);
-				((GRGEN_MODEL.IDirectionEdge)jo_edge_xde).@Window = tmp_var_Window;
+				graph.ChangingEdgeAttribute(edge_xde1, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Window, GRGEN_LIBGR.AttributeChangeType.Assign, tmp_var_Window, null);
+				((GRGEN_MODEL.IDirectionEdge)iedge_xde1).@Window = tmp_var_Window;
 			}
 			{ // eval_1
 				bool tmp_var_Window = (bool) true;
 				// The second wall gets the same window treatment as the first, so both matched
 				// walls on the shared axis leave the rule with Window set to true.
 				graph.ChangingEdgeAttribute(edge_xde2, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Window, GRGEN_LIBGR.AttributeChangeType.Assign, tmp_var_Window, null);
-				((GRGEN_MODEL.IDirectionEdge)jo_edge_xde2).@Window = tmp_var_Window;
+				((GRGEN_MODEL.IDirectionEdge)iedge_xde2).@Window = tmp_var_Window;
 			}
 			{ // eval_2
 				bool tmp_var_Door = (bool) false;
 				// Door is cleared only after both windows are set; the four assignments are
 				// independent of each other, so their order does not change the final state.
-				graph.ChangingEdgeAttribute(edge_xde, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Door, GRGEN_LIBGR.AttributeChangeType.Assign, tmp_var_Door, null);
-				((GRGEN_MODEL.IDirectionEdge)jo_edge_xde).@Door = tmp_var_Door;
+				graph.ChangingEdgeAttribute(edge_xde1, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Door, GRGEN_LIBGR.AttributeChangeType.Assign, tmp_var_Door, null);
+				((GRGEN_MODEL.IDirectionEdge)iedge_xde1).@Door = tmp_var_Door;
 			}
 			{ // eval_3
 				bool tmp_var_Door = (bool) false;
 				graph.ChangingEdgeAttribute(edge_xde2, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Door, GRGEN_LIBGR.AttributeChangeType.Assign, tmp_var_Door, null);
-				((GRGEN_MODEL.IDirectionEdge)jo_edge_xde2).@Door = tmp_var_Door;
+				((GRGEN_MODEL.IDirectionEdge)iedge_xde2).@Door = tmp_var_Door;
 			}
 			return;
 		}

@@ -323,7 +323,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// The cast holds because this rule's matcher produces Match_addExternalDoor objects.
 			Match_addExternalDoor curMatch = (Match_addExternalDoor)_curMatch;
 			GRGEN_LGSP.LGSPEdge edge_ey = curMatch._edge_ey;
-			GRGEN_MODEL.IYDirectionEdge node_ey = curMatch.edge_ey;
+			GRGEN_MODEL.IYDirectionEdge iedge_ey = curMatch.edge_ey;
 			// Both name arrays are empty because the rule creates no nodes or edges.
 			graph.SettingAddedNodeNames( addExternalDoor_addedNodeNames );
 			graph.SettingAddedEdgeNames( addExternalDoor_addedEdgeNames );
@@ -331,14 +331,14 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// The change is reported before the attribute is written, so graph observers still see
 			// the old value. Swapping the two steps would hide the previous Door value from them.
 			graph.ChangingEdgeAttribute(edge_ey, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Door, GRGEN_LIBGR.AttributeChangeType.Assign, tmp_addExternalDoor_var_0, null);
-			node_ey.@Door = tmp_addExternalDoor_var_0;
+			iedge_ey.@Door = tmp_addExternalDoor_var_0;
 			// The door wall is marked as having no window. This runs after the door is set but
 			// does not depend on it.
 			bool tmp_addExternalDoor_var_1 = false;
 			// Door and Window attribute types come from the base DirectionEdge type, where these
 			// attributes are declared.
 			graph.ChangingEdgeAttribute(edge_ey, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Window, GRGEN_LIBGR.AttributeChangeType.Assign, tmp_addExternalDoor_var_1, null);
-			node_ey.@Window = tmp_addExternalDoor_var_1;
+			iedge_ey.@Window = tmp_addExternalDoor_var_1;
 			return;
 		}
 		private static string[] addExternalDoor_addedNodeNames = new string[] {  };

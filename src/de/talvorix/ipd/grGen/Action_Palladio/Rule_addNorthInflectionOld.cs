@@ -257,9 +257,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			GRGEN_LGSP.LGSPEdge edge_yn = curMatch._edge_yn;
 			GRGEN_LGSP.LGSPEdge edge_x1 = curMatch._edge_x1;
 			GRGEN_LGSP.LGSPEdge edge_x2 = curMatch._edge_x2;
-			GRGEN_MODEL.IYDirectionEdge ynode_yn = curMatch.edge_yn;
-			GRGEN_MODEL.IXDirectionEdge xnode_x1 = curMatch.edge_x1;
-			GRGEN_MODEL.IXDirectionEdge xnode_x2 = curMatch.edge_x2;
+			GRGEN_MODEL.IYDirectionEdge iedge_yn = curMatch.edge_yn;
+			GRGEN_MODEL.IXDirectionEdge iedge_x1 = curMatch.edge_x1;
+			GRGEN_MODEL.IXDirectionEdge iedge_x2 = curMatch.edge_x2;
 			graph.SettingAddedNodeNames( addNorthInflectionOld_addedNodeNames );
 			graph.SettingAddedEdgeNames( addNorthInflectionOld_addedEdgeNames );
 			// The mirror image of addSouthInflection: the northern wall moves out by 2/3 to the north
@@ -267,13 +267,13 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// is no longer 0.0 afterwards, so yn cannot match again and ApplyStar ends.
 			double tmpvar_0 = (double)0.6666666666666666;
 			graph.ChangingEdgeAttribute(edge_yn, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Offset, GRGEN_LIBGR.AttributeChangeType.Assign, tmpvar_0, null);
-			ynode_yn.@Offset = tmpvar_0;
+			iedge_yn.@Offset = tmpvar_0;
 			double tmpvar_1 = (double)0.6666666666666666;
 			graph.ChangingEdgeAttribute(edge_x1, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_ExtendPos, GRGEN_LIBGR.AttributeChangeType.Assign, tmpvar_1, null);
-			xnode_x1.@ExtendPos = tmpvar_1;
+			iedge_x1.@ExtendPos = tmpvar_1;
 			double tmpvar_2 = (double)0.6666666666666666;
 			graph.ChangingEdgeAttribute(edge_x2, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_ExtendPos, GRGEN_LIBGR.AttributeChangeType.Assign, tmpvar_2, null);
-			xnode_x2.@ExtendPos = tmpvar_2;
+			iedge_x2.@ExtendPos = tmpvar_2;
 			return;
 		}
 

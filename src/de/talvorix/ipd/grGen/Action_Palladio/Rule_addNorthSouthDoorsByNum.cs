@@ -606,8 +606,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			GRGEN_LGSP.LGSPEdge edge_yde2 = curMatch._edge_yde2;
 			// The same edges are taken typed, so their attributes can be written directly after
 			// the raw edges are announced.
-			GRGEN_MODEL.@IYDirectionEdge node_yde1 = curMatch.edge_yde1;
-			GRGEN_MODEL.@IYDirectionEdge node_yde2 = curMatch.edge_yde2;
+			GRGEN_MODEL.@IYDirectionEdge iedge_yde1 = curMatch.edge_yde1;
+			GRGEN_MODEL.@IYDirectionEdge iedge_yde2 = curMatch.edge_yde2;
 			// The empty name arrays below tell the graph that this rule adds no named nodes or
 			// edges.
 			graph.SettingAddedNodeNames( addNorthSouthDoorsByNum_addedNodeNames );
@@ -617,20 +617,20 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// listeners and transaction undo see the old value. Reversing the two steps would
 			// record the new value as the old one.
 			graph.ChangingEdgeAttribute(edge_yde1, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Window, GRGEN_LIBGR.AttributeChangeType.Assign, tempvar_0, null);
-			node_yde1.@Window = tempvar_0;
+			iedge_yde1.@Window = tempvar_0;
 			bool tempvar_1 = (bool)false;
 			// yde2 is cleared without any check on its own Door, Wall or Window state. The pattern
 			// constrains only its axis, so whatever yde2 holds is overwritten.
 			graph.ChangingEdgeAttribute(edge_yde2, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Window, GRGEN_LIBGR.AttributeChangeType.Assign, tempvar_1, null);
-			node_yde2.@Window = tempvar_1;
+			iedge_yde2.@Window = tempvar_1;
 			// The door is set after both windows are cleared. Each pair of announce and write is
 			// independent, so the order matters only to listeners watching the sequence.
 			bool tempvar_2 = (bool)true;
 			graph.ChangingEdgeAttribute(edge_yde1, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Door, GRGEN_LIBGR.AttributeChangeType.Assign, tempvar_2, null);
-			node_yde1.@Door = tempvar_2;
+			iedge_yde1.@Door = tempvar_2;
 			bool tempvar_3 = (bool)true;
 			graph.ChangingEdgeAttribute(edge_yde2, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Door, GRGEN_LIBGR.AttributeChangeType.Assign, tempvar_3, null);
-			node_yde2.@Door = tempvar_3;
+			iedge_yde2.@Door = tempvar_3;
 		}
 	}
 }

@@ -181,31 +181,30 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			Match_addRandomEastWestWindows curMatch = (Match_addRandomEastWestWindows)_curMatch;
 			GRGEN_LGSP.LGSPEdge edge_xde1 = curMatch._edge_xde1;
 			GRGEN_LGSP.LGSPEdge edge_xde2 = curMatch._edge_xde2;
-			// Typed views of the same two edges, used for the attribute writes. The node_ prefix
-			// is only a name here.
-			GRGEN_MODEL.@IXDirectionEdge node_xde1 = curMatch.@edge_xde1;
-			GRGEN_MODEL.@IXDirectionEdge node_xde2 = curMatch.@edge_xde2;
+			// Typed views of the same two edges, used for the attribute writes.
+			GRGEN_MODEL.@IXDirectionEdge iedge_xde1 = curMatch.@edge_xde1;
+			GRGEN_MODEL.@IXDirectionEdge iedge_xde2 = curMatch.@edge_xde2;
 			// Empty name lists, since this rule creates no elements.
 			graph.SettingAddedNodeNames( addRandomEastWestWindows_addedNodeNames );
 			graph.SettingAddedEdgeNames( addRandomEastWestWindows_addedEdgeNames );
-			bool tmpvar_0fe4ffd4cbd446c49da1a8bd604efbd1 = (bool)(true);
+			bool tempvar_0 = (bool)(true);
 			// The graph is told about the change before the field is written. Listeners and undo
 			// logging can then still read the old value. Keep each notify call ahead of its
 			// assignment.
-			graph.ChangingEdgeAttribute(edge_xde1, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Window, GRGEN_LIBGR.AttributeChangeType.Assign, tmpvar_0fe4ffd4cbd446c49da1a8bd604efbd1, null);
+			graph.ChangingEdgeAttribute(edge_xde1, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Window, GRGEN_LIBGR.AttributeChangeType.Assign, tempvar_0, null);
 			// Window becomes true on xde1, which also stops xde1 from matching again.
-			node_xde1.@Window = (bool)(tmpvar_0fe4ffd4cbd446c49da1a8bd604efbd1);
-			bool tmpvar_5809efeec6914c4bb8bec5b60a3e8142 = (bool)(true);
-			graph.ChangingEdgeAttribute(edge_xde2, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Window, GRGEN_LIBGR.AttributeChangeType.Assign, tmpvar_5809efeec6914c4bb8bec5b60a3e8142, null);
-			node_xde2.@Window = (bool)(tmpvar_5809efeec6914c4bb8bec5b60a3e8142);
-			bool tmpvar_e16b6f20e4cf4e7f9d03f24f2d0c129d = (bool)(false);
+			iedge_xde1.@Window = (bool)(tempvar_0);
+			bool tempvar_1 = (bool)(true);
+			graph.ChangingEdgeAttribute(edge_xde2, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Window, GRGEN_LIBGR.AttributeChangeType.Assign, tempvar_1, null);
+			iedge_xde2.@Window = (bool)(tempvar_1);
+			bool tempvar_2 = (bool)(false);
 			// The door is cleared after the window is set. A side ends with a window and no door
 			// even if it had a door before.
-			graph.ChangingEdgeAttribute(edge_xde1, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Door, GRGEN_LIBGR.AttributeChangeType.Assign, tmpvar_e16b6f20e4cf4e7f9d03f24f2d0c129d, null);
-			node_xde1.@Door = (bool)(tmpvar_e16b6f20e4cf4e7f9d03f24f2d0c129d);
-			bool tmpvar_2be8540890dc4bb288cbeed492e240c5 = (bool)(false);
-			graph.ChangingEdgeAttribute(edge_xde2, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Door, GRGEN_LIBGR.AttributeChangeType.Assign, tmpvar_2be8540890dc4bb288cbeed492e240c5, null);
-			node_xde2.@Door = (bool)(tmpvar_2be8540890dc4bb288cbeed492e240c5);
+			graph.ChangingEdgeAttribute(edge_xde1, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Door, GRGEN_LIBGR.AttributeChangeType.Assign, tempvar_2, null);
+			iedge_xde1.@Door = (bool)(tempvar_2);
+			bool tempvar_3 = (bool)(false);
+			graph.ChangingEdgeAttribute(edge_xde2, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Door, GRGEN_LIBGR.AttributeChangeType.Assign, tempvar_3, null);
+			iedge_xde2.@Door = (bool)(tempvar_3);
 		}
 		/// <summary>
 		/// Typed read access to the elements bound by one match.

@@ -257,9 +257,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio {
 			LGSPGraph graph = actionEnv.graph;
 			Match_addRandomNorthSouthCentreDoor curMatch = (Match_addRandomNorthSouthCentreDoor)_curMatch;
 			LGSPEdge edge_ey1 = curMatch._edge_ey1;
-			// Despite the node_ prefix this is the same edge as edge_ey1, seen through its model
+			// This is the same edge as edge_ey1, seen through its model
 			// interface so the Door and Window attributes can be written.
-			IYDirectionEdge node_ey1 = curMatch.edge_ey1;
+			IYDirectionEdge iedge_ey1 = curMatch.edge_ey1;
 			// No nodes or edges are created, so both name lists are empty; they are set anyway so
 			// the graph does not apply names left over from another rule.
 			graph.SettingAddedNodeNames( addRandomNorthSouthCentreDoor_addedNodeNames );
@@ -269,12 +269,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio {
 			// such as a transaction log or a recorder see the change while the old value is still
 			// in place; swapping the two lines would hand them the new value as the old one.
 			graph.ChangingEdgeAttribute(edge_ey1, de.talvorix.ipd.grGen.Model_Palladio.EdgeType_DirectionEdge.AttributeType_Door, AttributeChangeType.Assign, tmpvar_0, null);
-			((IYDirectionEdge)node_ey1).@Door = tmpvar_0;
+			((IYDirectionEdge)iedge_ey1).@Door = tmpvar_0;
 			bool tmpvar_1 = (bool)(bool)false;
 			// Clearing Window after setting Door keeps an edge from carrying both a door and a
 			// window.
 			graph.ChangingEdgeAttribute(edge_ey1, de.talvorix.ipd.grGen.Model_Palladio.EdgeType_DirectionEdge.AttributeType_Window, AttributeChangeType.Assign, tmpvar_1, null);
-			((IYDirectionEdge)node_ey1).@Window = tmpvar_1;
+			((IYDirectionEdge)iedge_ey1).@Window = tmpvar_1;
 			return;
 		}
 		private static string[] addRandomNorthSouthCentreDoor_addedNodeNames = new string[] {  };

@@ -246,9 +246,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			GRGEN_LGSP.LGSPEdge edge_yde1 = curMatch._edge_yde1;
 			GRGEN_LGSP.LGSPEdge edge_xde1 = curMatch._edge_xde1;
 			GRGEN_LGSP.LGSPEdge edge_xde2 = curMatch._edge_xde2;
-			GRGEN_MODEL.IYDirectionEdge ynode_yde1 = curMatch.edge_yde1;
-			GRGEN_MODEL.IXDirectionEdge xnode_xde1 = curMatch.edge_xde1;
-			GRGEN_MODEL.IXDirectionEdge xnode_xde2 = curMatch.edge_xde2;
+			GRGEN_MODEL.IYDirectionEdge iedge_yde1 = curMatch.edge_yde1;
+			GRGEN_MODEL.IXDirectionEdge iedge_xde1 = curMatch.edge_xde1;
+			GRGEN_MODEL.IXDirectionEdge iedge_xde2 = curMatch.edge_xde2;
 			// Both name arrays are empty because this rule creates no elements.
 			graph.SettingAddedNodeNames( addSouthInflection_addedNodeNames );
 			graph.SettingAddedEdgeNames( addSouthInflection_addedEdgeNames );
@@ -260,15 +260,15 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// record see the old value together with the new one. Writing the field first, or
 			// skipping this call, would leave those observers out of step with the graph.
 			graph.ChangingEdgeAttribute(edge_yde1, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Offset, GRGEN_LIBGR.AttributeChangeType.Assign, tmpvar_0, null);
-			ynode_yde1.Offset = tmpvar_0;
+			iedge_yde1.Offset = tmpvar_0;
 			double tmpvar_1 = -0.6666666666666666;
 			// xde1 and xde2 both receive the same ExtendNeg of -2/3. xde2 has no AxisID condition,
 			// so its previous axis plays no part in selecting it.
 			graph.ChangingEdgeAttribute(edge_xde1, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_ExtendNeg, GRGEN_LIBGR.AttributeChangeType.Assign, tmpvar_1, null);
-			xnode_xde1.ExtendNeg = tmpvar_1;
+			iedge_xde1.ExtendNeg = tmpvar_1;
 			double tmpvar_2 = -0.6666666666666666;
 			graph.ChangingEdgeAttribute(edge_xde2, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_ExtendNeg, GRGEN_LIBGR.AttributeChangeType.Assign, tmpvar_2, null);
-			xnode_xde2.ExtendNeg = tmpvar_2;
+			iedge_xde2.ExtendNeg = tmpvar_2;
 			return;
 		}
 

@@ -4,7 +4,6 @@ using GRGEN_LIBGR = de.talvorix.ipd.grGen.libGr;
 using GRGEN_LGSP = de.talvorix.ipd.grGen.lgsp;
 using GRGEN_EXPR = de.talvorix.ipd.grGen.expression;
 using GRGEN_MODEL = de.talvorix.ipd.grGen.Model_Palladio;
-using GRGEN_ACTION = de.talvorix.ipd.grGen.Action_Palladio;
 
 
 namespace de.talvorix.ipd.grGen.Action_Palladio

@@ -220,22 +220,22 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			Match_grappa_rule_addEastWestWindows curMatch = (Match_grappa_rule_addEastWestWindows)_curMatch;
 			GRGEN_LGSP.LGSPEdge edge_xde1 = curMatch._edge_xde1;
 			GRGEN_LGSP.LGSPEdge edge_xde2 = curMatch._edge_xde2;
-			GRGEN_MODEL.IXDirectionEdge jo_edge_xde1 = curMatch.edge_xde1;
-			GRGEN_MODEL.IXDirectionEdge jo_edge_xde2 = curMatch.edge_xde2;
+			GRGEN_MODEL.IXDirectionEdge iedge_xde1 = curMatch.edge_xde1;
+			GRGEN_MODEL.IXDirectionEdge iedge_xde2 = curMatch.edge_xde2;
 			graph.SettingAddedNodeNames( grappa_rule_addEastWestWindows_addedNodeNames );
 			graph.SettingAddedEdgeNames( grappa_rule_addEastWestWindows_addedEdgeNames );
 			bool tmp_var_Window1 = (bool)true;
 			graph.ChangingEdgeAttribute(edge_xde1, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Window, GRGEN_LIBGR.AttributeChangeType.Assign, tmp_var_Window1, null);
-			jo_edge_xde1.@Window = tmp_var_Window1;
+			iedge_xde1.@Window = tmp_var_Window1;
 			bool tmp_var_Window2 = (bool)true;
 			graph.ChangingEdgeAttribute(edge_xde2, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Window, GRGEN_LIBGR.AttributeChangeType.Assign, tmp_var_Window2, null);
-			jo_edge_xde2.@Window = tmp_var_Window2;
+			iedge_xde2.@Window = tmp_var_Window2;
 			bool tmp_var_Door1 = (bool)false;
 			graph.ChangingEdgeAttribute(edge_xde1, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Door, GRGEN_LIBGR.AttributeChangeType.Assign, tmp_var_Door1, null);
-			jo_edge_xde1.@Door = tmp_var_Door1;
+			iedge_xde1.@Door = tmp_var_Door1;
 			bool tmp_var_Door2 = (bool)false;
 			graph.ChangingEdgeAttribute(edge_xde2, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Door, GRGEN_LIBGR.AttributeChangeType.Assign, tmp_var_Door2, null);
-			jo_edge_xde2.@Door = tmp_var_Door2;
+			iedge_xde2.@Door = tmp_var_Door2;
 			return;
 		}
 

@@ -330,17 +330,17 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                 // widened before the multiply. Example: offset 1.5 and scale 4 give 6.0. This must
                 // match the product tested in the second pattern condition, or a rewritten edge
                 // could keep matching.
-                double tmpvar_0tmp_var_offsettmp_var_scale = (double) (var_offset * var_scale);
+                double tempvar_0 = (double) (var_offset * var_scale);
                 // Reports the change to the graph before the attribute is written, so observers
                 // such as transaction undo logs or debuggers can still see the old value.
                 // Reversing this order would hand them the new value as the old one.
-                graph.ChangingEdgeAttribute(edge_de, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Offset, GRGEN_LIBGR.AttributeChangeType.Assign, tmpvar_0tmp_var_offsettmp_var_scale, null);
+                graph.ChangingEdgeAttribute(edge_de, GRGEN_MODEL.EdgeType_DirectionEdge.AttributeType_Offset, GRGEN_LIBGR.AttributeChangeType.Assign, tempvar_0, null);
 
 
                 // After this assignment the edge's Offset equals offset times scale, so the second
                 // pattern condition fails for the same inputs and the rule stops matching this
                 // edge.
-                edge_de_.Offset = tmpvar_0tmp_var_offsettmp_var_scale;
+                edge_de_.Offset = tempvar_0;
                 return;
             }
         }
