@@ -91,13 +91,13 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					{
 						// Both incoming and outgoing edges of node_p are scanned, so edge
 						// direction does not matter for _edge0.
-						GRGEN_LGSP.LGSPEdge head_candidate_y = i_inout==0 ? node_p.lgspInhead : node_p.lgspOuthead;
-						if(head_candidate_y != null)
+						GRGEN_LGSP.LGSPEdge head_candidate__edge0 = i_inout==0 ? node_p.lgspInhead : node_p.lgspOuthead;
+						if(head_candidate__edge0 != null)
 						{
-							GRGEN_LGSP.LGSPEdge candidate_y = head_candidate_y;
+							GRGEN_LGSP.LGSPEdge candidate__edge0 = head_candidate__edge0;
 							do
 							{
-								int type_id_candidate__edge0 = candidate_y.lgspType.TypeID;
+								int type_id_candidate__edge0 = candidate__edge0.lgspType.TypeID;
 								if((type_id_candidate__edge0 != 5))
 								{
 									// Inside a do-while, continue jumps to the loop condition,
@@ -105,7 +105,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									// skip the advance.
 									continue;
 								}
-								GRGEN_LGSP.LGSPNode node_o = (node_p==candidate_y.lgspSource) ? candidate_y.lgspTarget : candidate_y.lgspSource;
+								GRGEN_LGSP.LGSPNode node_o = (node_p==candidate__edge0.lgspSource) ? candidate__edge0.lgspTarget : candidate__edge0.lgspSource;
 								int type_id_candidate_o = node_o.lgspType.TypeID;
 								if((type_id_candidate_o != 6))
 								{
@@ -161,7 +161,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											match._node_east = node_east;
 											match._node_west = candidate_west;
 											match._node_s = candidate_s;
-											match._edge__edge0 = candidate_y;
+											match._edge__edge0 = candidate__edge0;
 											match._edge_xde = candidate_xde;
 											match._var_north = var_north;
 											matches.PositionWasFilledFixIt();
@@ -176,9 +176,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												graph.MoveHeadAfter(candidate_west);
 												graph.MoveHeadAfter(candidate_s);
 												if(i_inout == 0)
-													node_p.MoveInHeadAfter(candidate_y);
+													node_p.MoveInHeadAfter(candidate__edge0);
 												else
-													node_p.MoveOutHeadAfter(candidate_y);
+													node_p.MoveOutHeadAfter(candidate__edge0);
 												graph.MoveHeadAfter(candidate_xde);
 												// Both marks must be cleared before returning.
 												// Otherwise node_o and node_east would stay flagged
@@ -195,7 +195,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								// combinations for this edge have been tried, or after the
 								// direction check fails.
 								node_o.lgspFlags = (node_o.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_o;
-							} while( (candidate_y = (i_inout == 0 ? candidate_y.lgspInNext : candidate_y.lgspOutNext)) != head_candidate_y );
+							} while( (candidate__edge0 = (i_inout == 0 ? candidate__edge0.lgspInNext : candidate__edge0.lgspOutNext)) != head_candidate__edge0 );
 						}
 					}
 					// This undoes the node_east mark once every edge around node_p has been tried
@@ -385,14 +385,14 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			GRGEN_LGSP.LGSPGraph graph = actionEnv.graph;
 			matches.Clear();
 			bool var_north = (bool) (addNorthOrSouthColumns_var_north);
-			int type_id_candidate_xde = 5;
+			int type_id_candidate__edge0 = 5;
 			// This walks every edge of type id 5 in both orientations, looking for node_p on one
 			// end and node_o on the other.
-			for(GRGEN_LGSP.LGSPEdge head_candidate_xde = graph.edgesByTypeHeads[type_id_candidate_xde], candidate_xde = head_candidate_xde.lgspTypeNext; candidate_xde != head_candidate_xde; candidate_xde = candidate_xde.lgspTypeNext)
+			for(GRGEN_LGSP.LGSPEdge head_candidate__edge0 = graph.edgesByTypeHeads[type_id_candidate__edge0], candidate__edge0 = head_candidate__edge0.lgspTypeNext; candidate__edge0 != head_candidate__edge0; candidate__edge0 = candidate__edge0.lgspTypeNext)
 			{
 				for(int i_src_tgt=0; i_src_tgt<2; ++i_src_tgt)
 				{
-					GRGEN_LGSP.LGSPNode node_p = i_src_tgt==0 ? candidate_xde.lgspSource : candidate_xde.lgspTarget;
+					GRGEN_LGSP.LGSPNode node_p = i_src_tgt==0 ? candidate__edge0.lgspSource : candidate__edge0.lgspTarget;
 					int type_id_candidate_p = node_p.lgspType.TypeID;
 					if((type_id_candidate_p != 7))
 					{
@@ -400,7 +400,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					}
 					// No flag is needed here, because node_p and node_o have different type ids
 					// and so can never be the same node.
-					GRGEN_LGSP.LGSPNode node_o = (node_p==candidate_xde.lgspSource) ? candidate_xde.lgspTarget : candidate_xde.lgspSource;
+					GRGEN_LGSP.LGSPNode node_o = (node_p==candidate__edge0.lgspSource) ? candidate__edge0.lgspTarget : candidate__edge0.lgspSource;
 					int type_id_candidate_o = node_o.lgspType.TypeID;
 					if((type_id_candidate_o != 6))
 					{
@@ -423,7 +423,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 							match._node_o = node_o;
 							match._node_p = node_p;
 							match._node_s = candidate_s;
-							match._edge__edge0 = candidate_xde;
+							match._edge__edge0 = candidate__edge0;
 							match._var_north = var_north;
 							matches.PositionWasFilledFixIt();
 							// if enough matches were found, we leave
@@ -432,7 +432,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								// The heads are rotated past the matched status node and edge so
 								// the next search resumes after them.
 								graph.MoveHeadAfter(candidate_s);
-								graph.MoveHeadAfter(candidate_xde);
+								graph.MoveHeadAfter(candidate__edge0);
 								return matches;
 							}
 						}

@@ -40,240 +40,240 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// cleared here, so a caller must finish with them before matching again.
 			matches.Clear();
 			int curMatchNum = 0;
-			int candi_yDirEdge1_load_var_targetAxisID = addNorthSouthDoorsByNum_var_targetAxisID;
-			int candi_yDirEdge1_load_var_toAxisID = addNorthSouthDoorsByNum_var_toAxisID;
-			int candi_yDirEdge1_load_var_fromAxisID = addNorthSouthDoorsByNum_var_fromAxisID;
+			int candi_yde1_load_var_targetAxisID = addNorthSouthDoorsByNum_var_targetAxisID;
+			int candi_yde1_load_var_toAxisID = addNorthSouthDoorsByNum_var_toAxisID;
+			int candi_yde1_load_var_fromAxisID = addNorthSouthDoorsByNum_var_fromAxisID;
 			// These are the model's type ids. Here 5 is used for y-direction edges, 4 for
 			// x-direction edges, 1 for the status node type, and 8 and 9 for the space-node types
-			// taken as sn1.
-			int type_id_candidate_yDirEdge1 = 5;
+			// taken as sn12.
+			int type_id_candidate_yde1 = 5;
 			// The type list is circular with a sentinel head, so an empty type gives no iterations
 			// and needs no null check.
-			for(GRGEN_LGSP.LGSPEdge head_candidate_yDirEdge1 = graph.edgesByTypeHeads[type_id_candidate_yDirEdge1], candidate_yDirEdge1 = head_candidate_yDirEdge1.lgspTypeNext; candidate_yDirEdge1 != head_candidate_yDirEdge1; candidate_yDirEdge1 = candidate_yDirEdge1.lgspTypeNext)
+			for(GRGEN_LGSP.LGSPEdge head_candidate_yde1 = graph.edgesByTypeHeads[type_id_candidate_yde1], candidate_yde1 = head_candidate_yde1.lgspTypeNext; candidate_yde1 != head_candidate_yde1; candidate_yde1 = candidate_yde1.lgspTypeNext)
 			{
-				uint prev__candidate_yDirEdge1;
+				uint prev__candidate_yde1;
 				// Sets this match level's bit and keeps the earlier value of that bit, so every
 				// backtrack below can put the flag back exactly as it was. That matters when this
 				// edge is already marked at the same level by an enclosing search.
-				prev__candidate_yDirEdge1 = candidate_yDirEdge1.lgspFlags & isMatchedFlag << curMatchNum;
-				candidate_yDirEdge1.lgspFlags = candidate_yDirEdge1.lgspFlags | isMatchedFlag << curMatchNum;
-				// yDirEdge1 must be a wall without a door, on the requested target axis. These
+				prev__candidate_yde1 = candidate_yde1.lgspFlags & isMatchedFlag << curMatchNum;
+				candidate_yde1.lgspFlags = candidate_yde1.lgspFlags | isMatchedFlag << curMatchNum;
+				// yde1 must be a wall without a door, on the requested target axis. These
 				// cheap attribute checks come first so that neighbour walking starts only for real
 				// candidates.
-				if(!((GRGEN_MODEL.IYDirectionEdge)candidate_yDirEdge1).Wall) { // yDirEdge1:WalkablePoint check 
+				if(!((GRGEN_MODEL.IYDirectionEdge)candidate_yde1).Wall) { // yde1:WalkablePoint check 
 					// Every early rejection clears only this level's bit and then ORs back the
 					// saved value. A plain clear would erase a mark set by an outer matcher that
 					// is using the same bit.
-					candidate_yDirEdge1.lgspFlags = candidate_yDirEdge1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_yDirEdge1;
+					candidate_yde1.lgspFlags = candidate_yde1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_yde1;
 					continue;
 				}
-				if(((GRGEN_MODEL.IYDirectionEdge)candidate_yDirEdge1).Door) { // yDirEdge1:WalkablePoint check 
-					candidate_yDirEdge1.lgspFlags = candidate_yDirEdge1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_yDirEdge1;
+				if(((GRGEN_MODEL.IYDirectionEdge)candidate_yde1).Door) { // yde1:WalkablePoint check 
+					candidate_yde1.lgspFlags = candidate_yde1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_yde1;
 					continue;
 				}
-				if(!(((GRGEN_MODEL.IYDirectionEdge)candidate_yDirEdge1).@AxisID==candi_yDirEdge1_load_var_targetAxisID)) { // yDirEdge1.AxisID == targetAxisID check 
-					candidate_yDirEdge1.lgspFlags = candidate_yDirEdge1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_yDirEdge1;
+				if(!(((GRGEN_MODEL.IYDirectionEdge)candidate_yde1).@AxisID==candi_yde1_load_var_targetAxisID)) { // yde1.AxisID == targetAxisID check 
+					candidate_yde1.lgspFlags = candidate_yde1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_yde1;
 					continue;
 				}
-				// The edge is tried both ways round, so either endpoint can serve as sn1. A
+				// The edge is tried both ways round, so either endpoint can serve as sn12. A
 				// symmetric layout can therefore report the same wall twice with the ends swapped.
-				for(int side_sn1=0; side_sn1<2; side_sn1++) // two sides of the edge
+				for(int side_sn12=0; side_sn12<2; side_sn12++) // two sides of the edge
 				{
-					GRGEN_LGSP.LGSPNode candidate_sn1 = ( side_sn1 == 0 ? candidate_yDirEdge1.lgspSource : candidate_yDirEdge1.lgspTarget );
-					if( !(candidate_sn1.lgspType.TypeID==8 || candidate_sn1.lgspType.TypeID==9) ) { // IsNode check
+					GRGEN_LGSP.LGSPNode candidate_sn12 = ( side_sn12 == 0 ? candidate_yde1.lgspSource : candidate_yde1.lgspTarget );
+					if( !(candidate_sn12.lgspType.TypeID==8 || candidate_sn12.lgspType.TypeID==9) ) { // IsNode check
 						continue;
 					}
-					uint prev__candidate_sn1;
-					prev__candidate_sn1 = candidate_sn1.lgspFlags & isMatchedFlag << curMatchNum;
-					candidate_sn1.lgspFlags = candidate_sn1.lgspFlags | isMatchedFlag << curMatchNum;
-					GRGEN_LGSP.LGSPNode candidate_sn2 = ( candidate_sn1 == candidate_yDirEdge1.lgspSource ? candidate_yDirEdge1.lgspTarget : candidate_yDirEdge1.lgspSource );
-					if(!GRGEN_MODEL.NodeType_SpaceNode.isMyType[candidate_sn2.lgspType.TypeID]) { // special space node check
-						candidate_sn1.lgspFlags = candidate_sn1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn1;
+					uint prev__candidate_sn12;
+					prev__candidate_sn12 = candidate_sn12.lgspFlags & isMatchedFlag << curMatchNum;
+					candidate_sn12.lgspFlags = candidate_sn12.lgspFlags | isMatchedFlag << curMatchNum;
+					GRGEN_LGSP.LGSPNode candidate_sn11 = ( candidate_sn12 == candidate_yde1.lgspSource ? candidate_yde1.lgspTarget : candidate_yde1.lgspSource );
+					if(!GRGEN_MODEL.NodeType_SpaceNode.isMyType[candidate_sn11.lgspType.TypeID]) { // special space node check
+						candidate_sn12.lgspFlags = candidate_sn12.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn12;
 						continue;
 					}
-					// sn2 must differ from sn1 and from anything else already bound at this level.
-					// This keeps a self-loop on yDirEdge1 from matching as two distinct spaces.
-					if((candidate_sn2.lgspFlags & (isMatchedFlag << curMatchNum))!=0) {
-						candidate_sn1.lgspFlags = candidate_sn1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn1;
+					// sn11 must differ from sn12 and from anything else already bound at this level.
+					// This keeps a self-loop on yde1 from matching as two distinct spaces.
+					if((candidate_sn11.lgspFlags & (isMatchedFlag << curMatchNum))!=0) {
+						candidate_sn12.lgspFlags = candidate_sn12.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn12;
 						continue;
 					}
-					uint prev__candidate_sn2;
-					prev__candidate_sn2 = candidate_sn2.lgspFlags & isMatchedFlag << curMatchNum;
-					candidate_sn2.lgspFlags = candidate_sn2.lgspFlags | isMatchedFlag << curMatchNum;
-					for(int direction_xDirEdge1=0; direction_xDirEdge1<2; direction_xDirEdge1++) // two directions
+					uint prev__candidate_sn11;
+					prev__candidate_sn11 = candidate_sn11.lgspFlags & isMatchedFlag << curMatchNum;
+					candidate_sn11.lgspFlags = candidate_sn11.lgspFlags | isMatchedFlag << curMatchNum;
+					for(int direction_xde11=0; direction_xde11<2; direction_xde11++) // two directions
 					{
 						// The incident-edge lists may be null, and each is a circular ring closed
 						// by the head check. The in- and out-lists are both scanned, so the
 						// direction of an x-edge is ignored.
-						GRGEN_LGSP.LGSPEdge head_candidate_xDirEdge1 = direction_xDirEdge1==0 ? candidate_sn2.lgspInhead : candidate_sn2.lgspOuthead;
-						if(head_candidate_xDirEdge1 != null)
+						GRGEN_LGSP.LGSPEdge head_candidate_xde11 = direction_xde11==0 ? candidate_sn11.lgspInhead : candidate_sn11.lgspOuthead;
+						if(head_candidate_xde11 != null)
 						{
-							GRGEN_LGSP.LGSPEdge candidate_xDirEdge1 = head_candidate_xDirEdge1;
+							GRGEN_LGSP.LGSPEdge candidate_xde11 = head_candidate_xde11;
 							do
 							{
-								if(candidate_xDirEdge1.lgspType.TypeID!=4) { // xDirEdge1:XDirectionConnection check 
+								if(candidate_xde11.lgspType.TypeID!=4) { // xde11:XDirectionConnection check 
 									// A continue inside a do-while jumps to the loop condition, so
 									// the walk still moves on to the next incident edge.
 									continue;
 								}
-								uint prev__candidate_xDirEdge1;
-								prev__candidate_xDirEdge1 = candidate_xDirEdge1.lgspFlags & isMatchedFlag << curMatchNum;
-								candidate_xDirEdge1.lgspFlags = candidate_xDirEdge1.lgspFlags | isMatchedFlag << curMatchNum;
-								if(!(((GRGEN_MODEL.IXDirectionEdge)candidate_xDirEdge1).@AxisID==candi_yDirEdge1_load_var_fromAxisID)) { // xDirEdge1.AxisID == fromAxisID check 
-									candidate_xDirEdge1.lgspFlags = candidate_xDirEdge1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xDirEdge1;
+								uint prev__candidate_xde11;
+								prev__candidate_xde11 = candidate_xde11.lgspFlags & isMatchedFlag << curMatchNum;
+								candidate_xde11.lgspFlags = candidate_xde11.lgspFlags | isMatchedFlag << curMatchNum;
+								if(!(((GRGEN_MODEL.IXDirectionEdge)candidate_xde11).@AxisID==candi_yde1_load_var_fromAxisID)) { // xde11.AxisID == fromAxisID check 
+									candidate_xde11.lgspFlags = candidate_xde11.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xde11;
 									continue;
 								}
-								// negative: sn2 must not be a PorticoNode reached over xDirEdge1
+								// negative: sn11 must not be a PorticoNode reached over xde11
 								curMatchNum++;
 								// The negative check runs one flag level deeper because
-								// curMatchNum was raised just above. It rejects the pair when sn2
-								// is a PorticoNode and the node across xDirEdge1 is of type id 6.
+								// curMatchNum was raised just above. It rejects the pair when sn11
+								// is a PorticoNode and the node across xde11 is of type id 6.
 								// Both exits lower curMatchNum again, so the flag levels of the
 								// positive pattern stay balanced.
-								if(candidate_sn2.lgspType == GRGEN_MODEL.NodeType_PorticoNode.typeVar) {
-									GRGEN_LGSP.LGSPNode candidate_neg_node0 = ( candidate_sn2 == candidate_xDirEdge1.lgspSource ? candidate_xDirEdge1.lgspTarget : candidate_xDirEdge1.lgspSource );
+								if(candidate_sn11.lgspType == GRGEN_MODEL.NodeType_PorticoNode.typeVar) {
+									GRGEN_LGSP.LGSPNode candidate_neg_node0 = ( candidate_sn11 == candidate_xde11.lgspSource ? candidate_xde11.lgspTarget : candidate_xde11.lgspSource );
 									if(candidate_neg_node0.lgspType.TypeID==6) {
 										curMatchNum--;
-										candidate_xDirEdge1.lgspFlags = candidate_xDirEdge1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xDirEdge1;
+										candidate_xde11.lgspFlags = candidate_xde11.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xde11;
 										continue;
 									}
 								}
 								curMatchNum--;
-								for(int direction_xDirEdge11=0; direction_xDirEdge11<2; direction_xDirEdge11++) // two directions
+								for(int direction_xde12=0; direction_xde12<2; direction_xde12++) // two directions
 								{
-									GRGEN_LGSP.LGSPEdge head_candidate_xDirEdge11 = direction_xDirEdge11==0 ? candidate_sn1.lgspInhead : candidate_sn1.lgspOuthead;
-									if(head_candidate_xDirEdge11 != null)
+									GRGEN_LGSP.LGSPEdge head_candidate_xde12 = direction_xde12==0 ? candidate_sn12.lgspInhead : candidate_sn12.lgspOuthead;
+									if(head_candidate_xde12 != null)
 									{
-										GRGEN_LGSP.LGSPEdge candidate_xDirEdge11 = head_candidate_xDirEdge11;
+										GRGEN_LGSP.LGSPEdge candidate_xde12 = head_candidate_xde12;
 										do
 										{
-											if(candidate_xDirEdge11.lgspType.TypeID!=4) { // xDirEdge11:XDirectionConnection check 
+											if(candidate_xde12.lgspType.TypeID!=4) { // xde12:XDirectionConnection check 
 												continue;
 											}
-											// xDirEdge11 must not be an edge already bound at this
-											// level, such as xDirEdge1 when sn1 and sn2 share an
+											// xde12 must not be an edge already bound at this
+											// level, such as xde11 when sn12 and sn11 share an
 											// x-edge.
-											if((candidate_xDirEdge11.lgspFlags & (isMatchedFlag << curMatchNum))!=0) { // xDirEdge11:XDirectionConnection check 
+											if((candidate_xde12.lgspFlags & (isMatchedFlag << curMatchNum))!=0) { // xde12:XDirectionConnection check 
 												continue;
 											}
-											uint prev__candidate_xDirEdge11;
-											prev__candidate_xDirEdge11 = candidate_xDirEdge11.lgspFlags & isMatchedFlag << curMatchNum;
-											candidate_xDirEdge11.lgspFlags = candidate_xDirEdge11.lgspFlags | isMatchedFlag << curMatchNum;
-											if(!(((GRGEN_MODEL.IXDirectionEdge)candidate_xDirEdge11).@AxisID==candi_yDirEdge1_load_var_toAxisID)) { // xDirEdge11.AxisID == toAxisID check 
-												candidate_xDirEdge11.lgspFlags = candidate_xDirEdge11.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xDirEdge11;
+											uint prev__candidate_xde12;
+											prev__candidate_xde12 = candidate_xde12.lgspFlags & isMatchedFlag << curMatchNum;
+											candidate_xde12.lgspFlags = candidate_xde12.lgspFlags | isMatchedFlag << curMatchNum;
+											if(!(((GRGEN_MODEL.IXDirectionEdge)candidate_xde12).@AxisID==candi_yde1_load_var_toAxisID)) { // xde12.AxisID == toAxisID check 
+												candidate_xde12.lgspFlags = candidate_xde12.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xde12;
 												continue;
 											}
-											int type_id_candidate_earlierYDirEdge1 = 5;
-											for(GRGEN_LGSP.LGSPEdge head_candidate_earlierYDirEdge1 = graph.edgesByTypeHeads[type_id_candidate_earlierYDirEdge1], candidate_earlierYDirEdge1 = head_candidate_earlierYDirEdge1.lgspTypeNext; candidate_earlierYDirEdge1 != head_candidate_earlierYDirEdge1; candidate_earlierYDirEdge1 = candidate_earlierYDirEdge1.lgspTypeNext)
+											int type_id_candidate_yde2 = 5;
+											for(GRGEN_LGSP.LGSPEdge head_candidate_yde2 = graph.edgesByTypeHeads[type_id_candidate_yde2], candidate_yde2 = head_candidate_yde2.lgspTypeNext; candidate_yde2 != head_candidate_yde2; candidate_yde2 = candidate_yde2.lgspTypeNext)
 											{
-												if((candidate_earlierYDirEdge1.lgspFlags & (isMatchedFlag << curMatchNum))!=0) { // earlierYDirEdge1 check 
+												if((candidate_yde2.lgspFlags & (isMatchedFlag << curMatchNum))!=0) { // yde2 check 
 													continue;
 												}
-												uint prev__candidate_earlierYDirEdge1;
-												prev__candidate_earlierYDirEdge1 = candidate_earlierYDirEdge1.lgspFlags & isMatchedFlag << curMatchNum;
-												candidate_earlierYDirEdge1.lgspFlags = candidate_earlierYDirEdge1.lgspFlags | isMatchedFlag << curMatchNum;
+												uint prev__candidate_yde2;
+												prev__candidate_yde2 = candidate_yde2.lgspFlags & isMatchedFlag << curMatchNum;
+												candidate_yde2.lgspFlags = candidate_yde2.lgspFlags | isMatchedFlag << curMatchNum;
 												// The mirrored wall must carry the negated axis id.
 												// For example, targetAxisID 3 pairs only with an
-												// earlierYDirEdge1 whose AxisID is -3. An AxisID of
+												// yde2 whose AxisID is -3. An AxisID of
 												// 0 pairs with another 0.
-												if(!(((GRGEN_MODEL.IYDirectionEdge)candidate_yDirEdge1).@AxisID==((GRGEN_MODEL.IYDirectionEdge)candidate_earlierYDirEdge1).@AxisID * -1)) { // yDirEdge1.AxisID == earlierYDirEdge1.AxisID * -1 check 
-													candidate_earlierYDirEdge1.lgspFlags = candidate_earlierYDirEdge1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_earlierYDirEdge1;
+												if(!(((GRGEN_MODEL.IYDirectionEdge)candidate_yde1).@AxisID==((GRGEN_MODEL.IYDirectionEdge)candidate_yde2).@AxisID * -1)) { // yde1.AxisID == yde2.AxisID * -1 check 
+													candidate_yde2.lgspFlags = candidate_yde2.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_yde2;
 													continue;
 												}
-												for(int side_earliersn1=0; side_earliersn1<2; side_earliersn1++) // two sides of the edge
+												for(int side_sn22=0; side_sn22<2; side_sn22++) // two sides of the edge
 												{
-													GRGEN_LGSP.LGSPNode candidate_earliersn1 = ( side_earliersn1 == 0 ? candidate_earlierYDirEdge1.lgspSource : candidate_earlierYDirEdge1.lgspTarget );
-													if( !(candidate_earliersn1.lgspType.TypeID==8 || candidate_earliersn1.lgspType.TypeID==9) ) { // IsNode check
+													GRGEN_LGSP.LGSPNode candidate_sn22 = ( side_sn22 == 0 ? candidate_yde2.lgspSource : candidate_yde2.lgspTarget );
+													if( !(candidate_sn22.lgspType.TypeID==8 || candidate_sn22.lgspType.TypeID==9) ) { // IsNode check
 														continue;
 													}
-													// earliersn1 is rejected only when it is flagged and
-													// is the very node bound as sn2. It may still
-													// coincide with sn1, so the mirrored pair may share
+													// sn22 is rejected only when it is flagged and
+													// is the very node bound as sn11. It may still
+													// coincide with sn12, so the mirrored pair may share
 													// that node with the first pair.
-													if((candidate_earliersn1.lgspFlags & (isMatchedFlag << curMatchNum))!=0 && candidate_earliersn1==candidate_sn2) { //earliersn1 is already used by another pattern element
+													if((candidate_sn22.lgspFlags & (isMatchedFlag << curMatchNum))!=0 && candidate_sn22==candidate_sn11) { //sn22 is already used by another pattern element
 														continue;
 													}
-													uint prev__candidate_earliersn1;
-													prev__candidate_earliersn1 = candidate_earliersn1.lgspFlags & isMatchedFlag << curMatchNum;
-													candidate_earliersn1.lgspFlags = candidate_earliersn1.lgspFlags | isMatchedFlag << curMatchNum;
-													GRGEN_LGSP.LGSPNode candidate_earliersn2 = ( candidate_earliersn1 == candidate_earlierYDirEdge1.lgspSource ? candidate_earlierYDirEdge1.lgspTarget : candidate_earlierYDirEdge1.lgspSource );
-													if(!GRGEN_MODEL.NodeType_SpaceNode.isMyType[candidate_earliersn2.lgspType.TypeID]) { // special space node check
-														candidate_earliersn1.lgspFlags = candidate_earliersn1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_earliersn1;
+													uint prev__candidate_sn22;
+													prev__candidate_sn22 = candidate_sn22.lgspFlags & isMatchedFlag << curMatchNum;
+													candidate_sn22.lgspFlags = candidate_sn22.lgspFlags | isMatchedFlag << curMatchNum;
+													GRGEN_LGSP.LGSPNode candidate_sn21 = ( candidate_sn22 == candidate_yde2.lgspSource ? candidate_yde2.lgspTarget : candidate_yde2.lgspSource );
+													if(!GRGEN_MODEL.NodeType_SpaceNode.isMyType[candidate_sn21.lgspType.TypeID]) { // special space node check
+														candidate_sn22.lgspFlags = candidate_sn22.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn22;
 														continue;
 													}
-													if((candidate_earliersn2.lgspFlags & (isMatchedFlag << curMatchNum))!=0) {
-														// A flagged earliersn2 is rejected only when it
-														// equals sn1 or earliersn1. Overlap with sn2 is
+													if((candidate_sn21.lgspFlags & (isMatchedFlag << curMatchNum))!=0) {
+														// A flagged sn21 is rejected only when it
+														// equals sn12 or sn22. Overlap with sn11 is
 														// allowed, so the two pairs may share that space
 														// node.
-														if(candidate_earliersn2==candidate_sn1 || candidate_earliersn2==candidate_earliersn1) {
-															candidate_earliersn1.lgspFlags = candidate_earliersn1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_earliersn1;
+														if(candidate_sn21==candidate_sn12 || candidate_sn21==candidate_sn22) {
+															candidate_sn22.lgspFlags = candidate_sn22.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn22;
 															continue;
 														}
 													}
-													for(int direction_earlierxDirEdge2=0; direction_earlierxDirEdge2<2; direction_earlierxDirEdge2++) // two directions
+													for(int direction_xde21=0; direction_xde21<2; direction_xde21++) // two directions
 													{
-														GRGEN_LGSP.LGSPEdge head_candidate_earlierxDirEdge2 = direction_earlierxDirEdge2==0 ? candidate_earliersn2.lgspInhead : candidate_earliersn2.lgspOuthead;
-														if(head_candidate_earlierxDirEdge2 != null)
+														GRGEN_LGSP.LGSPEdge head_candidate_xde21 = direction_xde21==0 ? candidate_sn21.lgspInhead : candidate_sn21.lgspOuthead;
+														if(head_candidate_xde21 != null)
 														{
-															GRGEN_LGSP.LGSPEdge candidate_earlierxDirEdge2 = head_candidate_earlierxDirEdge2;
+															GRGEN_LGSP.LGSPEdge candidate_xde21 = head_candidate_xde21;
 															do
 															{
-																if(candidate_earlierxDirEdge2.lgspType.TypeID!=4) { // earlierxDirEdge2:XDirectionConnection check 
+																if(candidate_xde21.lgspType.TypeID!=4) { // xde21:XDirectionConnection check 
 																	continue;
 																}
-																if((candidate_earlierxDirEdge2.lgspFlags & (isMatchedFlag << curMatchNum))!=0) { // earlierxDirEdge2:XDirectionConnection check 
+																if((candidate_xde21.lgspFlags & (isMatchedFlag << curMatchNum))!=0) { // xde21:XDirectionConnection check 
 																	continue;
 																}
-																uint prev__candidate_earlierxDirEdge2;
-																prev__candidate_earlierxDirEdge2 = candidate_earlierxDirEdge2.lgspFlags & isMatchedFlag << curMatchNum;
-																candidate_earlierxDirEdge2.lgspFlags = candidate_earlierxDirEdge2.lgspFlags | isMatchedFlag << curMatchNum;
+																uint prev__candidate_xde21;
+																prev__candidate_xde21 = candidate_xde21.lgspFlags & isMatchedFlag << curMatchNum;
+																candidate_xde21.lgspFlags = candidate_xde21.lgspFlags | isMatchedFlag << curMatchNum;
 																// The mirrored pair must hang off the same from-axis
-																// value as xDirEdge1. This is compared by value, so
+																// value as xde11. This is compared by value, so
 																// it can be a different edge.
-																if(!(((GRGEN_MODEL.IXDirectionEdge)candidate_xDirEdge1).@AxisID==((GRGEN_MODEL.IXDirectionEdge)candidate_earlierxDirEdge2).@AxisID)) { // xDirEdge1.AxisID == earlierxDirEdge2.AxisID check 
-																	candidate_earlierxDirEdge2.lgspFlags = candidate_earlierxDirEdge2.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_earlierxDirEdge2;
+																if(!(((GRGEN_MODEL.IXDirectionEdge)candidate_xde11).@AxisID==((GRGEN_MODEL.IXDirectionEdge)candidate_xde21).@AxisID)) { // xde11.AxisID == xde21.AxisID check 
+																	candidate_xde21.lgspFlags = candidate_xde21.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xde21;
 																	continue;
 																}
-																for(int direction_earlierxDirEdge22=0; direction_earlierxDirEdge22<2; direction_earlierxDirEdge22++) // two directions
+																for(int direction_xde22=0; direction_xde22<2; direction_xde22++) // two directions
 																{
-																	GRGEN_LGSP.LGSPEdge head_candidate_earlierxDirEdge22 = direction_earlierxDirEdge22==0 ? candidate_earliersn1.lgspInhead : candidate_earliersn1.lgspOuthead;
-																	if(head_candidate_earlierxDirEdge22 != null)
+																	GRGEN_LGSP.LGSPEdge head_candidate_xde22 = direction_xde22==0 ? candidate_sn22.lgspInhead : candidate_sn22.lgspOuthead;
+																	if(head_candidate_xde22 != null)
 																	{
-																		GRGEN_LGSP.LGSPEdge candidate_earlierxDirEdge22 = head_candidate_earlierxDirEdge22;
+																		GRGEN_LGSP.LGSPEdge candidate_xde22 = head_candidate_xde22;
 																		do
 																		{
-																			if(candidate_earlierxDirEdge22.lgspType.TypeID!=4) { // earlierxDirEdge22:XDirectionConnection check 
+																			if(candidate_xde22.lgspType.TypeID!=4) { // xde22:XDirectionConnection check 
 																				continue;
 																			}
-																			if((candidate_earlierxDirEdge22.lgspFlags & (isMatchedFlag << curMatchNum))!=0) { // earlierxDirEdge22:XDirectionConnection check 
+																			if((candidate_xde22.lgspFlags & (isMatchedFlag << curMatchNum))!=0) { // xde22:XDirectionConnection check 
 																				continue;
 																			}
 																			// This edge is never flagged, because it is the last
-																			// edge bound before the independent yDirEdge2 and s
+																			// edge bound before the independent yde3 and s
 																			// loops. No later element checks it for overlap.
-																			if(!(((GRGEN_MODEL.IXDirectionEdge)candidate_xDirEdge11).@AxisID==((GRGEN_MODEL.IXDirectionEdge)candidate_earlierxDirEdge22).@AxisID)) { // xDirEdge11.AxisID == earlierxDirEdge22.AxisID check 
+																			if(!(((GRGEN_MODEL.IXDirectionEdge)candidate_xde12).@AxisID==((GRGEN_MODEL.IXDirectionEdge)candidate_xde22).@AxisID)) { // xde12.AxisID == xde22.AxisID check 
 																				continue;
 																			}
-																			int type_id_candidate_yDirEdge2 = 5;
-																			for(GRGEN_LGSP.LGSPEdge head_candidate_yDirEdge2 = graph.edgesByTypeHeads[type_id_candidate_yDirEdge2], candidate_yDirEdge2 = head_candidate_yDirEdge2.lgspTypeNext; candidate_yDirEdge2 != head_candidate_yDirEdge2; candidate_yDirEdge2 = candidate_yDirEdge2.lgspTypeNext)
+																			int type_id_candidate_yde3 = 5;
+																			for(GRGEN_LGSP.LGSPEdge head_candidate_yde3 = graph.edgesByTypeHeads[type_id_candidate_yde3], candidate_yde3 = head_candidate_yde3.lgspTypeNext; candidate_yde3 != head_candidate_yde3; candidate_yde3 = candidate_yde3.lgspTypeNext)
 																			{
-																				if((candidate_yDirEdge2.lgspFlags & (isMatchedFlag << curMatchNum))!=0) { // yDirEdge2 check 
+																				if((candidate_yde3.lgspFlags & (isMatchedFlag << curMatchNum))!=0) { // yde3 check 
 																					continue;
 																				}
 																				// The third y-edge has to carry a window on the same
-																				// axis as yDirEdge1. The rule does not require it to
+																				// axis as yde1. The rule does not require it to
 																				// be a wall, and it does not require it to be free
 																				// of a door.
-																				if(!((GRGEN_MODEL.IYDirectionEdge)candidate_yDirEdge2).@Window) { // yDirEdge2:WalkablePoint check 
+																				if(!((GRGEN_MODEL.IYDirectionEdge)candidate_yde3).@Window) { // yde3:WalkablePoint check 
 																					continue;
 																				}
-																				if(!(((GRGEN_MODEL.IYDirectionEdge)candidate_yDirEdge1).@AxisID==((GRGEN_MODEL.IYDirectionEdge)candidate_yDirEdge2).@AxisID)) { // yDirEdge1.AxisID == yDirEdge2.AxisID check 
+																				if(!(((GRGEN_MODEL.IYDirectionEdge)candidate_yde1).@AxisID==((GRGEN_MODEL.IYDirectionEdge)candidate_yde3).@AxisID)) { // yde1.AxisID == yde3.AxisID check 
 																					continue;
 																				}
 																				for(int side_node0=0; side_node0<2; side_node0++) // two sides of the edge
 																				{
-																					GRGEN_LGSP.LGSPNode candidate_node0 = ( side_node0 == 0 ? candidate_yDirEdge2.lgspSource : candidate_yDirEdge2.lgspTarget );
+																					GRGEN_LGSP.LGSPNode candidate_node0 = ( side_node0 == 0 ? candidate_yde3.lgspSource : candidate_yde3.lgspTarget );
 																					if(candidate_node0.lgspType.TypeID!=6) {
 																						continue;
 																					}
@@ -286,27 +286,23 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																						if(((GRGEN_MODEL.IStatusNode)candidate_s).@State!=GRGEN_MODEL.ENUM_States.OPENINGS) { // s:StatusSpaceNode(State == ENUM::States::OPENINGS) check 
 																							continue;
 																						}
-																						// The field names differ from the search names. sn11
-																						// is sn2 and sn12 is sn1, and the same holds for the
-																						// "earlier" pair. The rule's Modify reads these
-																						// fields, so the mapping must stay in step with it.
 																						Rule_addNorthSouthDoorsByNum.Match_addNorthSouthDoorsByNum match = matches.GetNextUnfilledPosition();
-																						match._node_sn11 = candidate_sn2;
-																						match._node_sn12 = candidate_sn1;
-																						match._node_sn21 = candidate_earliersn2;
-																						match._node_sn22 = candidate_earliersn1;
+																						match._node_sn11 = candidate_sn11;
+																						match._node_sn12 = candidate_sn12;
+																						match._node_sn21 = candidate_sn21;
+																						match._node_sn22 = candidate_sn22;
 																						match._node__node0 = candidate_node0;
 																						match._node_s = candidate_s;
-																						match._edge_yde1 = candidate_yDirEdge1;
-																						match._edge_xde12 = candidate_xDirEdge11;
-																						match._edge_yde2 = candidate_earlierYDirEdge1;
-																						match._edge_xde22 = candidate_earlierxDirEdge22;
-																						match._edge_yde3 = candidate_yDirEdge2;
-																						match._edge_xde11 = candidate_xDirEdge1;
-																						match._edge_xde21 = candidate_earlierxDirEdge2;
-																						match._var_targetAxisID = candi_yDirEdge1_load_var_targetAxisID;
-																						match._var_toAxisID = candi_yDirEdge1_load_var_toAxisID;
-																						match._var_fromAxisID = candi_yDirEdge1_load_var_fromAxisID;
+																						match._edge_yde1 = candidate_yde1;
+																						match._edge_xde12 = candidate_xde12;
+																						match._edge_yde2 = candidate_yde2;
+																						match._edge_xde22 = candidate_xde22;
+																						match._edge_yde3 = candidate_yde3;
+																						match._edge_xde11 = candidate_xde11;
+																						match._edge_xde21 = candidate_xde21;
+																						match._var_targetAxisID = candi_yde1_load_var_targetAxisID;
+																						match._var_toAxisID = candi_yde1_load_var_toAxisID;
+																						match._var_fromAxisID = candi_yde1_load_var_fromAxisID;
 																						matches.PositionWasFilledFixIt();
 																						// if enough matches were found, we leave
 																						if(maxMatches > 0 && matches.Count >= maxMatches) {
@@ -316,57 +312,57 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																							// stopped, which spreads repeated single-match
 																							// applications across the graph.
 																							graph.MoveHeadAfter(candidate_s);
-																							graph.MoveHeadAfter(candidate_yDirEdge2);
-																							if(direction_earlierxDirEdge22==0) candidate_earliersn1.MoveInHeadAfter(candidate_earlierxDirEdge22);
-																							else candidate_earliersn1.MoveOutHeadAfter(candidate_earlierxDirEdge22);
-																							if(direction_earlierxDirEdge2==0) candidate_earliersn2.MoveInHeadAfter(candidate_earlierxDirEdge2);
-																							else candidate_earliersn2.MoveOutHeadAfter(candidate_earlierxDirEdge2);
-																							graph.MoveHeadAfter(candidate_earlierYDirEdge1);
-																							if(direction_xDirEdge11==0) candidate_sn1.MoveInHeadAfter(candidate_xDirEdge11);
-																							else candidate_sn1.MoveOutHeadAfter(candidate_xDirEdge11);
-																							if(direction_xDirEdge1==0) candidate_sn2.MoveInHeadAfter(candidate_xDirEdge1);
-																							else candidate_sn2.MoveOutHeadAfter(candidate_xDirEdge1);
-																							graph.MoveHeadAfter(candidate_yDirEdge1);
+																							graph.MoveHeadAfter(candidate_yde3);
+																							if(direction_xde22==0) candidate_sn22.MoveInHeadAfter(candidate_xde22);
+																							else candidate_sn22.MoveOutHeadAfter(candidate_xde22);
+																							if(direction_xde21==0) candidate_sn21.MoveInHeadAfter(candidate_xde21);
+																							else candidate_sn21.MoveOutHeadAfter(candidate_xde21);
+																							graph.MoveHeadAfter(candidate_yde2);
+																							if(direction_xde12==0) candidate_sn12.MoveInHeadAfter(candidate_xde12);
+																							else candidate_sn12.MoveOutHeadAfter(candidate_xde12);
+																							if(direction_xde11==0) candidate_sn11.MoveInHeadAfter(candidate_xde11);
+																							else candidate_sn11.MoveOutHeadAfter(candidate_xde11);
+																							graph.MoveHeadAfter(candidate_yde1);
 																							// Every flag set on the current path is restored
 																							// before the early return, so no mark is left
-																							// behind. xDirEdge22, yDirEdge2, node0 and s were
+																							// behind. xde22, yde3, node0 and s were
 																							// never flagged, so they need no restore.
-																							candidate_earlierxDirEdge2.lgspFlags = candidate_earlierxDirEdge2.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_earlierxDirEdge2;
-																							candidate_earliersn1.lgspFlags = candidate_earliersn1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_earliersn1;
-																							candidate_earlierYDirEdge1.lgspFlags = candidate_earlierYDirEdge1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_earlierYDirEdge1;
-																							candidate_xDirEdge11.lgspFlags = candidate_xDirEdge11.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xDirEdge11;
-																							candidate_xDirEdge1.lgspFlags = candidate_xDirEdge1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xDirEdge1;
-																							candidate_sn2.lgspFlags = candidate_sn2.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn2;
-																							candidate_sn1.lgspFlags = candidate_sn1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn1;
-																							candidate_yDirEdge1.lgspFlags = candidate_yDirEdge1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_yDirEdge1;
+																							candidate_xde21.lgspFlags = candidate_xde21.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xde21;
+																							candidate_sn22.lgspFlags = candidate_sn22.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn22;
+																							candidate_yde2.lgspFlags = candidate_yde2.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_yde2;
+																							candidate_xde12.lgspFlags = candidate_xde12.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xde12;
+																							candidate_xde11.lgspFlags = candidate_xde11.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xde11;
+																							candidate_sn11.lgspFlags = candidate_sn11.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn11;
+																							candidate_sn12.lgspFlags = candidate_sn12.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn12;
+																							candidate_yde1.lgspFlags = candidate_yde1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_yde1;
 																							return matches;
 																						}
 																					}
 																				}
 																			}
-																		} while( (candidate_earlierxDirEdge22 = direction_earlierxDirEdge22==0 ? candidate_earlierxDirEdge22.lgspInNext : candidate_earlierxDirEdge22.lgspOutNext) != head_candidate_earlierxDirEdge22 );
+																		} while( (candidate_xde22 = direction_xde22==0 ? candidate_xde22.lgspInNext : candidate_xde22.lgspOutNext) != head_candidate_xde22 );
 																	}
 																}
-																candidate_earlierxDirEdge2.lgspFlags = candidate_earlierxDirEdge2.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_earlierxDirEdge2;
-															} while( (candidate_earlierxDirEdge2 = direction_earlierxDirEdge2==0 ? candidate_earlierxDirEdge2.lgspInNext : candidate_earlierxDirEdge2.lgspOutNext) != head_candidate_earlierxDirEdge2 );
+																candidate_xde21.lgspFlags = candidate_xde21.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xde21;
+															} while( (candidate_xde21 = direction_xde21==0 ? candidate_xde21.lgspInNext : candidate_xde21.lgspOutNext) != head_candidate_xde21 );
 														}
 													}
-													candidate_earliersn1.lgspFlags = candidate_earliersn1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_earliersn1;
+													candidate_sn22.lgspFlags = candidate_sn22.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn22;
 												}
-												candidate_earlierYDirEdge1.lgspFlags = candidate_earlierYDirEdge1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_earlierYDirEdge1;
+												candidate_yde2.lgspFlags = candidate_yde2.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_yde2;
 											}
-											candidate_xDirEdge11.lgspFlags = candidate_xDirEdge11.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xDirEdge11;
-										} while( (candidate_xDirEdge11 = direction_xDirEdge11==0 ? candidate_xDirEdge11.lgspInNext : candidate_xDirEdge11.lgspOutNext) != head_candidate_xDirEdge11 );
+											candidate_xde12.lgspFlags = candidate_xde12.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xde12;
+										} while( (candidate_xde12 = direction_xde12==0 ? candidate_xde12.lgspInNext : candidate_xde12.lgspOutNext) != head_candidate_xde12 );
 									}
 								}
-								candidate_xDirEdge1.lgspFlags = candidate_xDirEdge1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xDirEdge1;
-							} while( (candidate_xDirEdge1 = direction_xDirEdge1==0 ? candidate_xDirEdge1.lgspInNext : candidate_xDirEdge1.lgspOutNext) != head_candidate_xDirEdge1 );
+								candidate_xde11.lgspFlags = candidate_xde11.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_xde11;
+							} while( (candidate_xde11 = direction_xde11==0 ? candidate_xde11.lgspInNext : candidate_xde11.lgspOutNext) != head_candidate_xde11 );
 						}
 					}
-					candidate_sn2.lgspFlags = candidate_sn2.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn2;
-					candidate_sn1.lgspFlags = candidate_sn1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn1;
+					candidate_sn11.lgspFlags = candidate_sn11.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn11;
+					candidate_sn12.lgspFlags = candidate_sn12.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_sn12;
 				}
-				candidate_yDirEdge1.lgspFlags = candidate_yDirEdge1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_yDirEdge1;
+				candidate_yde1.lgspFlags = candidate_yde1.lgspFlags & ~(isMatchedFlag << curMatchNum) | prev__candidate_yde1;
 			}
 			return matches;
 		}

@@ -59,66 +59,66 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// SOUTH.
 			bool f_direction_down = (bool) (isEntrance_var_north);
             
-			// Lookup _edge_200
-			int type_id_200 = 5;
+			// Lookup y
+			int type_id_candidate_edge_y = 5;
 			// Each type list is a ring with a sentinel head. The walk starts after the head and
 			// stops when it comes back to it.
-			for(GRGEN_LGSP.LGSPEdge head_candidate__edge__200 = graph.edgesByTypeHeads[type_id_200], candidate__edge__200 = head_candidate__edge__200.lgspTypeNext; candidate__edge__200 != head_candidate__edge__200; candidate__edge__200 = candidate__edge__200.lgspTypeNext)
+			for(GRGEN_LGSP.LGSPEdge head_candidate_edge_y = graph.edgesByTypeHeads[type_id_candidate_edge_y], candidate_edge_y = head_candidate_edge_y.lgspTypeNext; candidate_edge_y != head_candidate_edge_y; candidate_edge_y = candidate_edge_y.lgspTypeNext)
 			{
-				uint prev__candidate__edge__200;
+				uint prev__candidate_edge_y;
 				// The old bit is kept so the restore below puts back exactly what was there. The
 				// and-not-or form changes only this level's bit and leaves all other flag bits as
 				// they were.
-				prev__candidate__edge__200 = candidate__edge__200.lgspFlags & ((uint) 1 << (patternGraph_isomorphy + 11));
-				candidate__edge__200.lgspFlags |= (uint) 1 << (patternGraph_isomorphy + 11);
-				// both directions of _edge_200
+				prev__candidate_edge_y = candidate_edge_y.lgspFlags & ((uint) 1 << (patternGraph_isomorphy + 11));
+				candidate_edge_y.lgspFlags |= (uint) 1 << (patternGraph_isomorphy + 11);
+				// both directions of y
 				for(int search_operation = 0; search_operation < 2; ++search_operation)
 				{
-					GRGEN_LGSP.LGSPNode candidate__sca__ResourceContainerNode_4 = (search_operation == 0) ? candidate__edge__200.lgspSource : candidate__edge__200.lgspTarget;
-					if(candidate__sca__ResourceContainerNode_4.lgspType.TypeID!=7) { // Check static type
+					GRGEN_LGSP.LGSPNode candidate_node_p = (search_operation == 0) ? candidate_edge_y.lgspSource : candidate_edge_y.lgspTarget;
+					if(candidate_node_p.lgspType.TypeID!=7) { // Check static type
 						continue;
 					}
 					
 					// o is whichever end of the edge p is not.
-					GRGEN_LGSP.LGSPNode candidate__sca__DirectedResourceContainer_0 = (candidate__sca__ResourceContainerNode_4==candidate__edge__200.lgspSource) ? candidate__edge__200.lgspTarget : candidate__edge__200.lgspSource;
-					if(candidate__sca__DirectedResourceContainer_0.lgspType.TypeID!=6) { // Check static type
+					GRGEN_LGSP.LGSPNode candidate_node_o = (candidate_node_p==candidate_edge_y.lgspSource) ? candidate_edge_y.lgspTarget : candidate_edge_y.lgspSource;
+					if(candidate_node_o.lgspType.TypeID!=6) { // Check static type
 						continue;
 					}
-					uint prev__candidate__sca__DirectedResourceContainer_0;
+					uint prev__candidate_node_o;
 					// Marking o stops a later pattern node, such as _node0, which has the same
 					// type id, from binding to the same graph node.
-					prev__candidate__sca__DirectedResourceContainer_0 = candidate__sca__DirectedResourceContainer_0.lgspFlags & ((uint) 1 << (patternGraph_isomorphy + 11));
-					candidate__sca__DirectedResourceContainer_0.lgspFlags |= (uint) 1 << (patternGraph_isomorphy + 11);
+					prev__candidate_node_o = candidate_node_o.lgspFlags & ((uint) 1 << (patternGraph_isomorphy + 11));
+					candidate_node_o.lgspFlags |= (uint) 1 << (patternGraph_isomorphy + 11);
 					
-					if(!((((GRGEN_MODEL.IOrientationNode)candidate__sca__DirectedResourceContainer_0).Direction == GRGEN_MODEL.ENUM_Directions.NORTH && f_direction_down)
-						|| (((GRGEN_MODEL.IOrientationNode)candidate__sca__DirectedResourceContainer_0).Direction == GRGEN_MODEL.ENUM_Directions.SOUTH && !f_direction_down)))
+					if(!((((GRGEN_MODEL.IOrientationNode)candidate_node_o).Direction == GRGEN_MODEL.ENUM_Directions.NORTH && f_direction_down)
+						|| (((GRGEN_MODEL.IOrientationNode)candidate_node_o).Direction == GRGEN_MODEL.ENUM_Directions.SOUTH && !f_direction_down)))
 					{
 						// The mark must be removed before skipping. A node left marked would be
 						// wrongly rejected by later candidates.
-						candidate__sca__DirectedResourceContainer_0.lgspFlags = candidate__sca__DirectedResourceContainer_0.lgspFlags & ~((uint) 1 << (patternGraph_isomorphy + 11)) | prev__candidate__sca__DirectedResourceContainer_0;
+						candidate_node_o.lgspFlags = candidate_node_o.lgspFlags & ~((uint) 1 << (patternGraph_isomorphy + 11)) | prev__candidate_node_o;
 						continue;
 					}
 					
-					// Both directions of _edge_203
+					// Both directions of y1
 					for(int search_operation_1 = 0; search_operation_1 < 2; ++search_operation_1)
 					{
 						// Incident edges are walked twice, once over incoming edges and once over
 						// outgoing ones. Either list may be empty, and its head is then null.
-						GRGEN_LGSP.LGSPEdge head_candidate__edge__203 = (search_operation_1 == 0) ? candidate__sca__ResourceContainerNode_4.lgspInhead : candidate__sca__ResourceContainerNode_4.lgspOuthead;
-						if(head_candidate__edge__203 != null)
+						GRGEN_LGSP.LGSPEdge head_candidate_edge_y1 = (search_operation_1 == 0) ? candidate_node_p.lgspInhead : candidate_node_p.lgspOuthead;
+						if(head_candidate_edge_y1 != null)
 						{
-							GRGEN_LGSP.LGSPEdge candidate__edge__203 = head_candidate__edge__203;
+							GRGEN_LGSP.LGSPEdge candidate_edge_y1 = head_candidate_edge_y1;
 							do
 							{
 								// In a do/while, continue jumps to the advance step in the while
 								// condition, so the ring walk still moves on.
-								if(candidate__edge__203.lgspType.TypeID != 5)
+								if(candidate_edge_y1.lgspType.TypeID != 5)
 								{
 									continue;
                                 }
 								// This skips the edge already bound as y, which is marked at this
 								// level.
-								if((candidate__edge__203.lgspFlags & ((uint) 1 << (patternGraph_isomorphy + 11))) != 0)
+								if((candidate_edge_y1.lgspFlags & ((uint) 1 << (patternGraph_isomorphy + 11))) != 0)
 								{
 									continue;
                                 }
@@ -126,41 +126,41 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								// the outer level use bit 11 and are not visible at bit 12. Only
 								// the candidate y1, marked below, is excluded.
 								patternGraph_isomorphy += 1;
-								uint prev__candidate__edge__203;
-								prev__candidate__edge__203 = candidate__edge__203.lgspFlags & ((uint) 1 << (patternGraph_isomorphy + 11));
-								candidate__edge__203.lgspFlags |= (uint) 1 << (patternGraph_isomorphy + 11);
+								uint prev__candidate_edge_y1;
+								prev__candidate_edge_y1 = candidate_edge_y1.lgspFlags & ((uint) 1 << (patternGraph_isomorphy + 11));
+								candidate_edge_y1.lgspFlags |= (uint) 1 << (patternGraph_isomorphy + 11);
 								
 								// negative: no further edge of this type to an entity container
 								bool negative_found = false;
 								for(int search_operation_1_3 = 0; search_operation_1_3 < 2 && !negative_found; ++search_operation_1_3)
 								{
-									GRGEN_LGSP.LGSPEdge head_candidate__edge__202 = (search_operation_1_3 == 0) ? candidate__sca__ResourceContainerNode_4.lgspInhead : candidate__sca__ResourceContainerNode_4.lgspOuthead;
-									if(head_candidate__edge__202 != null)
+									GRGEN_LGSP.LGSPEdge head_candidate_neg_0_edge__edge1 = (search_operation_1_3 == 0) ? candidate_node_p.lgspInhead : candidate_node_p.lgspOuthead;
+									if(head_candidate_neg_0_edge__edge1 != null)
 									{
-										GRGEN_LGSP.LGSPEdge candidate__edge__202 = head_candidate__edge__202;
+										GRGEN_LGSP.LGSPEdge candidate_neg_0_edge__edge1 = head_candidate_neg_0_edge__edge1;
 										do
 										{
-											if(candidate__edge__202.lgspType.TypeID != 5)
+											if(candidate_neg_0_edge__edge1.lgspType.TypeID != 5)
 											{
 												continue;
 	                                        }
-											if((candidate__edge__202.lgspFlags & ((uint) 1 << (patternGraph_isomorphy + 11))) != 0)
+											if((candidate_neg_0_edge__edge1.lgspFlags & ((uint) 1 << (patternGraph_isomorphy + 11))) != 0)
 											{
 												continue;
 	                                        }
-											GRGEN_LGSP.LGSPNode candidate__edge__p = (candidate__sca__ResourceContainerNode_4 == candidate__edge__202.lgspSource) ? candidate__edge__202.lgspTarget : candidate__edge__202.lgspSource;
-											if(candidate__edge__p.lgspType.TypeID==8 || candidate__edge__p.lgspType.TypeID==9) {
+											GRGEN_LGSP.LGSPNode candidate_neg_0_node__node2 = (candidate_node_p == candidate_neg_0_edge__edge1.lgspSource) ? candidate_neg_0_edge__edge1.lgspTarget : candidate_neg_0_edge__edge1.lgspSource;
+											if(candidate_neg_0_node__node2.lgspType.TypeID==8 || candidate_neg_0_node__node2.lgspType.TypeID==9) {
 												negative_found = true;
 												break;
 											}
 										}
-										while( (candidate__edge__202 = (search_operation_1_3 == 0 ? candidate__edge__202.lgspInNext : candidate__edge__202.lgspOutNext)) != head_candidate__edge__202 );
+										while( (candidate_neg_0_edge__edge1 = (search_operation_1_3 == 0 ? candidate_neg_0_edge__edge1.lgspInNext : candidate_neg_0_edge__edge1.lgspOutNext)) != head_candidate_neg_0_edge__edge1 );
 									}
 								}
 								
 								// The level is restored before the result is used, so the bits
 								// checked below are the outer level's again.
-								candidate__edge__203.lgspFlags = candidate__edge__203.lgspFlags & ~((uint) 1 << (patternGraph_isomorphy + 11)) | prev__candidate__edge__203;
+								candidate_edge_y1.lgspFlags = candidate_edge_y1.lgspFlags & ~((uint) 1 << (patternGraph_isomorphy + 11)) | prev__candidate_edge_y1;
 								patternGraph_isomorphy -= 1;
 								if(negative_found)
 								{
@@ -169,58 +169,58 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								
 								// y1 itself must lead to a node of type 8 or 9. The negative check
 								// only ruled out a second one.
-								GRGEN_LGSP.LGSPNode candidate__sca__EntityContainerNode_0 = (candidate__sca__ResourceContainerNode_4 == candidate__edge__203.lgspSource) ? candidate__edge__203.lgspTarget : candidate__edge__203.lgspSource;
-								if(candidate__sca__EntityContainerNode_0.lgspType.TypeID!=8 && candidate__sca__EntityContainerNode_0.lgspType.TypeID!=9) { // Check static type
+								GRGEN_LGSP.LGSPNode candidate_node__node1 = (candidate_node_p == candidate_edge_y1.lgspSource) ? candidate_edge_y1.lgspTarget : candidate_edge_y1.lgspSource;
+								if(candidate_node__node1.lgspType.TypeID!=8 && candidate_node__node1.lgspType.TypeID!=9) { // Check static type
 									continue;
 								}
 								
-								// both directions of _edge_204
+								// both directions of _edge0
 								for(int search_operation_1_1 = 0; search_operation_1_1 < 2; ++search_operation_1_1)
 								{
-									GRGEN_LGSP.LGSPEdge head_candidate__edge__204 = (search_operation_1_1 == 0) ? candidate__sca__ResourceContainerNode_4.lgspInhead : candidate__sca__ResourceContainerNode_4.lgspOuthead;
-									if(head_candidate__edge__204 != null)
+									GRGEN_LGSP.LGSPEdge head_candidate_edge__edge0 = (search_operation_1_1 == 0) ? candidate_node_p.lgspInhead : candidate_node_p.lgspOuthead;
+									if(head_candidate_edge__edge0 != null)
 									{
-										GRGEN_LGSP.LGSPEdge candidate__edge__204 = head_candidate__edge__204;
+										GRGEN_LGSP.LGSPEdge candidate_edge__edge0 = head_candidate_edge__edge0;
 										do
 										{
-											if(candidate__edge__204.lgspType.TypeID != 4)
+											if(candidate_edge__edge0.lgspType.TypeID != 4)
 											{
 												continue;
 											}
 											// _node0 is the other end of an edge with type id 4 at
 											// p. It must differ from o, and the mark set on o
 											// ensures this.
-											GRGEN_LGSP.LGSPNode candidate__sca__ResourceContainerNode_3 = (candidate__sca__ResourceContainerNode_4 == candidate__edge__204.lgspSource) ? candidate__edge__204.lgspTarget : candidate__edge__204.lgspSource;
-											if(candidate__sca__ResourceContainerNode_3.lgspType.TypeID!=6) { // Check static type
+											GRGEN_LGSP.LGSPNode candidate_node__node0 = (candidate_node_p == candidate_edge__edge0.lgspSource) ? candidate_edge__edge0.lgspTarget : candidate_edge__edge0.lgspSource;
+											if(candidate_node__node0.lgspType.TypeID!=6) { // Check static type
 												continue;
 											}
-											if((candidate__sca__ResourceContainerNode_3.lgspFlags & ((uint) 1 << (patternGraph_isomorphy + 11))) != 0)
+											if((candidate_node__node0.lgspFlags & ((uint) 1 << (patternGraph_isomorphy + 11))) != 0)
 											{
 												continue;
                                             }
-											int type_id_0 = 1;
+											int type_id_candidate_node_s = 1;
 											// The status node is not linked to the rest of the
 											// pattern. Every node of this type in the EXTENSIONS
 											// state is paired with every other binding. With 2
 											// such nodes, each container combination is reported
 											// twice.
-											for(GRGEN_LGSP.LGSPNode head_candidate__sca__EntityContainerNode_1 = graph.nodesByTypeHeads[type_id_0], candidate__sca__EntityContainerNode_1 = head_candidate__sca__EntityContainerNode_1.lgspTypeNext; candidate__sca__EntityContainerNode_1 != head_candidate__sca__EntityContainerNode_1; candidate__sca__EntityContainerNode_1 = candidate__sca__EntityContainerNode_1.lgspTypeNext)
+											for(GRGEN_LGSP.LGSPNode head_candidate_node_s = graph.nodesByTypeHeads[type_id_candidate_node_s], candidate_node_s = head_candidate_node_s.lgspTypeNext; candidate_node_s != head_candidate_node_s; candidate_node_s = candidate_node_s.lgspTypeNext)
 											{
-												if(((GRGEN_MODEL.@IStatusNode)candidate__sca__EntityContainerNode_1).@State != GRGEN_MODEL.@ENUM_States.EXTENSIONS)
+												if(((GRGEN_MODEL.@IStatusNode)candidate_node_s).@State != GRGEN_MODEL.@ENUM_States.EXTENSIONS)
 												{
 													continue;
 												}
 												// The match slot is filled in place and only counts
 												// once PositionWasFilledFixIt commits it.
 												Rule_isEntrance.Match_isEntrance match_Rule_isEntrance = matches.GetNextUnfilledPosition();
-												match_Rule_isEntrance._node_o = candidate__sca__DirectedResourceContainer_0;
-												match_Rule_isEntrance._node_p = candidate__sca__ResourceContainerNode_4;
-												match_Rule_isEntrance._node__node0 = candidate__sca__ResourceContainerNode_3;
-												match_Rule_isEntrance._node__node1 = candidate__sca__EntityContainerNode_0;
-												match_Rule_isEntrance._node_s = candidate__sca__EntityContainerNode_1;
-												match_Rule_isEntrance._edge_y = candidate__edge__200;
-												match_Rule_isEntrance._edge__edge0 = candidate__edge__204;
-												match_Rule_isEntrance._edge_y1 = candidate__edge__203;
+												match_Rule_isEntrance._node_o = candidate_node_o;
+												match_Rule_isEntrance._node_p = candidate_node_p;
+												match_Rule_isEntrance._node__node0 = candidate_node__node0;
+												match_Rule_isEntrance._node__node1 = candidate_node__node1;
+												match_Rule_isEntrance._node_s = candidate_node_s;
+												match_Rule_isEntrance._edge_y = candidate_edge_y;
+												match_Rule_isEntrance._edge__edge0 = candidate_edge__edge0;
+												match_Rule_isEntrance._edge_y1 = candidate_edge_y1;
 												match_Rule_isEntrance._var_north = f_direction_down;
 												matches.PositionWasFilledFixIt();
 	                                            // Early exit once the limit is reached. A limit of 1
@@ -232,35 +232,35 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													// spreads repeated single matches across the graph.
 													// The order of these moves follows the nesting,
 													// innermost first.
-													graph.MoveHeadAfter(candidate__sca__EntityContainerNode_1);
+													graph.MoveHeadAfter(candidate_node_s);
 													if(search_operation_1_1 == 0)
-														candidate__sca__ResourceContainerNode_4.MoveInHeadAfter(candidate__edge__204);
+														candidate_node_p.MoveInHeadAfter(candidate_edge__edge0);
 													else
-														candidate__sca__ResourceContainerNode_4.MoveOutHeadAfter(candidate__edge__204);
+														candidate_node_p.MoveOutHeadAfter(candidate_edge__edge0);
 													if(search_operation_1 == 0)
-														candidate__sca__ResourceContainerNode_4.MoveInHeadAfter(candidate__edge__203);
+														candidate_node_p.MoveInHeadAfter(candidate_edge_y1);
 													else
-														candidate__sca__ResourceContainerNode_4.MoveOutHeadAfter(candidate__edge__203);
-													graph.MoveHeadAfter(candidate__edge__200);
+														candidate_node_p.MoveOutHeadAfter(candidate_edge_y1);
+													graph.MoveHeadAfter(candidate_edge_y);
 													// Before returning, the flags of the outer levels
 													// are restored. The graph must never keep match
 													// marks between searches.
-													candidate__sca__DirectedResourceContainer_0.lgspFlags = candidate__sca__DirectedResourceContainer_0.lgspFlags & ~((uint) 1 << (patternGraph_isomorphy + 11)) | prev__candidate__sca__DirectedResourceContainer_0;
-													candidate__edge__200.lgspFlags = candidate__edge__200.lgspFlags & ~((uint) 1 << (patternGraph_isomorphy + 11)) | prev__candidate__edge__200;
+													candidate_node_o.lgspFlags = candidate_node_o.lgspFlags & ~((uint) 1 << (patternGraph_isomorphy + 11)) | prev__candidate_node_o;
+													candidate_edge_y.lgspFlags = candidate_edge_y.lgspFlags & ~((uint) 1 << (patternGraph_isomorphy + 11)) | prev__candidate_edge_y;
 													return matches;
 												}
 											}
 										}
-										while( (candidate__edge__204 = (search_operation_1_1 == 0 ? candidate__edge__204.lgspInNext : candidate__edge__204.lgspOutNext)) != head_candidate__edge__204 );
+										while( (candidate_edge__edge0 = (search_operation_1_1 == 0 ? candidate_edge__edge0.lgspInNext : candidate_edge__edge0.lgspOutNext)) != head_candidate_edge__edge0 );
 									}
 								}
 							}
-							while( (candidate__edge__203 = (search_operation_1 == 0 ? candidate__edge__203.lgspInNext : candidate__edge__203.lgspOutNext)) != head_candidate__edge__203 );
+							while( (candidate_edge_y1 = (search_operation_1 == 0 ? candidate_edge_y1.lgspInNext : candidate_edge_y1.lgspOutNext)) != head_candidate_edge_y1 );
 						}
 					}
-					candidate__sca__DirectedResourceContainer_0.lgspFlags = candidate__sca__DirectedResourceContainer_0.lgspFlags & ~((uint) 1 << (patternGraph_isomorphy + 11)) | prev__candidate__sca__DirectedResourceContainer_0;
+					candidate_node_o.lgspFlags = candidate_node_o.lgspFlags & ~((uint) 1 << (patternGraph_isomorphy + 11)) | prev__candidate_node_o;
 				}
-				candidate__edge__200.lgspFlags = candidate__edge__200.lgspFlags & ~((uint) 1 << (patternGraph_isomorphy + 11)) | prev__candidate__edge__200;
+				candidate_edge_y.lgspFlags = candidate_edge_y.lgspFlags & ~((uint) 1 << (patternGraph_isomorphy + 11)) | prev__candidate_edge_y;
 			}
 			// When no limit is hit, the list holds every match and may be empty.
 			return matches;
@@ -472,68 +472,68 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// SOUTH.
 			bool f_direction_down = (bool) (hasSideWalls_var_north);
             
-			// Lookup _edge_193
-			int type_id_193 = 5;
+			// Lookup y
+			int type_id_candidate_edge_y = 5;
 			// Every edge with type id 5 is tried, and both of its ends are taken as p.
-			for(GRGEN_LGSP.LGSPEdge head_candidate__edge__193 = graph.edgesByTypeHeads[type_id_193], candidate__edge__193 = head_candidate__edge__193.lgspTypeNext; candidate__edge__193 != head_candidate__edge__193; candidate__edge__193 = candidate__edge__193.lgspTypeNext)
+			for(GRGEN_LGSP.LGSPEdge head_candidate_edge_y = graph.edgesByTypeHeads[type_id_candidate_edge_y], candidate_edge_y = head_candidate_edge_y.lgspTypeNext; candidate_edge_y != head_candidate_edge_y; candidate_edge_y = candidate_edge_y.lgspTypeNext)
 			{
-				// both directions of _edge_193
+				// both directions of y
 				for(int search_operation = 0; search_operation < 2; ++search_operation)
 				{
-					GRGEN_LGSP.LGSPNode candidate__sca__ResourceContainerNode_2 = (search_operation == 0) ? candidate__edge__193.lgspSource : candidate__edge__193.lgspTarget;
-					if(candidate__sca__ResourceContainerNode_2.lgspType.TypeID!=7) { // Check static type
+					GRGEN_LGSP.LGSPNode candidate_node_p = (search_operation == 0) ? candidate_edge_y.lgspSource : candidate_edge_y.lgspTarget;
+					if(candidate_node_p.lgspType.TypeID!=7) { // Check static type
 						continue;
 					}
 					// o is the end of y that is not p.
-					GRGEN_LGSP.LGSPNode candidate__sca__DirectedResourceContainer_0 = (candidate__sca__ResourceContainerNode_2==candidate__edge__193.lgspSource) ? candidate__edge__193.lgspTarget : candidate__edge__193.lgspSource;
-					if(candidate__sca__DirectedResourceContainer_0.lgspType.TypeID!=6) { // Check static type
+					GRGEN_LGSP.LGSPNode candidate_node_o = (candidate_node_p==candidate_edge_y.lgspSource) ? candidate_edge_y.lgspTarget : candidate_edge_y.lgspSource;
+					if(candidate_node_o.lgspType.TypeID!=6) { // Check static type
 						continue;
 					}
 					
-					if(!((((GRGEN_MODEL.IOrientationNode)candidate__sca__DirectedResourceContainer_0).Direction == GRGEN_MODEL.ENUM_Directions.NORTH && f_direction_down)
-						|| (((GRGEN_MODEL.IOrientationNode)candidate__sca__DirectedResourceContainer_0).Direction == GRGEN_MODEL.ENUM_Directions.SOUTH && !f_direction_down)))
+					if(!((((GRGEN_MODEL.IOrientationNode)candidate_node_o).Direction == GRGEN_MODEL.ENUM_Directions.NORTH && f_direction_down)
+						|| (((GRGEN_MODEL.IOrientationNode)candidate_node_o).Direction == GRGEN_MODEL.ENUM_Directions.SOUTH && !f_direction_down)))
 					{
 						continue;
 					}
 					
-					// Both directions of _edge_195
+					// Both directions of xde
 					for(int search_operation_1 = 0; search_operation_1 < 2; ++search_operation_1)
 					{
 						// The incoming and outgoing edges of p are both searched for the wall edge
 						// xde.
-						GRGEN_LGSP.LGSPEdge head_candidate__edge__195 = (search_operation_1 == 0) ? candidate__sca__ResourceContainerNode_2.lgspInhead : candidate__sca__ResourceContainerNode_2.lgspOuthead;
-						if(head_candidate__edge__195 != null)
+						GRGEN_LGSP.LGSPEdge head_candidate_edge_xde = (search_operation_1 == 0) ? candidate_node_p.lgspInhead : candidate_node_p.lgspOuthead;
+						if(head_candidate_edge_xde != null)
 						{
-							GRGEN_LGSP.LGSPEdge candidate__edge__195 = head_candidate__edge__195;
+							GRGEN_LGSP.LGSPEdge candidate_edge_xde = head_candidate_edge_xde;
 							do
 							{
-								if(candidate__edge__195.lgspType.TypeID != 4)
+								if(candidate_edge_xde.lgspType.TypeID != 4)
 								{
 									continue;
 		                        }
 								// Only edges with type id 4 reach this cast, and of those only
 								// ones with Wall set to true are accepted.
-								GRGEN_MODEL.@IXDirectionEdge edge__wallCheck_1 = (GRGEN_MODEL.@IXDirectionEdge)candidate__edge__195;
+								GRGEN_MODEL.@IXDirectionEdge edge__wallCheck_1 = (GRGEN_MODEL.@IXDirectionEdge)candidate_edge_xde;
 								if(!(edge__wallCheck_1.@Wall==true))
 								{
 									continue;
 								}
 								
-								int type_id_0 = 1;
+								int type_id_candidate_node_s = 1;
 								// As in isEntrance, each status node in the EXTENSIONS state pairs
 								// with every container match and multiplies the result count.
-								for(GRGEN_LGSP.LGSPNode head_candidate__sca__ScaState_0 = graph.nodesByTypeHeads[type_id_0], candidate__sca__ScaState_0 = head_candidate__sca__ScaState_0.lgspTypeNext; candidate__sca__ScaState_0 != head_candidate__sca__ScaState_0; candidate__sca__ScaState_0 = candidate__sca__ScaState_0.lgspTypeNext)
+								for(GRGEN_LGSP.LGSPNode head_candidate_node_s = graph.nodesByTypeHeads[type_id_candidate_node_s], candidate_node_s = head_candidate_node_s.lgspTypeNext; candidate_node_s != head_candidate_node_s; candidate_node_s = candidate_node_s.lgspTypeNext)
 								{
-									if((((GRGEN_MODEL.IStatusNode)candidate__sca__ScaState_0).State != GRGEN_MODEL.@ENUM_States.EXTENSIONS))
+									if((((GRGEN_MODEL.IStatusNode)candidate_node_s).State != GRGEN_MODEL.@ENUM_States.EXTENSIONS))
 									{
 										continue;
 									}
 									Rule_hasSideWalls.Match_hasSideWalls match_Rule_hasSideWalls = matches.GetNextUnfilledPosition();
-									match_Rule_hasSideWalls._node_o = candidate__sca__DirectedResourceContainer_0;
-									match_Rule_hasSideWalls._node_p = candidate__sca__ResourceContainerNode_2;
-									match_Rule_hasSideWalls._node_s = candidate__sca__ScaState_0;
-									match_Rule_hasSideWalls._edge_y = candidate__edge__193;
-									match_Rule_hasSideWalls._edge_xde = candidate__edge__195;
+									match_Rule_hasSideWalls._node_o = candidate_node_o;
+									match_Rule_hasSideWalls._node_p = candidate_node_p;
+									match_Rule_hasSideWalls._node_s = candidate_node_s;
+									match_Rule_hasSideWalls._edge_y = candidate_edge_y;
+									match_Rule_hasSideWalls._edge_xde = candidate_edge_xde;
 									match_Rule_hasSideWalls._var_north = f_direction_down;
 									matches.PositionWasFilledFixIt();
 		                            // Once the limit is reached, the heads are rotated past this
@@ -541,17 +541,17 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		                            // because none were set.
 		                            if(maxMatches > 0 && matches.Count >= maxMatches)
 									{
-										graph.MoveHeadAfter(candidate__sca__ScaState_0);
+										graph.MoveHeadAfter(candidate_node_s);
 										if(search_operation_1 == 0)
-											candidate__sca__ResourceContainerNode_2.MoveInHeadAfter(candidate__edge__195);
+											candidate_node_p.MoveInHeadAfter(candidate_edge_xde);
 										else
-											candidate__sca__ResourceContainerNode_2.MoveOutHeadAfter(candidate__edge__195);
-										graph.MoveHeadAfter(candidate__edge__193);
+											candidate_node_p.MoveOutHeadAfter(candidate_edge_xde);
+										graph.MoveHeadAfter(candidate_edge_y);
 										return matches;
 		                            }
 								}
 							}
-							while( (candidate__edge__195 = (search_operation_1 == 0 ? candidate__edge__195.lgspInNext : candidate__edge__195.lgspOutNext)) != head_candidate__edge__195 );
+							while( (candidate_edge_xde = (search_operation_1 == 0 ? candidate_edge_xde.lgspInNext : candidate_edge_xde.lgspOutNext)) != head_candidate_edge_xde );
 						}
 					}
 				}

@@ -60,108 +60,108 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
             matches.Clear();
             int offset = 0;
 
-            int edge_cur_flcy1_typeID = 5;
-            GRGEN_LGSP.LGSPEdge edge_head_flcy1 = graph.edgesByTypeHeads[edge_cur_flcy1_typeID];
-            for(GRGEN_LGSP.LGSPEdge edge_cur_flcy1 = edge_head_flcy1.lgspTypeNext; edge_cur_flcy1 != edge_head_flcy1; edge_cur_flcy1 = edge_cur_flcy1.lgspTypeNext)
+            int edge_fcy1_typeID = 5;
+            GRGEN_LGSP.LGSPEdge edge_head_fcy1 = graph.edgesByTypeHeads[edge_fcy1_typeID];
+            for(GRGEN_LGSP.LGSPEdge edge_fcy1 = edge_head_fcy1.lgspTypeNext; edge_fcy1 != edge_head_fcy1; edge_fcy1 = edge_fcy1.lgspTypeNext)
             {
                 // Each element on the current search path is flagged with bit (offset + 11) of
                 // lgspFlags, so an edge or node already bound cannot be bound again and the
                 // matched pieces stay distinct. The bit's previous value is saved so unmarking
                 // restores it rather than clearing it.
-                uint prev__candidate_edge_cur_flcy1 = edge_cur_flcy1.lgspFlags & (1U << (offset + 11));
-                edge_cur_flcy1.lgspFlags |= (1U << (offset + 11)); // mark node visited
+                uint prev__candidate_edge_fcy1 = edge_fcy1.lgspFlags & (1U << (offset + 11));
+                edge_fcy1.lgspFlags |= (1U << (offset + 11)); // mark node visited
 
                 // The starting edge must lie on axis 0. The check runs right after marking, so
                 // this path needs the same unmark before continuing.
-                if( !(((GRGEN_MODEL.IYDirectionEdge)edge_cur_flcy1).AxisID == 0) ) {
+                if( !(((GRGEN_MODEL.IYDirectionEdge)edge_fcy1).AxisID == 0) ) {
                     // Every early exit after a mark must restore the saved bit, or the element
                     // would stay flagged and be missed by later searches and later calls.
-                    edge_cur_flcy1.lgspFlags = (edge_cur_flcy1.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_edge_cur_flcy1; // unmark node visited
+                    edge_fcy1.lgspFlags = (edge_fcy1.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_edge_fcy1; // unmark node visited
                     continue;
                 }
                 for(int i_cur_0_edge=0; i_cur_0_edge<2; i_cur_0_edge++) // iterate the source, target nodes of the edges
                 {
-                    GRGEN_LGSP.LGSPNode node_cur_rcn1 = i_cur_0_edge==0 ? edge_cur_flcy1.lgspSource : edge_cur_flcy1.lgspTarget;
+                    GRGEN_LGSP.LGSPNode node_rcn2 = i_cur_0_edge==0 ? edge_fcy1.lgspSource : edge_fcy1.lgspTarget;
 
                     // The first cell must be exactly type 9. The check comes before marking, so
                     // nothing needs restoring here.
-                    if( !(node_cur_rcn1.lgspType.TypeID == 9) )  {
+                    if( !(node_rcn2.lgspType.TypeID == 9) )  {
                         continue;
                     }
-                    uint prev__candidate_node_cur_rcn1 = node_cur_rcn1.lgspFlags & (1U << (offset + 11));
-                    node_cur_rcn1.lgspFlags |= (1U << (offset + 11)); // mark node visited
+                    uint prev__candidate_node_rcn2 = node_rcn2.lgspFlags & (1U << (offset + 11));
+                    node_rcn2.lgspFlags |= (1U << (offset + 11)); // mark node visited
 
                     // The second cell is whichever end of the starting edge the first cell is not.
                     // Both orientations are tried through the enclosing two-step loop.
-                    GRGEN_LGSP.LGSPNode node_cur_rcn2 = node_cur_rcn1==edge_cur_flcy1.lgspSource ? edge_cur_flcy1.lgspTarget : edge_cur_flcy1.lgspSource;
+                    GRGEN_LGSP.LGSPNode node_rcn1 = node_rcn2==edge_fcy1.lgspSource ? edge_fcy1.lgspTarget : edge_fcy1.lgspSource;
 
-                    if(node_cur_rcn2.lgspType.TypeID != 9) {
-                        node_cur_rcn1.lgspFlags = (node_cur_rcn1.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_node_cur_rcn1; // unmark node visited
+                    if(node_rcn1.lgspType.TypeID != 9) {
+                        node_rcn2.lgspFlags = (node_rcn2.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_node_rcn2; // unmark node visited
                         continue;
                     }
                     // A self-loop would make both ends the same node. The visited bit rejects it
                     // here.
-                    if( (node_cur_rcn2.lgspFlags & (1U << (offset + 11))) != 0 ) {
-                        node_cur_rcn1.lgspFlags = (node_cur_rcn1.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_node_cur_rcn1; // unmark node visited
+                    if( (node_rcn1.lgspFlags & (1U << (offset + 11))) != 0 ) {
+                        node_rcn2.lgspFlags = (node_rcn2.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_node_rcn2; // unmark node visited
                         continue;
                     }
-                    uint prev__candidate_node_cur_rcn2 = node_cur_rcn2.lgspFlags & (1U << (offset + 11));
-                    node_cur_rcn2.lgspFlags |= (1U << (offset + 11)); // mark node visited
+                    uint prev__candidate_node_rcn1 = node_rcn1.lgspFlags & (1U << (offset + 11));
+                    node_rcn1.lgspFlags |= (1U << (offset + 11)); // mark node visited
 
                     for(int i_cur_1_edge=0; i_cur_1_edge<2; i_cur_1_edge++) // iterate the source, target nodes of the edges
                     {
                         // Pass 0 walks the incoming ring of the node and pass 1 the outgoing ring,
                         // so a connecting edge matches in either direction. A null head means that
                         // ring is empty.
-                        GRGEN_LGSP.LGSPEdge edge_head_cur_rsn1 = i_cur_1_edge==0 ? node_cur_rcn2.lgspInhead : node_cur_rcn2.lgspOuthead;
-                        if(edge_head_cur_rsn1 != null)
+                        GRGEN_LGSP.LGSPEdge edge_head__edge0 = i_cur_1_edge==0 ? node_rcn1.lgspInhead : node_rcn1.lgspOuthead;
+                        if(edge_head__edge0 != null)
                         {
-                            GRGEN_LGSP.LGSPEdge edge_cur_cur_rsn1 = edge_head_cur_rsn1;
+                            GRGEN_LGSP.LGSPEdge edge__edge0 = edge_head__edge0;
                             do
                             {
                                 // Inside these do-while loops, continue still evaluates the while
                                 // condition, so it steps to the next edge in the ring rather than
                                 // spinning on the current one.
-                                if( !(edge_cur_cur_rsn1.lgspType.TypeID == 5) ) {
+                                if( !(edge__edge0.lgspType.TypeID == 5) ) {
                                     continue;
                                 }
-                                if( (edge_cur_cur_rsn1.lgspFlags & (1U << (offset + 11))) != 0 ) {
+                                if( (edge__edge0.lgspFlags & (1U << (offset + 11))) != 0 ) {
                                     continue;
                                 }
-                                uint prev__candidate_edge_cur_cur_rsn1 = edge_cur_cur_rsn1.lgspFlags & (1U << (offset + 11));
-                                edge_cur_cur_rsn1.lgspFlags |= (1U << (offset + 11)); // mark node visited
+                                uint prev__candidate_edge__edge0 = edge__edge0.lgspFlags & (1U << (offset + 11));
+                                edge__edge0.lgspFlags |= (1U << (offset + 11)); // mark node visited
 
-                                GRGEN_LGSP.LGSPNode node_cur_rcn3 = node_cur_rcn2==edge_cur_cur_rsn1.lgspSource ? edge_cur_cur_rsn1.lgspTarget : edge_cur_cur_rsn1.lgspSource;
+                                GRGEN_LGSP.LGSPNode node__node0 = node_rcn1==edge__edge0.lgspSource ? edge__edge0.lgspTarget : edge__edge0.lgspSource;
 
                                 // The third node may be type 8 or 9, unlike the cells, which are
                                 // exactly 9.
-                                if(!(node_cur_rcn3.lgspType.TypeID == 8 || node_cur_rcn3.lgspType.TypeID == 9)) {
-                                    edge_cur_cur_rsn1.lgspFlags = (edge_cur_cur_rsn1.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_edge_cur_cur_rsn1; // unmark node visited
+                                if(!(node__node0.lgspType.TypeID == 8 || node__node0.lgspType.TypeID == 9)) {
+                                    edge__edge0.lgspFlags = (edge__edge0.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_edge__edge0; // unmark node visited
                                     continue;
                                 }
-                                if( (node_cur_rcn3.lgspFlags & (1U << (offset + 11))) != 0 ) {
-                                    edge_cur_cur_rsn1.lgspFlags = (edge_cur_cur_rsn1.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_edge_cur_cur_rsn1; // unmark node visited
+                                if( (node__node0.lgspFlags & (1U << (offset + 11))) != 0 ) {
+                                    edge__edge0.lgspFlags = (edge__edge0.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_edge__edge0; // unmark node visited
                                     continue;
                                 }
-                                uint prev__candidate_node_cur_rcn3 = node_cur_rcn3.lgspFlags & (1U << (offset + 11));
-                                node_cur_rcn3.lgspFlags |= (1U << (offset + 11)); // mark node visited
+                                uint prev__candidate_node__node0 = node__node0.lgspFlags & (1U << (offset + 11));
+                                node__node0.lgspFlags |= (1U << (offset + 11)); // mark node visited
 
                                 for(int i_cur_2_edge=0; i_cur_2_edge<2; i_cur_2_edge++) // iterate the source, target nodes of the edges
                                 {
-                                    GRGEN_LGSP.LGSPEdge edge_head_cur_yxs1 = i_cur_2_edge==0 ? node_cur_rcn3.lgspInhead : node_cur_rcn3.lgspOuthead;
-                                    if(edge_head_cur_yxs1 != null)
+                                    GRGEN_LGSP.LGSPEdge edge_head__edge1 = i_cur_2_edge==0 ? node__node0.lgspInhead : node__node0.lgspOuthead;
+                                    if(edge_head__edge1 != null)
                                     {
-                                        GRGEN_LGSP.LGSPEdge edge_cur_cur_yxs1 = edge_head_cur_yxs1;
+                                        GRGEN_LGSP.LGSPEdge edge__edge1 = edge_head__edge1;
                                         do
                                         {
-                                            if( !(edge_cur_cur_yxs1.lgspType.TypeID == 5) ) {
+                                            if( !(edge__edge1.lgspType.TypeID == 5) ) {
                                                 continue;
                                             }
-                                            if( (edge_cur_cur_yxs1.lgspFlags & (1U << (offset + 11))) != 0 ) {
+                                            if( (edge__edge1.lgspFlags & (1U << (offset + 11))) != 0 ) {
                                                 continue;
                                             }
-                                            uint prev__candidate_edge_cur_cur_yxs1 = edge_cur_cur_yxs1.lgspFlags & (1U << (offset + 11));
-                                            edge_cur_cur_yxs1.lgspFlags |= (1U << (offset + 11)); // mark node visited
+                                            uint prev__candidate_edge__edge1 = edge__edge1.lgspFlags & (1U << (offset + 11));
+                                            edge__edge1.lgspFlags |= (1U << (offset + 11)); // mark node visited
 
                                             for(int i_cur_3_edge=0; i_cur_3_edge<2; i_cur_3_edge++) // iterate the source, target nodes of the edges
                                             {
@@ -169,26 +169,26 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                 // third node. The fourth cell is found from the
                                                 // first cell's side and then compared against the
                                                 // other path.
-                                                GRGEN_LGSP.LGSPEdge edge_head_cur_gdf1 = i_cur_3_edge==0 ? node_cur_rcn1.lgspInhead : node_cur_rcn1.lgspOuthead;
-                                                if(edge_head_cur_gdf1 != null)
+                                                GRGEN_LGSP.LGSPEdge edge_head_fcy2 = i_cur_3_edge==0 ? node_rcn2.lgspInhead : node_rcn2.lgspOuthead;
+                                                if(edge_head_fcy2 != null)
                                                 {
-                                                    GRGEN_LGSP.LGSPEdge edge_cur_cur_gdf1 = edge_head_cur_gdf1;
+                                                    GRGEN_LGSP.LGSPEdge edge_fcy2 = edge_head_fcy2;
                                                     do
                                                     {
-                                                        if( !(edge_cur_cur_gdf1.lgspType.TypeID == 5) ) {
+                                                        if( !(edge_fcy2.lgspType.TypeID == 5) ) {
                                                             continue;
                                                         }
-                                                        if( (edge_cur_cur_gdf1.lgspFlags & (1U << (offset + 11))) != 0 ) {
+                                                        if( (edge_fcy2.lgspFlags & (1U << (offset + 11))) != 0 ) {
                                                             continue;
                                                         }
                                                         // The closing edge must also lie on axis 0, the same
                                                         // as the starting edge.
-                                                        if( !(((GRGEN_MODEL.IYDirectionEdge)edge_cur_cur_gdf1).AxisID == 0) ) {
+                                                        if( !(((GRGEN_MODEL.IYDirectionEdge)edge_fcy2).AxisID == 0) ) {
                                                             continue;
                                                         }
-                                                        GRGEN_LGSP.LGSPNode node_cur_rcn4 = node_cur_rcn1==edge_cur_cur_gdf1.lgspSource ? edge_cur_cur_gdf1.lgspTarget : edge_cur_cur_gdf1.lgspSource;
+                                                        GRGEN_LGSP.LGSPNode node_rcn3 = node_rcn2==edge_fcy2.lgspSource ? edge_fcy2.lgspTarget : edge_fcy2.lgspSource;
 
-                                                        if(node_cur_rcn4.lgspType.TypeID != 9) {
+                                                        if(node_rcn3.lgspType.TypeID != 9) {
                                                             continue;
                                                         }
                                                         // The fourth cell is reached from two sides and must
@@ -196,27 +196,27 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                         // axis-0 edge from the second-bound cell and the far
                                                         // end of the edge leaving the third-bound node. This
                                                         // closes the four cells into a cycle.
-                                                        if( !(node_cur_rcn4 == (node_cur_rcn3 == edge_cur_cur_yxs1.lgspSource ? edge_cur_cur_yxs1.lgspTarget : edge_cur_cur_yxs1.lgspSource)) ) {
+                                                        if( !(node_rcn3 == (node__node0 == edge__edge1.lgspSource ? edge__edge1.lgspTarget : edge__edge1.lgspSource)) ) {
                                                             continue;
                                                         }
                                                         // The fourth cell must not already be bound on this
                                                         // path. It is only checked and never marked, because
                                                         // nothing deeper needs to exclude it.
-                                                        if( (node_cur_rcn4.lgspFlags & (1U << (offset + 11))) != 0 ) {
+                                                        if( (node_rcn3.lgspFlags & (1U << (offset + 11))) != 0 ) {
                                                             continue;
                                                         }
 
-                                                        int node_type_cur_yxs1_typeID = 1;
-                                                        GRGEN_LGSP.LGSPNode node_head_cur_yxs1 = graph.nodesByTypeHeads[node_type_cur_yxs1_typeID];
+                                                        int node_type_s_typeID = 1;
+                                                        GRGEN_LGSP.LGSPNode node_head_s = graph.nodesByTypeHeads[node_type_s_typeID];
                                                         // The status-node loop runs innermost and shares no
                                                         // element with the cells, so every node of this type
                                                         // in LAYOUT state multiplies the matches found for
                                                         // one cell group.
-                                                        for(GRGEN_LGSP.LGSPNode node_cur_cur_yxs1 = node_head_cur_yxs1.lgspTypeNext; node_cur_cur_yxs1 != node_head_cur_yxs1; node_cur_cur_yxs1 = node_cur_cur_yxs1.lgspTypeNext)
+                                                        for(GRGEN_LGSP.LGSPNode node_s = node_head_s.lgspTypeNext; node_s != node_head_s; node_s = node_s.lgspTypeNext)
                                                         {
                                                             // Only status nodes in the LAYOUT state take part.
                                                             // With none present, no match is produced at all.
-                                                            if( !(((GRGEN_MODEL.IStatusNode)node_cur_cur_yxs1).State == GRGEN_MODEL.ENUM_States.LAYOUT) ) {
+                                                            if( !(((GRGEN_MODEL.IStatusNode)node_s).State == GRGEN_MODEL.ENUM_States.LAYOUT) ) {
                                                                 continue;
                                                             }
 
@@ -225,19 +225,16 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                             // PositionWasFilledFixIt. Skipping the commit would
                                                             // leave the slot uncounted and let it be
                                                             // overwritten.
-                                                            Rule_makeAllISpaces.Match_makeAllISpaces candidate__subpattern0 = matches.GetNextUnfilledPosition();
-                                                            // The pattern's rcn1 is bound to the second-bound
-                                                            // cell and rcn2 to the first. Match fields follow
-                                                            // the rule's names, not the local variable names.
-                                                            candidate__subpattern0._node_rcn1 = node_cur_rcn2;
-                                                            candidate__subpattern0._node_rcn2 = node_cur_rcn1;
-                                                            candidate__subpattern0._node_rcn3 = node_cur_rcn4;
-                                                            candidate__subpattern0._node__node0 = node_cur_rcn3;
-                                                            candidate__subpattern0._node_s = node_cur_cur_yxs1;
-                                                            candidate__subpattern0._edge_fcy1 = edge_cur_flcy1;
-                                                            candidate__subpattern0._edge_fcy2 = edge_cur_cur_gdf1;
-                                                            candidate__subpattern0._edge__edge0 = edge_cur_cur_rsn1;
-                                                            candidate__subpattern0._edge__edge1 = edge_cur_cur_yxs1;
+                                                            Rule_makeAllISpaces.Match_makeAllISpaces match = matches.GetNextUnfilledPosition();
+                                                            match._node_rcn1 = node_rcn1;
+                                                            match._node_rcn2 = node_rcn2;
+                                                            match._node_rcn3 = node_rcn3;
+                                                            match._node__node0 = node__node0;
+                                                            match._node_s = node_s;
+                                                            match._edge_fcy1 = edge_fcy1;
+                                                            match._edge_fcy2 = edge_fcy2;
+                                                            match._edge__edge0 = edge__edge0;
+                                                            match._edge__edge1 = edge__edge1;
                                                             matches.PositionWasFilledFixIt();
 
                                                             // When maxMatches is positive the search stops once
@@ -250,54 +247,54 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                                 // resumes scanning there instead of at the front,
                                                                 // and the lists are only rotated, never reordered
                                                                 // otherwise.
-                                                                graph.MoveHeadAfter(node_cur_cur_yxs1);
+                                                                graph.MoveHeadAfter(node_s);
                                                                 if(i_cur_3_edge==0)
-                                                                    node_cur_rcn1.MoveInHeadAfter(edge_cur_cur_gdf1);
+                                                                    node_rcn2.MoveInHeadAfter(edge_fcy2);
                                                                 else
-                                                                    node_cur_rcn1.MoveOutHeadAfter(edge_cur_cur_gdf1);
+                                                                    node_rcn2.MoveOutHeadAfter(edge_fcy2);
                                                                 if(i_cur_2_edge==0)
-                                                                    node_cur_rcn3.MoveInHeadAfter(edge_cur_cur_yxs1);
+                                                                    node__node0.MoveInHeadAfter(edge__edge1);
                                                                 else
-                                                                    node_cur_rcn3.MoveOutHeadAfter(edge_cur_cur_yxs1);
+                                                                    node__node0.MoveOutHeadAfter(edge__edge1);
                                                                 if(i_cur_1_edge==0)
-                                                                    node_cur_rcn2.MoveInHeadAfter(edge_cur_cur_rsn1);
+                                                                    node_rcn1.MoveInHeadAfter(edge__edge0);
                                                                 else
-                                                                    node_cur_rcn2.MoveOutHeadAfter(edge_cur_cur_rsn1);
-                                                                graph.MoveHeadAfter(edge_cur_flcy1);
+                                                                    node_rcn1.MoveOutHeadAfter(edge__edge0);
+                                                                graph.MoveHeadAfter(edge_fcy1);
                                                                 // Flags are restored innermost first, in reverse
                                                                 // order of marking. Every element still marked on
                                                                 // this path must be restored, or later calls would
                                                                 // treat it as already bound.
-                                                                edge_cur_cur_yxs1.lgspFlags = edge_cur_cur_yxs1.lgspFlags & ~((uint)1 << (offset + 11)) | prev__candidate_edge_cur_cur_yxs1;
-                                                                node_cur_rcn3.lgspFlags = node_cur_rcn3.lgspFlags & ~((uint)1 << (offset + 11)) | prev__candidate_node_cur_rcn3;
-                                                                edge_cur_cur_rsn1.lgspFlags = edge_cur_cur_rsn1.lgspFlags & ~((uint)1 << (offset + 11)) | prev__candidate_edge_cur_cur_rsn1;
-                                                                node_cur_rcn1.lgspFlags = node_cur_rcn1.lgspFlags & ~((uint)1 << (offset + 11)) | prev__candidate_node_cur_rcn1;
-                                                                node_cur_rcn2.lgspFlags = node_cur_rcn2.lgspFlags & ~((uint)1 << (offset + 11)) | prev__candidate_node_cur_rcn2;
-                                                                edge_cur_flcy1.lgspFlags = edge_cur_flcy1.lgspFlags & ~((uint)1 << (offset + 11)) | prev__candidate_edge_cur_flcy1;
+                                                                edge__edge1.lgspFlags = edge__edge1.lgspFlags & ~((uint)1 << (offset + 11)) | prev__candidate_edge__edge1;
+                                                                node__node0.lgspFlags = node__node0.lgspFlags & ~((uint)1 << (offset + 11)) | prev__candidate_node__node0;
+                                                                edge__edge0.lgspFlags = edge__edge0.lgspFlags & ~((uint)1 << (offset + 11)) | prev__candidate_edge__edge0;
+                                                                node_rcn2.lgspFlags = node_rcn2.lgspFlags & ~((uint)1 << (offset + 11)) | prev__candidate_node_rcn2;
+                                                                node_rcn1.lgspFlags = node_rcn1.lgspFlags & ~((uint)1 << (offset + 11)) | prev__candidate_node_rcn1;
+                                                                edge_fcy1.lgspFlags = edge_fcy1.lgspFlags & ~((uint)1 << (offset + 11)) | prev__candidate_edge_fcy1;
                                                                 return matches;
                                                             }
                                                         }
 
-                                                    } while( (i_cur_3_edge==0 ? (edge_cur_cur_gdf1 = edge_cur_cur_gdf1.lgspInNext) : (edge_cur_cur_gdf1 = edge_cur_cur_gdf1.lgspOutNext)) != edge_head_cur_gdf1 );
+                                                    } while( (i_cur_3_edge==0 ? (edge_fcy2 = edge_fcy2.lgspInNext) : (edge_fcy2 = edge_fcy2.lgspOutNext)) != edge_head_fcy2 );
                                                 }
                                             }
                                             // When each level's ring is used up, its own marks are
                                             // undone before control returns to the enclosing loop.
-                                            edge_cur_cur_yxs1.lgspFlags = (edge_cur_cur_yxs1.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_edge_cur_cur_yxs1; // unmark node visited
+                                            edge__edge1.lgspFlags = (edge__edge1.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_edge__edge1; // unmark node visited
 
-                                        } while( (i_cur_2_edge==0 ? (edge_cur_cur_yxs1 = edge_cur_cur_yxs1.lgspInNext) : (edge_cur_cur_yxs1 = edge_cur_cur_yxs1.lgspOutNext)) != edge_head_cur_yxs1 );
+                                        } while( (i_cur_2_edge==0 ? (edge__edge1 = edge__edge1.lgspInNext) : (edge__edge1 = edge__edge1.lgspOutNext)) != edge_head__edge1 );
                                     }
                                 }
-                                node_cur_rcn3.lgspFlags = (node_cur_rcn3.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_node_cur_rcn3; // unmark node visited
-                                edge_cur_cur_rsn1.lgspFlags = (edge_cur_cur_rsn1.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_edge_cur_cur_rsn1; // unmark node visited
+                                node__node0.lgspFlags = (node__node0.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_node__node0; // unmark node visited
+                                edge__edge0.lgspFlags = (edge__edge0.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_edge__edge0; // unmark node visited
 
-                            } while( (i_cur_1_edge==0 ? (edge_cur_cur_rsn1 = edge_cur_cur_rsn1.lgspInNext) : (edge_cur_cur_rsn1 = edge_cur_cur_rsn1.lgspOutNext)) != edge_head_cur_rsn1 );
+                            } while( (i_cur_1_edge==0 ? (edge__edge0 = edge__edge0.lgspInNext) : (edge__edge0 = edge__edge0.lgspOutNext)) != edge_head__edge0 );
                         }
                     }
-                    node_cur_rcn2.lgspFlags = (node_cur_rcn2.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_node_cur_rcn2; // unmark node visited
-                    node_cur_rcn1.lgspFlags = (node_cur_rcn1.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_node_cur_rcn1; // unmark node visited
+                    node_rcn1.lgspFlags = (node_rcn1.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_node_rcn1; // unmark node visited
+                    node_rcn2.lgspFlags = (node_rcn2.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_node_rcn2; // unmark node visited
                 }
-                edge_cur_flcy1.lgspFlags = (edge_cur_flcy1.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_edge_cur_flcy1; // unmark node visited
+                edge_fcy1.lgspFlags = (edge_fcy1.lgspFlags & ~(1U << (offset + 11))) | prev__candidate_edge_fcy1; // unmark node visited
             }
             return matches;
         }
