@@ -127,18 +127,18 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                         {
                                             // Lookup south by node type id 6
                                             int type_id_5 = 6;
-                                            GRGEN_LGSP.LGSPNode head_candidate_s_1 = graph.nodesByTypeHeads[type_id_5];
-                                            for(GRGEN_LGSP.LGSPNode candidate_s_1 = head_candidate_s_1.lgspTypeNext; candidate_s_1 != head_candidate_s_1; candidate_s_1 = candidate_s_1.lgspTypeNext)
+                                            GRGEN_LGSP.LGSPNode head_candidate_south = graph.nodesByTypeHeads[type_id_5];
+                                            for(GRGEN_LGSP.LGSPNode candidate_south = head_candidate_south.lgspTypeNext; candidate_south != head_candidate_south; candidate_south = candidate_south.lgspTypeNext)
                                             {
                                                 // South must differ from both east and west, which
                                                 // are marked at this point.
-                                                if((candidate_s_1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
+                                                if((candidate_south.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
                                                     continue;
                                                 }
-                                                uint prev__candidate_s_1;
-                                                prev__candidate_s_1 = candidate_s_1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
-                                                candidate_s_1.lgspFlags = candidate_s_1.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
-                                                if((((Model_Palladio.IOrientationNode)candidate_s_1).Direction == ENUM_Directions.SOUTH))
+                                                uint prev__candidate_south;
+                                                prev__candidate_south = candidate_south.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+                                                candidate_south.lgspFlags = candidate_south.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+                                                if((((Model_Palladio.IOrientationNode)candidate_south).Direction == ENUM_Directions.SOUTH))
                                                 {
                                                     // Lookup no by node type id 6
                                                     int type_id_6 = 6;
@@ -163,7 +163,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                             // Set pattern element _node_no of matched pattern
                                                             _pat_match_candidate_n._node_no = candidate_n;
                                                             // Set pattern element _node_south of matched pattern
-                                                            _pat_match_candidate_n._node_south = candidate_s_1;
+                                                            _pat_match_candidate_n._node_south = candidate_south;
                                                             // Set pattern element _node_east of matched pattern
                                                             _pat_match_candidate_n._node_east = candidate_east;
                                                             // Set pattern element _node_west of matched pattern
@@ -185,7 +185,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                                 // order here goes from the innermost loop variable
                                                                 // outward, ending with the edge.
                                                                 graph.MoveHeadAfter(candidate_n);
-                                                                graph.MoveHeadAfter(candidate_s_1);
+                                                                graph.MoveHeadAfter(candidate_south);
                                                                 graph.MoveHeadAfter(candidate_w);
                                                                 graph.MoveHeadAfter(candidate_s);
                                                                 graph.MoveHeadAfter(candidate_ro);
@@ -195,7 +195,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                                 // skipped by the early return. Without them, marks
                                                                 // would stay set on east, west and south, and later
                                                                 // matches would skip those nodes.
-                                                                candidate_s_1.lgspFlags = candidate_s_1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_s_1;
+                                                                candidate_south.lgspFlags = candidate_south.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_south;
                                                                 candidate_w.lgspFlags = candidate_w.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_w;
                                                                 candidate_east.lgspFlags = candidate_east.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_east;
                                                                 return matches;
@@ -205,11 +205,11 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                     // South gets its bit back after every no candidate
                                                     // has been tried. The else branch does the same when
                                                     // south had the wrong direction.
-                                                    candidate_s_1.lgspFlags = candidate_s_1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_s_1;
+                                                    candidate_south.lgspFlags = candidate_south.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_south;
                                                 }
                                                 else
                                                 {
-                                                    candidate_s_1.lgspFlags = candidate_s_1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_s_1;
+                                                    candidate_south.lgspFlags = candidate_south.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_south;
                                                 }
                                             }
                                             candidate_w.lgspFlags = candidate_w.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_w;

@@ -41,195 +41,195 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// invalidated here.
 			matches.Clear();
 			int isoSpace = 0;
-			int edge_edge__edge0_TypeID = 5;
-			GRGEN_LGSP.LGSPEdge edge_edge__edge0_head = graph.edgesByTypeHeads[edge_edge__edge0_TypeID];
-			for(GRGEN_LGSP.LGSPEdge edge_edge__edge0 = edge_edge__edge0_head.lgspTypeNext; edge_edge__edge0 != edge_edge__edge0_head; edge_edge__edge0 = edge_edge__edge0.lgspTypeNext)
+			int edge_yde11_TypeID = 5;
+			GRGEN_LGSP.LGSPEdge edge_yde11_head = graph.edgesByTypeHeads[edge_yde11_TypeID];
+			for(GRGEN_LGSP.LGSPEdge edge_yde11 = edge_yde11_head.lgspTypeNext; edge_yde11 != edge_yde11_head; edge_yde11 = edge_yde11.lgspTypeNext)
 			{
 				// The IS_MATCHED << isoSpace bit marks an element as already bound in this match, so no
 				// two pattern elements bind the same graph element; the previous bit is saved so
 				// it can be restored exactly on every backtrack and exit.
-				uint prev_edge_edge__edge0_isMatchedBy = edge_edge__edge0.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-				edge_edge__edge0.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-				GRGEN_MODEL.IYDirectionEdge edge__edge0 = (GRGEN_MODEL.IYDirectionEdge)edge_edge__edge0;
+				uint prev_edge_yde11_isMatchedBy = edge_yde11.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+				edge_yde11.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+				GRGEN_MODEL.IYDirectionEdge yde11 = (GRGEN_MODEL.IYDirectionEdge)edge_yde11;
 				// Only wall edges that have no window yet can start a match; on rejection the
 				// bound flag is restored before trying the next edge.
-				if(!(edge__edge0.Wall == true))
-					{ edge_edge__edge0.lgspFlags = edge_edge__edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge0_isMatchedBy; }
-				else if(!(edge__edge0.Window == false))
-					{ edge_edge__edge0.lgspFlags = edge_edge__edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge0_isMatchedBy; }
+				if(!(yde11.Wall == true))
+					{ edge_yde11.lgspFlags = edge_yde11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_yde11_isMatchedBy; }
+				else if(!(yde11.Window == false))
+					{ edge_yde11.lgspFlags = edge_yde11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_yde11_isMatchedBy; }
 				else
 				{
 					for(int node_dir0 = 0; node_dir0 < 2; ++node_dir0)
 					{
-						GRGEN_LGSP.LGSPNode node__node1 = node_dir0 == 0 ? edge_edge__edge0.lgspSource : edge_edge__edge0.lgspTarget;
+						GRGEN_LGSP.LGSPNode node_rn11 = node_dir0 == 0 ? edge_yde11.lgspSource : edge_yde11.lgspTarget;
 						// Type IDs 8 and 9 are the only node types accepted at the wall-edge ends;
 						// the loop over both directions lets either end of an undirected-use edge
-						// play node1.
-						if(node__node1.lgspType.TypeID != 8 && node__node1.lgspType.TypeID != 9)
+						// play rn11.
+						if(node_rn11.lgspType.TypeID != 8 && node_rn11.lgspType.TypeID != 9)
 							continue;
-						uint prev_node__node1_isMatchedBy = node__node1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-						node__node1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+						uint prev_node_rn11_isMatchedBy = node_rn11.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+						node_rn11.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 						
 						{
-							// node0 is the other end of edge0 and must be an orientation or
+							// o1 is the other end of yde11 and must be an orientation or
 							// portico node not already bound.
-							GRGEN_LGSP.LGSPNode node__node0 = node__node1 == edge_edge__edge0.lgspSource ? edge_edge__edge0.lgspTarget : edge_edge__edge0.lgspSource;
-							if((node__node0.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
+							GRGEN_LGSP.LGSPNode node_o1 = node_rn11 == edge_yde11.lgspSource ? edge_yde11.lgspTarget : edge_yde11.lgspSource;
+							if((node_o1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
 							{
-								node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node1_isMatchedBy;
+								node_rn11.lgspFlags = node_rn11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rn11_isMatchedBy;
 								continue;
 							}
-							uint prev__node__node0_isMatchedBy = node__node0.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-							node__node0.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-							if(!(node__node0.lgspType == GRGEN_MODEL.NodeType_OrientationNode.typeVar || node__node0.lgspType == GRGEN_MODEL.NodeType_PorticoNode.typeVar))
+							uint prev__node_o1_isMatchedBy = node_o1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+							node_o1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+							if(!(node_o1.lgspType == GRGEN_MODEL.NodeType_OrientationNode.typeVar || node_o1.lgspType == GRGEN_MODEL.NodeType_PorticoNode.typeVar))
 							{
-								node__node0.lgspFlags = node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node__node0_isMatchedBy;
-								node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node1_isMatchedBy;
+								node_o1.lgspFlags = node_o1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node_o1_isMatchedBy;
+								node_rn11.lgspFlags = node_rn11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rn11_isMatchedBy;
 								continue;
 							}
 							for(int edge_dir1 = 0; edge_dir1 < 2; ++edge_dir1)
 							{
 								// Both incoming and outgoing incidence lists are walked, so the
-								// direction of edge1 relative to node0 does not matter.
-								GRGEN_LGSP.LGSPEdge edge_head_edge__edge1 = edge_dir1 == 0 ? node__node0.lgspInhead : node__node0.lgspOuthead;
-								if(edge_head_edge__edge1 != null)
+								// direction of yde12 relative to o1 does not matter.
+								GRGEN_LGSP.LGSPEdge edge_head_edge_yde12 = edge_dir1 == 0 ? node_o1.lgspInhead : node_o1.lgspOuthead;
+								if(edge_head_edge_yde12 != null)
 								{
-									GRGEN_LGSP.LGSPEdge edge_edge__edge1 = edge_head_edge__edge1;
+									GRGEN_LGSP.LGSPEdge edge_yde12 = edge_head_edge_yde12;
 									do
 									{
 										// Only edges of type 5 are considered, the same edge type
 										// as the outer scan.
-										if(edge_edge__edge1.lgspType.TypeID!=5) {
+										if(edge_yde12.lgspType.TypeID!=5) {
 											continue;
 										}
-										if((edge_edge__edge1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)!=0) {
+										if((edge_yde12.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)!=0) {
 											continue;
 										}
-										uint prev_edge_edge__edge1_isMatchedBy = edge_edge__edge1.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-										edge_edge__edge1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-										GRGEN_MODEL.IYDirectionEdge edge__edge1 = (GRGEN_MODEL.IYDirectionEdge)edge_edge__edge1;
+										uint prev_edge_yde12_isMatchedBy = edge_yde12.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+										edge_yde12.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+										GRGEN_MODEL.IYDirectionEdge yde12 = (GRGEN_MODEL.IYDirectionEdge)edge_yde12;
 										// The second edge at the same orientation or portico node
 										// must carry the negated axis of the first, e.g. AxisID 3
 										// pairs with -3, so the two walls lie on opposite sides of
 										// that node.
-										if(!(edge__edge0.AxisID==edge__edge1.AxisID*-1))
-											{ edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge1_isMatchedBy; continue; }
-										GRGEN_LGSP.LGSPNode node__node2 = node__node0 == edge_edge__edge1.lgspSource ? edge_edge__edge1.lgspTarget : edge_edge__edge1.lgspSource;
-										if(node__node2.lgspType.TypeID != 8 && node__node2.lgspType.TypeID != 9)
+										if(!(yde11.AxisID==yde12.AxisID*-1))
+											{ edge_yde12.lgspFlags = edge_yde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_yde12_isMatchedBy; continue; }
+										GRGEN_LGSP.LGSPNode node_rn12 = node_o1 == edge_yde12.lgspSource ? edge_yde12.lgspTarget : edge_yde12.lgspSource;
+										if(node_rn12.lgspType.TypeID != 8 && node_rn12.lgspType.TypeID != 9)
 										{
-											edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge1_isMatchedBy;
+											edge_yde12.lgspFlags = edge_yde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_yde12_isMatchedBy;
 											continue;
 										}
 										
 										{
 											// A node already bound is rejected only when it is
-											// node0 itself, so node2 may coincide with node1 here;
+											// o1 itself, so rn12 may coincide with rn11 here;
 											// the other bound nodes are not excluded at this
 											// point.
-											if((node__node2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0 && node__node2==node__node0)
-												{ edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge1_isMatchedBy; continue; }
-											uint prev_node__node2_isMatchedBy = node__node2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-											node__node2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-											int edge_edge__edge2_TypeID = 5;
-											GRGEN_LGSP.LGSPEdge edge_edge__edge2_head = graph.edgesByTypeHeads[edge_edge__edge2_TypeID];
+											if((node_rn12.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0 && node_rn12==node_o1)
+												{ edge_yde12.lgspFlags = edge_yde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_yde12_isMatchedBy; continue; }
+											uint prev_node_rn12_isMatchedBy = node_rn12.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+											node_rn12.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+											int edge_yde21_TypeID = 5;
+											GRGEN_LGSP.LGSPEdge edge_yde21_head = graph.edgesByTypeHeads[edge_yde21_TypeID];
 											// The third edge is found by a full scan of all type-5
 											// edges, not by adjacency, so the two pairs need not
 											// be connected to each other.
-											for(GRGEN_LGSP.LGSPEdge edge_edge__edge2 = edge_edge__edge2_head.lgspTypeNext; edge_edge__edge2 != edge_edge__edge2_head; edge_edge__edge2 = edge_edge__edge2.lgspTypeNext)
+											for(GRGEN_LGSP.LGSPEdge edge_yde21 = edge_yde21_head.lgspTypeNext; edge_yde21 != edge_yde21_head; edge_yde21 = edge_yde21.lgspTypeNext)
 											{
-												if((edge_edge__edge2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
+												if((edge_yde21.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
 													continue;
-												uint prev_edge_edge__edge2_isMatchedBy = edge_edge__edge2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-												edge_edge__edge2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-												GRGEN_MODEL.IYDirectionEdge edge__edge2 = (GRGEN_MODEL.IYDirectionEdge)edge_edge__edge2;
+												uint prev_edge_yde21_isMatchedBy = edge_yde21.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+												edge_yde21.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+												GRGEN_MODEL.IYDirectionEdge yde21 = (GRGEN_MODEL.IYDirectionEdge)edge_yde21;
 												// The second pair must share the first edge's AxisID
 												// exactly, so both pairs run along the same axis.
-												if(!(edge__edge0.AxisID==edge__edge2.AxisID))
-													{ edge_edge__edge2.lgspFlags = edge_edge__edge2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge2_isMatchedBy; continue; }
+												if(!(yde11.AxisID==yde21.AxisID))
+													{ edge_yde21.lgspFlags = edge_yde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_yde21_isMatchedBy; continue; }
 												for(int node_dir2 = 0; node_dir2 < 2; ++node_dir2)
 												{
-													GRGEN_LGSP.LGSPNode node__node3 = node_dir2 == 0 ? edge_edge__edge2.lgspSource : edge_edge__edge2.lgspTarget;
-													if(node__node3.lgspType.TypeID != 8 && node__node3.lgspType.TypeID != 9)
+													GRGEN_LGSP.LGSPNode node_rn21 = node_dir2 == 0 ? edge_yde21.lgspSource : edge_yde21.lgspTarget;
+													if(node_rn21.lgspType.TypeID != 8 && node_rn21.lgspType.TypeID != 9)
 														continue;
-													if((node__node3.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
+													if((node_rn21.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
 														continue;
-													uint prev_node__node3_isMatchedBy = node__node3.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-													node__node3.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+													uint prev_node_rn21_isMatchedBy = node_rn21.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+													node_rn21.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 													
 													{
-														GRGEN_LGSP.LGSPNode node__node4 = node__node3 == edge_edge__edge2.lgspSource ? edge_edge__edge2.lgspTarget : edge_edge__edge2.lgspSource;
-														if((node__node4.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
+														GRGEN_LGSP.LGSPNode node_o2 = node_rn21 == edge_yde21.lgspSource ? edge_yde21.lgspTarget : edge_yde21.lgspSource;
+														if((node_o2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
 														{
-															node__node3.lgspFlags = node__node3.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node3_isMatchedBy;
+															node_rn21.lgspFlags = node_rn21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rn21_isMatchedBy;
 															continue;
 														}
-														uint prev__node__node4_isMatchedBy = node__node4.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-														node__node4.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-														if(!(node__node4.lgspType == GRGEN_MODEL.NodeType_OrientationNode.typeVar || node__node4.lgspType == GRGEN_MODEL.NodeType_PorticoNode.typeVar))
+														uint prev__node_o2_isMatchedBy = node_o2.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+														node_o2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+														if(!(node_o2.lgspType == GRGEN_MODEL.NodeType_OrientationNode.typeVar || node_o2.lgspType == GRGEN_MODEL.NodeType_PorticoNode.typeVar))
 														{
-															node__node4.lgspFlags = node__node4.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node__node4_isMatchedBy;
-															node__node3.lgspFlags = node__node3.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node3_isMatchedBy;
+															node_o2.lgspFlags = node_o2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node_o2_isMatchedBy;
+															node_rn21.lgspFlags = node_rn21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rn21_isMatchedBy;
 															continue;
 														}
 														for(int edge_dir3 = 0; edge_dir3 < 2; ++edge_dir3)
 														{
-															GRGEN_LGSP.LGSPEdge edge_head_edge__edge3 = edge_dir3 == 0 ? node__node4.lgspInhead : node__node4.lgspOuthead;
-															if(edge_head_edge__edge3 != null)
+															GRGEN_LGSP.LGSPEdge edge_head_edge_yde22 = edge_dir3 == 0 ? node_o2.lgspInhead : node_o2.lgspOuthead;
+															if(edge_head_edge_yde22 != null)
 															{
-																GRGEN_LGSP.LGSPEdge edge_edge__edge3 = edge_head_edge__edge3;
+																GRGEN_LGSP.LGSPEdge edge_yde22 = edge_head_edge_yde22;
 																do
 																{
-																	if(edge_edge__edge3.lgspType.TypeID!=5) {
+																	if(edge_yde22.lgspType.TypeID!=5) {
 																		continue;
 																	}
-																	// Unlike the outer edges, edge3 is never flagged
+																	// Unlike the outer edges, yde22 is never flagged
 																	// itself, since no deeper level checks edges against
 																	// it.
-																	if((edge_edge__edge3.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)!=0) {
+																	if((edge_yde22.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)!=0) {
 																		continue;
 																	}
-																	GRGEN_MODEL.IYDirectionEdge edge__edge3 = (GRGEN_MODEL.IYDirectionEdge)edge_edge__edge3;
+																	GRGEN_MODEL.IYDirectionEdge yde22 = (GRGEN_MODEL.IYDirectionEdge)edge_yde22;
 																	// Same opposite-axis rule as the first pair: the
 																	// fourth edge's AxisID must be the negation of the
 																	// third's.
-																	if(!(edge__edge2.AxisID==edge__edge3.AxisID*-1))
+																	if(!(yde21.AxisID==yde22.AxisID*-1))
 																		continue;
-																	GRGEN_LGSP.LGSPNode node__node5 = node__node4 == edge_edge__edge3.lgspSource ? edge_edge__edge3.lgspTarget : edge_edge__edge3.lgspSource;
-																	if(node__node5.lgspType.TypeID != 8 && node__node5.lgspType.TypeID != 9)
+																	GRGEN_LGSP.LGSPNode node_rn22 = node_o2 == edge_yde22.lgspSource ? edge_yde22.lgspTarget : edge_yde22.lgspSource;
+																	if(node_rn22.lgspType.TypeID != 8 && node_rn22.lgspType.TypeID != 9)
 																		continue;
-																	// node5 is rejected only if it equals one of the
-																	// listed nodes; node3 is not in that list, so it may
-																	// coincide with node3.
-																	if((node__node5.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0 && (node__node5==node__node1||node__node5==node__node2||node__node5==node__node0||node__node5==node__node4))
+																	// rn22 is rejected only if it equals one of the
+																	// listed nodes; rn21 is not in that list, so it may
+																	// coincide with rn21.
+																	if((node_rn22.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0 && (node_rn22==node_rn11||node_rn22==node_rn12||node_rn22==node_o1||node_rn22==node_o2))
 																		continue;
-																	int node_YDirectionAdjacentWallNorthSouthNodeS_TypeID = 1;
-																	GRGEN_LGSP.LGSPNode node_head_node_YDirectionAdjacentWallNorthSouthNodeS = graph.nodesByTypeHeads[node_YDirectionAdjacentWallNorthSouthNodeS_TypeID];
-																	for(GRGEN_LGSP.LGSPNode node_YDirectionAdjacentWallNorthSouthNodeS = node_head_node_YDirectionAdjacentWallNorthSouthNodeS.lgspTypeNext; node_YDirectionAdjacentWallNorthSouthNodeS != node_head_node_YDirectionAdjacentWallNorthSouthNodeS; node_YDirectionAdjacentWallNorthSouthNodeS = node_YDirectionAdjacentWallNorthSouthNodeS.lgspTypeNext)
+																	int node_s_TypeID = 1;
+																	GRGEN_LGSP.LGSPNode node_head_node_s = graph.nodesByTypeHeads[node_s_TypeID];
+																	for(GRGEN_LGSP.LGSPNode node_s = node_head_node_s.lgspTypeNext; node_s != node_head_node_s; node_s = node_s.lgspTypeNext)
 																	{
 																		// The status node is the innermost, cheapest lookup,
 																		// so it is searched last; only nodes in the OPENINGS
 																		// state qualify, and each one found yields a
 																		// separate match.
-																		if((node_YDirectionAdjacentWallNorthSouthNodeS.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
+																		if((node_s.lgspFlags & (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) != 0)
 																			continue;
-																		GRGEN_MODEL.IStatusNode _node_YDirectionAdjacentWallNorthSouthNodeS = (GRGEN_MODEL.IStatusNode)node_YDirectionAdjacentWallNorthSouthNodeS;
-																		if(!(_node_YDirectionAdjacentWallNorthSouthNodeS.State == GRGEN_MODEL.ENUM_States.OPENINGS))
+																		GRGEN_MODEL.IStatusNode _node_s = (GRGEN_MODEL.IStatusNode)node_s;
+																		if(!(_node_s.State == GRGEN_MODEL.ENUM_States.OPENINGS))
 																			continue;
 																		// The match object is taken from a reused list slot
 																		// and only counts once PositionWasFilledFixIt
 																		// commits it.
 																		Rule_addRandomNorthSouthWindows.Match_addRandomNorthSouthWindows candidate_addRandomNorthSouthWindows = matches.GetNextUnfilledPosition();
-																		candidate_addRandomNorthSouthWindows._node_o1 = node__node0;
-																		candidate_addRandomNorthSouthWindows._node_rn11 = node__node1;
-																		candidate_addRandomNorthSouthWindows._node_rn12 = node__node2;
-																		candidate_addRandomNorthSouthWindows._node_o2 = node__node4;
-																		candidate_addRandomNorthSouthWindows._node_rn21 = node__node3;
-																		candidate_addRandomNorthSouthWindows._node_rn22 = node__node5;
-																		candidate_addRandomNorthSouthWindows._node_s = node_YDirectionAdjacentWallNorthSouthNodeS;
-																		candidate_addRandomNorthSouthWindows._edge_yde11 = edge_edge__edge0;
-																		candidate_addRandomNorthSouthWindows._edge_yde12 = edge_edge__edge1;
-																		candidate_addRandomNorthSouthWindows._edge_yde21 = edge_edge__edge2;
-																		candidate_addRandomNorthSouthWindows._edge_yde22 = edge_edge__edge3;
+																		candidate_addRandomNorthSouthWindows._node_o1 = node_o1;
+																		candidate_addRandomNorthSouthWindows._node_rn11 = node_rn11;
+																		candidate_addRandomNorthSouthWindows._node_rn12 = node_rn12;
+																		candidate_addRandomNorthSouthWindows._node_o2 = node_o2;
+																		candidate_addRandomNorthSouthWindows._node_rn21 = node_rn21;
+																		candidate_addRandomNorthSouthWindows._node_rn22 = node_rn22;
+																		candidate_addRandomNorthSouthWindows._node_s = node_s;
+																		candidate_addRandomNorthSouthWindows._edge_yde11 = edge_yde11;
+																		candidate_addRandomNorthSouthWindows._edge_yde12 = edge_yde12;
+																		candidate_addRandomNorthSouthWindows._edge_yde21 = edge_yde21;
+																		candidate_addRandomNorthSouthWindows._edge_yde22 = edge_yde22;
 																		matches.PositionWasFilledFixIt();
 																		// if enough matches were found, stop searching for more matches
 																		if(maxMatches > 0 && matches.Count >= maxMatches)
@@ -240,58 +240,58 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																			// search start after them, so repeated single-match
 																			// calls spread over the graph instead of always
 																			// returning the same first match.
-																			graph.MoveHeadAfter(node_YDirectionAdjacentWallNorthSouthNodeS);
+																			graph.MoveHeadAfter(node_s);
 																			if(edge_dir3 == 0) {
-																				node__node4.MoveInHeadAfter(edge_edge__edge3);
+																				node_o2.MoveInHeadAfter(edge_yde22);
 																			} else {
-																				node__node4.MoveOutHeadAfter(edge_edge__edge3);
+																				node_o2.MoveOutHeadAfter(edge_yde22);
 																			}
 																			
-																			graph.MoveHeadAfter(edge_edge__edge2);
+																			graph.MoveHeadAfter(edge_yde21);
 																			if(edge_dir1 == 0) {
-																				node__node0.MoveInHeadAfter(edge_edge__edge1);
+																				node_o1.MoveInHeadAfter(edge_yde12);
 																			} else {
-																				node__node0.MoveOutHeadAfter(edge_edge__edge1);
+																				node_o1.MoveOutHeadAfter(edge_yde12);
 																			}
 																			
-																			graph.MoveHeadAfter(edge_edge__edge0);
+																			graph.MoveHeadAfter(edge_yde11);
 																			// Every flag set on the way down must be restored
 																			// before the early return, in reverse binding order,
 																			// or later searches would wrongly skip these
 																			// elements as already bound.
-																			node__node4.lgspFlags = node__node4.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node__node4_isMatchedBy;
-																			node__node3.lgspFlags = node__node3.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node3_isMatchedBy;
-																			edge_edge__edge2.lgspFlags = edge_edge__edge2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge2_isMatchedBy;
-																			node__node2.lgspFlags = node__node2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node2_isMatchedBy;
-																			edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge1_isMatchedBy;
-																			node__node0.lgspFlags = node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node__node0_isMatchedBy;
-																			node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node1_isMatchedBy;
-																			edge_edge__edge0.lgspFlags = edge_edge__edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge0_isMatchedBy;
+																			node_o2.lgspFlags = node_o2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node_o2_isMatchedBy;
+																			node_rn21.lgspFlags = node_rn21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rn21_isMatchedBy;
+																			edge_yde21.lgspFlags = edge_yde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_yde21_isMatchedBy;
+																			node_rn12.lgspFlags = node_rn12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rn12_isMatchedBy;
+																			edge_yde12.lgspFlags = edge_yde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_yde12_isMatchedBy;
+																			node_o1.lgspFlags = node_o1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node_o1_isMatchedBy;
+																			node_rn11.lgspFlags = node_rn11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rn11_isMatchedBy;
+																			edge_yde11.lgspFlags = edge_yde11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_yde11_isMatchedBy;
 																			return matches;
 																		}
 																	}
 																}
-																while( (edge_edge__edge3 = (edge_dir3 == 0 ? edge_edge__edge3.lgspInNext : edge_edge__edge3.lgspOutNext)) != edge_head_edge__edge3 );
+																while( (edge_yde22 = (edge_dir3 == 0 ? edge_yde22.lgspInNext : edge_yde22.lgspOutNext)) != edge_head_edge_yde22 );
 															}
 														}
-														node__node4.lgspFlags = node__node4.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node__node4_isMatchedBy;
-														node__node3.lgspFlags = node__node3.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node3_isMatchedBy;
+														node_o2.lgspFlags = node_o2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node_o2_isMatchedBy;
+														node_rn21.lgspFlags = node_rn21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rn21_isMatchedBy;
 													}
 												}
-												edge_edge__edge2.lgspFlags = edge_edge__edge2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge2_isMatchedBy;
+												edge_yde21.lgspFlags = edge_yde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_yde21_isMatchedBy;
 											}
-											node__node2.lgspFlags = node__node2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node2_isMatchedBy;
-											edge_edge__edge1.lgspFlags = edge_edge__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge1_isMatchedBy;
+											node_rn12.lgspFlags = node_rn12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rn12_isMatchedBy;
+											edge_yde12.lgspFlags = edge_yde12.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_yde12_isMatchedBy;
 										}
 									}
-									while( (edge_edge__edge1 = (edge_dir1 == 0 ? edge_edge__edge1.lgspInNext : edge_edge__edge1.lgspOutNext)) != edge_head_edge__edge1 );
+									while( (edge_yde12 = (edge_dir1 == 0 ? edge_yde12.lgspInNext : edge_yde12.lgspOutNext)) != edge_head_edge_yde12 );
 								}
 							}
-							node__node0.lgspFlags = node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node__node0_isMatchedBy;
-							node__node1.lgspFlags = node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node__node1_isMatchedBy;
+							node_o1.lgspFlags = node_o1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev__node_o1_isMatchedBy;
+							node_rn11.lgspFlags = node_rn11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_node_rn11_isMatchedBy;
 						}
 					}
-					edge_edge__edge0.lgspFlags = edge_edge__edge0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_edge__edge0_isMatchedBy;
+					edge_yde11.lgspFlags = edge_yde11.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_edge_yde11_isMatchedBy;
 				}
 			}
 			return matches;

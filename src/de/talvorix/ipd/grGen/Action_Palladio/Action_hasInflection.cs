@@ -36,75 +36,75 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			matches.Clear();
 			int negLevel = 0;
 			bool var_north = (bool)(hasInflection_var_north);
-			int type_id_candidate_edge__edge0 = 5;
-			for(GRGEN_LGSP.LGSPEdge head__edge0 = graph.edgesByTypeHeads[type_id_candidate_edge__edge0], edge__edge0 = head__edge0.lgspTypeNext; (edge__edge0 != head__edge0); edge__edge0 = edge__edge0.lgspTypeNext)
+			int type_id_candidate_edge_y = 5;
+			for(GRGEN_LGSP.LGSPEdge head_y = graph.edgesByTypeHeads[type_id_candidate_edge_y], edge_y = head_y.lgspTypeNext; (edge_y != head_y); edge_y = edge_y.lgspTypeNext)
 			{
-				uint prev__candidate_edge__edge0;
+				uint prev__candidate_edge_y;
 				// The edge is flagged as matched before its checks so the inner loop can skip it
-				// as edge1; the prior flag bit is kept so it can be restored exactly on every exit
+				// as y2; the prior flag bit is kept so it can be restored exactly on every exit
 				// path.
-				prev__candidate_edge__edge0 = edge__edge0.lgspFlags & ((uint) GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
-				edge__edge0.lgspFlags |= (uint) GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
-				if((((GRGEN_MODEL.IYDirectionEdge)edge__edge0).Offset == (double)0.0))
+				prev__candidate_edge_y = edge_y.lgspFlags & ((uint) GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+				edge_y.lgspFlags |= (uint) GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
+				if((((GRGEN_MODEL.IYDirectionEdge)edge_y).Offset == (double)0.0))
 				{
 					// Zero-offset edges are rejected here, and the saved flag bit must be restored
 					// before continuing or the edge would stay marked as matched.
-					edge__edge0.lgspFlags = (edge__edge0.lgspFlags & ~((uint) GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_edge__edge0;
+					edge_y.lgspFlags = (edge_y.lgspFlags & ~((uint) GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_edge_y;
 					continue;
 				}
 				// Direction 0 binds node0 to the source and direction 1 to the target, so each
 				// edge is tried both ways round.
 				for(int node_cur_node__node0_direction = 0; node_cur_node__node0_direction < 2; ++node_cur_node__node0_direction)
 				{
-					GRGEN_LGSP.LGSPNode node_cur_node__node0 = node_cur_node__node0_direction==0 ? edge__edge0.lgspSource : edge__edge0.lgspTarget;
+					GRGEN_LGSP.LGSPNode node_cur_node__node0 = node_cur_node__node0_direction==0 ? edge_y.lgspSource : edge_y.lgspTarget;
 					if(!((GRGEN_MODEL.NodeType_SpaceNode.isMyType[node_cur_node__node0.lgspType.TypeID])))
 					{
 						continue;
 					}
 					// The oriented node is whichever end was not chosen as node0; on a self-loop
 					// both ends are the same node.
-					GRGEN_LGSP.LGSPNode node__node0 = node_cur_node__node0==edge__edge0.lgspSource ? edge__edge0.lgspTarget : edge__edge0.lgspSource;
-					if(!((node__node0.lgspType.TypeID==6)))
+					GRGEN_LGSP.LGSPNode node_o = node_cur_node__node0==edge_y.lgspSource ? edge_y.lgspTarget : edge_y.lgspSource;
+					if(!((node_o.lgspType.TypeID==6)))
 					{
 						continue;
 					}
 					// With north true only NORTH orientations pass, and with north false only
 					// SOUTH ones; any other direction never matches.
-					if(!((((((GRGEN_MODEL.IOrientationNode)node__node0).Direction==(GRGEN_MODEL.ENUM_Directions.NORTH)) && (var_north==true)) || ((((GRGEN_MODEL.IOrientationNode)node__node0).Direction==(GRGEN_MODEL.ENUM_Directions.SOUTH)) && (var_north==false)))))
+					if(!((((((GRGEN_MODEL.IOrientationNode)node_o).Direction==(GRGEN_MODEL.ENUM_Directions.NORTH)) && (var_north==true)) || ((((GRGEN_MODEL.IOrientationNode)node_o).Direction==(GRGEN_MODEL.ENUM_Directions.SOUTH)) && (var_north==false)))))
 					{
 						continue;
 					}
 					// Direction 0 walks node0's incoming ring and direction 1 its outgoing ring,
-					// so edge1 may point either way.
+					// so y2 may point either way.
 					for(int direction2 = 0; direction2 < 2; ++direction2)
 					{
-						GRGEN_LGSP.LGSPEdge head__edge1 = direction2==0 ? node_cur_node__node0.lgspInhead : node_cur_node__node0.lgspOuthead;
-						if(head__edge1 != null)
+						GRGEN_LGSP.LGSPEdge head_y2 = direction2==0 ? node_cur_node__node0.lgspInhead : node_cur_node__node0.lgspOuthead;
+						if(head_y2 != null)
 						{
-							GRGEN_LGSP.LGSPEdge cur__edge1 = head__edge1;
+							GRGEN_LGSP.LGSPEdge cur_y2 = head_y2;
 							do
 							{
-								// Edge1 must be of type 5, not flagged as matched at this level,
-								// and on axis 0, so it can never be the same edge as edge0.
-								if(!((((cur__edge1.lgspType.TypeID==5) && ((cur__edge1.lgspFlags & ((uint) GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel))==0)) && (((GRGEN_MODEL.IYDirectionEdge)cur__edge1).AxisID==0))))
+								// y2 must be of type 5, not flagged as matched at this level,
+								// and on axis 0, so it can never be the same edge as y.
+								if(!((((cur_y2.lgspType.TypeID==5) && ((cur_y2.lgspFlags & ((uint) GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel))==0)) && (((GRGEN_MODEL.IYDirectionEdge)cur_y2).AxisID==0))))
 								{
 									continue;
 								}
-								int type_id_candidate__node2 = 1;
+								int type_id_candidate_s = 1;
 								// This scan does not depend on the edges, so each edge pair yields
 								// one match for every status node in EXTENSIONS.
-								for(GRGEN_LGSP.LGSPNode head__node2 = graph.nodesByTypeHeads[type_id_candidate__node2], cur__node2 = head__node2.lgspTypeNext; (cur__node2 != head__node2); cur__node2 = cur__node2.lgspTypeNext)
+								for(GRGEN_LGSP.LGSPNode head_s = graph.nodesByTypeHeads[type_id_candidate_s], cur_s = head_s.lgspTypeNext; (cur_s != head_s); cur_s = cur_s.lgspTypeNext)
 								{
-									if(!(((GRGEN_MODEL.IStatusNode)cur__node2).State==GRGEN_MODEL.ENUM_States.EXTENSIONS))
+									if(!(((GRGEN_MODEL.IStatusNode)cur_s).State==GRGEN_MODEL.ENUM_States.EXTENSIONS))
 									{
 										continue;
 									}
 									Rule_hasInflection.Match_hasInflection match = matches.GetNextUnfilledPosition();
-									match._node_o = node__node0;
+									match._node_o = node_o;
 									match._node__node0 = node_cur_node__node0;
-									match._node_s = cur__node2;
-									match._edge_y = edge__edge0;
-									match._edge_y2 = cur__edge1;
+									match._node_s = cur_s;
+									match._edge_y = edge_y;
+									match._edge_y2 = cur_y2;
 									match._var_north = var_north;
 									matches.PositionWasFilledFixIt();
 									// A maxMatches of zero or less means no limit; otherwise the
@@ -114,26 +114,26 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										// Moving the list heads just past the last candidates
 										// makes the next search begin where this one stopped,
 										// spreading repeated single matches across the graph.
-										graph.MoveHeadAfter(cur__node2);
+										graph.MoveHeadAfter(cur_s);
 										if(direction2==0)
-											node_cur_node__node0.MoveInHeadAfter(cur__edge1);
+											node_cur_node__node0.MoveInHeadAfter(cur_y2);
 										else
-											node_cur_node__node0.MoveOutHeadAfter(cur__edge1);
-										graph.MoveHeadAfter(edge__edge0);
+											node_cur_node__node0.MoveOutHeadAfter(cur_y2);
+										graph.MoveHeadAfter(edge_y);
 										// This restore has to run before the early return, since
-										// the shared flag would otherwise leave edge0 excluded
+										// the shared flag would otherwise leave y excluded
 										// from later searches.
-										edge__edge0.lgspFlags = (edge__edge0.lgspFlags & ~((uint) GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_edge__edge0;
+										edge_y.lgspFlags = (edge_y.lgspFlags & ~((uint) GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_edge_y;
 										return matches;
 									}
 								}
 							}
-							while((direction2==0 ? (cur__edge1 = cur__edge1.lgspInNext) : (cur__edge1 = cur__edge1.lgspOutNext)) != head__edge1);
+							while((direction2==0 ? (cur_y2 = cur_y2.lgspInNext) : (cur_y2 = cur_y2.lgspOutNext)) != head_y2);
 						}
 					}
 				}
-				// The flag is cleared once every binding for this edge0 has been tried.
-				edge__edge0.lgspFlags = (edge__edge0.lgspFlags & ~((uint) GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_edge__edge0;
+				// The flag is cleared once every binding for this y has been tried.
+				edge_y.lgspFlags = (edge_y.lgspFlags & ~((uint) GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__candidate_edge_y;
 			}
 			return matches;
 		}

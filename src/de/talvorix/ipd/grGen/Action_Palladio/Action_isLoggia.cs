@@ -51,48 +51,48 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			matches.Clear();
 
 			bool var_north = (bool)(isLoggia_var_north);
-			int type_id_candidate_edge__edge_2 = 4;
-			for(GRGEN_LGSP.LGSPEdge head_candidate_edge__edge_2 = graph.edgesByTypeHeads[type_id_candidate_edge__edge_2], candidate_edge__edge_2 = head_candidate_edge__edge_2.lgspTypeNext;
-				candidate_edge__edge_2 != head_candidate_edge__edge_2;
-				candidate_edge__edge_2 = candidate_edge__edge_2.lgspTypeNext)
+			int type_id_candidate_edge__edge0 = 4;
+			for(GRGEN_LGSP.LGSPEdge head_candidate_edge__edge0 = graph.edgesByTypeHeads[type_id_candidate_edge__edge0], candidate_edge__edge0 = head_candidate_edge__edge0.lgspTypeNext;
+				candidate_edge__edge0 != head_candidate_edge__edge0;
+				candidate_edge__edge0 = candidate_edge__edge0.lgspTypeNext)
 			{
 				// The edge is tried both ways round, so the pattern matches no matter which
 				// direction it points.
-				for(int search_node__node_2=0; search_node__node_2<2;++search_node__node_2)
+				for(int search_node__node0=0; search_node__node0<2;++search_node__node0)
 				{
-					GRGEN_LGSP.LGSPNode candidate__node_2 = search_node__node_2==0 ? candidate_edge__edge_2.lgspSource : candidate_edge__edge_2.lgspTarget;
-					if(candidate__node_2.lgspType.TypeID!=8 && candidate__node_2.lgspType.TypeID!=9) {
+					GRGEN_LGSP.LGSPNode candidate__node0 = search_node__node0==0 ? candidate_edge__edge0.lgspSource : candidate_edge__edge0.lgspTarget;
+					if(candidate__node0.lgspType.TypeID!=8 && candidate__node0.lgspType.TypeID!=9) {
 						continue;
 					}
-					GRGEN_LGSP.LGSPNode candidate__node_0 = candidate__node_2==candidate_edge__edge_2.lgspSource ? candidate_edge__edge_2.lgspTarget : candidate_edge__edge_2.lgspSource;
-					if(candidate__node_0.lgspType.TypeID!=7) {
+					GRGEN_LGSP.LGSPNode candidate_p = candidate__node0==candidate_edge__edge0.lgspSource ? candidate_edge__edge0.lgspTarget : candidate_edge__edge0.lgspSource;
+					if(candidate_p.lgspType.TypeID!=7) {
 						continue;
 					}
 					// Pass 0 walks the incoming ring and pass 1 the outgoing ring, so type 5 edges
 					// match in either direction.
-					for(int search_edge__edge_1=0; search_edge__edge_1<2;++search_edge__edge_1)
+					for(int search_edge_y=0; search_edge_y<2;++search_edge_y)
 					{
-						GRGEN_LGSP.LGSPEdge head_candidate_edge__edge_1 = search_edge__edge_1==0 ? candidate__node_0.lgspInhead : candidate__node_0.lgspOuthead;
-						if(head_candidate_edge__edge_1 != null)
+						GRGEN_LGSP.LGSPEdge head_candidate_edge_y = search_edge_y==0 ? candidate_p.lgspInhead : candidate_p.lgspOuthead;
+						if(head_candidate_edge_y != null)
 						{
-							GRGEN_LGSP.LGSPEdge candidate_edge__edge_1 = head_candidate_edge__edge_1;
+							GRGEN_LGSP.LGSPEdge candidate_edge_y = head_candidate_edge_y;
 							do
 							{
-								if(candidate_edge__edge_1.lgspType.TypeID!=5) {
+								if(candidate_edge_y.lgspType.TypeID!=5) {
 									// Inside a do/while, continue still runs the while condition,
 									// so the ring keeps advancing past a rejected edge and does
 									// not loop forever.
 									continue;
 								}
-								GRGEN_LGSP.LGSPNode candidate__node_1 = candidate__node_0==candidate_edge__edge_1.lgspSource ? candidate_edge__edge_1.lgspTarget : candidate_edge__edge_1.lgspSource;
-								if(candidate__node_1.lgspType.TypeID!=6) {
+								GRGEN_LGSP.LGSPNode candidate_o = candidate_p==candidate_edge_y.lgspSource ? candidate_edge_y.lgspTarget : candidate_edge_y.lgspSource;
+								if(candidate_o.lgspType.TypeID!=6) {
 									continue;
 								}
 								// With north set, only NORTH orientations pass. With north
 								// cleared, only SOUTH ones pass. Any other direction is always
 								// rejected.
-								if( !(((GRGEN_MODEL.IOrientationNode)candidate__node_1).Direction == GRGEN_MODEL.ENUM_Directions.NORTH && var_north) 
-								    && !(((GRGEN_MODEL.IOrientationNode)candidate__node_1).Direction == GRGEN_MODEL.ENUM_Directions.SOUTH && !var_north) 
+								if( !(((GRGEN_MODEL.IOrientationNode)candidate_o).Direction == GRGEN_MODEL.ENUM_Directions.NORTH && var_north) 
+								    && !(((GRGEN_MODEL.IOrientationNode)candidate_o).Direction == GRGEN_MODEL.ENUM_Directions.SOUTH && !var_north) 
 								) {
 									continue;
 								}
@@ -109,12 +109,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									}
 									// Match found; save it
 									Rule_isLoggia.Match_isLoggia match = matches.GetNextUnfilledPosition();
-									match._node_o = candidate__node_1;
-									match._node_p = candidate__node_0;
-									match._node__node0 = candidate__node_2;
+									match._node_o = candidate_o;
+									match._node_p = candidate_p;
+									match._node__node0 = candidate__node0;
 									match._node_s = candidate_s;
-									match._edge_y = candidate_edge__edge_1;
-									match._edge__edge0 = candidate_edge__edge_2;
+									match._edge_y = candidate_edge_y;
+									match._edge__edge0 = candidate_edge__edge0;
 									match._var_north = var_north;
 									matches.PositionWasFilledFixIt();
 									// At the limit, the list heads move to just after the elements
@@ -123,16 +123,16 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									if((maxMatches > 0 && matches.Count >= maxMatches))
 									{
 										graph.MoveHeadAfter(candidate_s);
-										if(search_edge__edge_1==0) candidate__node_0.MoveInHeadAfter(candidate_edge__edge_1);
-										else candidate__node_0.MoveOutHeadAfter(candidate_edge__edge_1);
-										graph.MoveHeadAfter(candidate_edge__edge_2);
+										if(search_edge_y==0) candidate_p.MoveInHeadAfter(candidate_edge_y);
+										else candidate_p.MoveOutHeadAfter(candidate_edge_y);
+										graph.MoveHeadAfter(candidate_edge__edge0);
 										return matches;
 									}
 									continue;
 								}
 								continue;
 							}
-							while( (candidate_edge__edge_1 = search_edge__edge_1==0 ? candidate_edge__edge_1.lgspInNext :  candidate_edge__edge_1.lgspOutNext) != head_candidate_edge__edge_1 );
+							while( (candidate_edge_y = search_edge_y==0 ? candidate_edge_y.lgspInNext :  candidate_edge_y.lgspOutNext) != head_candidate_edge_y );
 						}
 					}
 				}

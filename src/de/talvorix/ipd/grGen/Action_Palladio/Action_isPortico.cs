@@ -44,9 +44,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			matches.Clear();
 			int negLevel = 0;
 			bool var_north = isPortico_var_north;
-			GRGEN_LGSP.LGSPEdge head_edge__edge1 = graph.edgesByTypeHeads[5];
-			GRGEN_LGSP.LGSPEdge cur_edge__edge1 = head_edge__edge1.lgspTypeNext;
-			if(cur_edge__edge1 != head_edge__edge1)
+			GRGEN_LGSP.LGSPEdge head_edge_y = graph.edgesByTypeHeads[5];
+			GRGEN_LGSP.LGSPEdge cur_edge_y = head_edge_y.lgspTypeNext;
+			if(cur_edge_y != head_edge_y)
 			{
 				do
 				{
@@ -54,17 +54,17 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					// keeps the second type-5 edge from reusing the first one and keeps the second
 					// orientation node from reusing o. The old bit is saved here so it can be
 					// restored exactly.
-					uint origflags_edge__edge1 = cur_edge__edge1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
-					cur_edge__edge1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
+					uint origflags_edge_y = cur_edge_y.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+					cur_edge_y.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel;
 					// The edge is taken as undirected, so both ends are tried as p. An edge whose
 					// two ends both fit is tried in each direction.
 					for(int i = 0; i < 2; ++i)
 					{
-						GRGEN_LGSP.LGSPNode node_p = (i == 0) ? cur_edge__edge1.lgspSource : cur_edge__edge1.lgspTarget;
+						GRGEN_LGSP.LGSPNode node_p = (i == 0) ? cur_edge_y.lgspSource : cur_edge_y.lgspTarget;
 						if(node_p.lgspType.TypeID != 7) {
 							continue;
 						}
-						GRGEN_LGSP.LGSPNode node_o = (node_p==cur_edge__edge1.lgspSource) ? cur_edge__edge1.lgspTarget : cur_edge__edge1.lgspSource;
+						GRGEN_LGSP.LGSPNode node_o = (node_p==cur_edge_y.lgspSource) ? cur_edge_y.lgspTarget : cur_edge_y.lgspSource;
 						if(node_o.lgspType.TypeID != 6) {
 							continue;
 						}
@@ -81,69 +81,66 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						}
 						for(int j = 0; j < 2; ++j)
 						{
-							GRGEN_LGSP.LGSPEdge head_edge__edge3 = (j == 0) ? node_p.lgspInhead : node_p.lgspOuthead;
-							if(head_edge__edge3 != null)
+							GRGEN_LGSP.LGSPEdge head_edge__edge1 = (j == 0) ? node_p.lgspInhead : node_p.lgspOuthead;
+							if(head_edge__edge1 != null)
 							{
-								GRGEN_LGSP.LGSPEdge cur_edge__edge3 = head_edge__edge3;
+								GRGEN_LGSP.LGSPEdge cur_edge__edge1 = head_edge__edge1;
 								do
 								{
-									if(cur_edge__edge3.lgspType.TypeID != 5) {
+									if(cur_edge__edge1.lgspType.TypeID != 5) {
 										continue;
 									}
 									// This skips the edge that is already bound as y, so the two
 									// type-5 edges of p are always distinct.
-									if((cur_edge__edge3.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
+									if((cur_edge__edge1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 										continue;
 									}
-									GRGEN_LGSP.LGSPNode node__node2 = (node_p==cur_edge__edge3.lgspSource) ? cur_edge__edge3.lgspTarget : cur_edge__edge3.lgspSource;
-									if(node__node2.lgspType.TypeID != 8 && node__node2.lgspType.TypeID != 9) {
+									GRGEN_LGSP.LGSPNode node__node1 = (node_p==cur_edge__edge1.lgspSource) ? cur_edge__edge1.lgspTarget : cur_edge__edge1.lgspSource;
+									if(node__node1.lgspType.TypeID != 8 && node__node1.lgspType.TypeID != 9) {
 										continue;
 									}
 
 									for(int k = 0; k < 2; ++k)
 									{
-										GRGEN_LGSP.LGSPEdge head_edge__edge2 = (k == 0) ? node_p.lgspInhead : node_p.lgspOuthead;
-										if(head_edge__edge2 != null)
+										GRGEN_LGSP.LGSPEdge head_edge__edge0 = (k == 0) ? node_p.lgspInhead : node_p.lgspOuthead;
+										if(head_edge__edge0 != null)
 										{
-											GRGEN_LGSP.LGSPEdge cur_edge__edge2 = head_edge__edge2;
+											GRGEN_LGSP.LGSPEdge cur_edge__edge0 = head_edge__edge0;
 											do
 											{
-												if(cur_edge__edge2.lgspType.TypeID != 4) {
+												if(cur_edge__edge0.lgspType.TypeID != 4) {
 													continue;
 												}
-												GRGEN_LGSP.LGSPNode node__node1 = (node_p==cur_edge__edge2.lgspSource) ? cur_edge__edge2.lgspTarget : cur_edge__edge2.lgspSource;
-												if(node__node1.lgspType.TypeID != 6) {
+												GRGEN_LGSP.LGSPNode node__node0 = (node_p==cur_edge__edge0.lgspSource) ? cur_edge__edge0.lgspTarget : cur_edge__edge0.lgspSource;
+												if(node__node0.lgspType.TypeID != 6) {
 													continue;
 												}
 												// This rejects the orientation node already bound as
 												// o. The two orientation nodes joined to p must be
 												// different nodes.
-												if((node__node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
+												if((node__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
 													continue;
 												}
 
-												GRGEN_LGSP.LGSPNode head_node__node5 = graph.nodesByTypeHeads[1];
-												for(GRGEN_LGSP.LGSPNode cur_node__node5 = head_node__node5.lgspTypeNext; cur_node__node5 != head_node__node5; cur_node__node5 = cur_node__node5.lgspTypeNext)
+												GRGEN_LGSP.LGSPNode head_node_s = graph.nodesByTypeHeads[1];
+												for(GRGEN_LGSP.LGSPNode cur_node_s = head_node_s.lgspTypeNext; cur_node_s != head_node_s; cur_node_s = cur_node_s.lgspTypeNext)
 												{
 													// Every status node in EXTENSIONS yields its own
 													// match. With two such nodes, each placement is
 													// reported twice.
-													if(((GRGEN_MODEL.IStatusNode)cur_node__node5).State != GRGEN_MODEL.ENUM_States.EXTENSIONS) {
+													if(((GRGEN_MODEL.IStatusNode)cur_node_s).State != GRGEN_MODEL.ENUM_States.EXTENSIONS) {
 														continue;
 													}
 
 													Rule_isPortico.Match_isPortico match = matches.GetNextUnfilledPosition();
 													match._node_o = node_o;
 													match._node_p = node_p;
-													// The match slots are numbered differently from the
-													// search variables: node1 is stored as node0, edge3
-													// as edge1, and so on.
-													match._node__node0 = node__node1;
-													match._node__node1 = node__node2;
-													match._node_s = cur_node__node5;
-													match._edge_y = cur_edge__edge1;
-													match._edge__edge0 = cur_edge__edge2;
-													match._edge__edge1 = cur_edge__edge3;
+													match._node__node0 = node__node0;
+													match._node__node1 = node__node1;
+													match._node_s = cur_node_s;
+													match._edge_y = cur_edge_y;
+													match._edge__edge0 = cur_edge__edge0;
+													match._edge__edge1 = cur_edge__edge1;
 													match._var_north = var_north;
 													matches.PositionWasFilledFixIt();
 													// On reaching the limit, the graph and p's edge
@@ -154,33 +151,33 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													// leftover flags.
 													if(maxMatches > 0 && matches.Count >= maxMatches)
 													{
-														graph.MoveHeadAfter(cur_node__node5);
+														graph.MoveHeadAfter(cur_node_s);
 														if(k == 0)
-															node_p.MoveInHeadAfter(cur_edge__edge2);
+															node_p.MoveInHeadAfter(cur_edge__edge0);
 														else
-															node_p.MoveOutHeadAfter(cur_edge__edge2);
+															node_p.MoveOutHeadAfter(cur_edge__edge0);
 														if(j == 0)
-															node_p.MoveInHeadAfter(cur_edge__edge3);
+															node_p.MoveInHeadAfter(cur_edge__edge1);
 														else
-															node_p.MoveOutHeadAfter(cur_edge__edge3);
-														graph.MoveHeadAfter(cur_edge__edge1);
+															node_p.MoveOutHeadAfter(cur_edge__edge1);
+														graph.MoveHeadAfter(cur_edge_y);
 														node_o.lgspFlags = node_o.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | _flags_node_o;
-														cur_edge__edge1.lgspFlags = cur_edge__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | origflags_edge__edge1;
+														cur_edge_y.lgspFlags = cur_edge_y.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | origflags_edge_y;
 														return matches;
 													}
 												}
-											}while((k==0) ? (cur_edge__edge2 = cur_edge__edge2.lgspInNext) != head_edge__edge2 : (cur_edge__edge2 = cur_edge__edge2.lgspOutNext) != head_edge__edge2 );
+											}while((k==0) ? (cur_edge__edge0 = cur_edge__edge0.lgspInNext) != head_edge__edge0 : (cur_edge__edge0 = cur_edge__edge0.lgspOutNext) != head_edge__edge0 );
 										}
 									}
-								} while((j==0) ? (cur_edge__edge3 = cur_edge__edge3.lgspInNext) != head_edge__edge3 : (cur_edge__edge3 = cur_edge__edge3.lgspOutNext) != head_edge__edge3 );
+								} while((j==0) ? (cur_edge__edge1 = cur_edge__edge1.lgspInNext) != head_edge__edge1 : (cur_edge__edge1 = cur_edge__edge1.lgspOutNext) != head_edge__edge1 );
 							}
 						}
 						// The mark on o has to be cleared on every exit path. Otherwise a later
 						// candidate would wrongly see o as already taken.
 						node_o.lgspFlags = node_o.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | _flags_node_o;
 					}
-					cur_edge__edge1.lgspFlags = cur_edge__edge1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | origflags_edge__edge1;
-				} while((cur_edge__edge1 = cur_edge__edge1.lgspTypeNext) != head_edge__edge1);
+					cur_edge_y.lgspFlags = cur_edge_y.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | origflags_edge_y;
+				} while((cur_edge_y = cur_edge_y.lgspTypeNext) != head_edge_y);
 			}
 			return matches;
 		}

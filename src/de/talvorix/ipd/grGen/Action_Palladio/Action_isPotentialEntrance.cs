@@ -60,19 +60,19 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						if((((GRGEN_MODEL.IOrientationNode)node_o).Direction == GRGEN_MODEL.ENUM_Directions.NORTH) && (var_north)
 							|| (((GRGEN_MODEL.IOrientationNode)node_o).Direction == GRGEN_MODEL.ENUM_Directions.SOUTH) && !(var_north))
 						{
-							GRGEN_LGSP.LGSPNode head_node__node1 = graph.nodesByTypeHeads[1];
+							GRGEN_LGSP.LGSPNode head_node_s = graph.nodesByTypeHeads[1];
 							// Each status node in EXTENSIONS adds its own match for the same edge,
 							// so several such nodes multiply the results.
-							for(GRGEN_LGSP.LGSPNode cur_node__node1 = head_node__node1.lgspTypeNext; cur_node__node1 != head_node__node1; cur_node__node1 = cur_node__node1.lgspTypeNext)
+							for(GRGEN_LGSP.LGSPNode cur_node_s = head_node_s.lgspTypeNext; cur_node_s != head_node_s; cur_node_s = cur_node_s.lgspTypeNext)
 							{
-								if(((GRGEN_MODEL.IStatusNode)cur_node__node1).State != GRGEN_MODEL.ENUM_States.EXTENSIONS) {
+								if(((GRGEN_MODEL.IStatusNode)cur_node_s).State != GRGEN_MODEL.ENUM_States.EXTENSIONS) {
 									continue;
 								}
 
 								Rule_isPotentialEntrance.Match_isPotentialEntrance match = matches.GetNextUnfilledPosition();
 								match._node_o = node_o;
 								match._node__node0 = node_n;
-								match._node_s = cur_node__node1;
+								match._node_s = cur_node_s;
 								match._edge__edge0 = cur_edge__edge0;
 								match._var_north = var_north;
 								matches.PositionWasFilledFixIt();
@@ -81,7 +81,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								// sets no flags, so there is nothing to restore.
 								if(maxMatches > 0 && matches.Count >= maxMatches)
 								{
-									graph.MoveHeadAfter(cur_node__node1);
+									graph.MoveHeadAfter(cur_node_s);
 									graph.MoveHeadAfter(cur_edge__edge0);
 									return matches;
 								}

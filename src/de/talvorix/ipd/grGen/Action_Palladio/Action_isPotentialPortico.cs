@@ -40,73 +40,73 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			// Keeps the flag bit at IS_MATCHED for the outermost matcher. The bit marks graph elements
 			// already bound in this search.
 			int isoSpace = 0;
-			uint flagmask__candidate_edge__edge_2 = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+			uint flagmask__candidate_edge__edge0 = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 
 			bool var_north = (bool)(isPotentialPortico_var_north);
-			int type_id_candidate_edge__edge_2 = 5;
-			for(GRGEN_LGSP.LGSPEdge head_candidate_edge__edge_2 = graph.edgesByTypeHeads[type_id_candidate_edge__edge_2], candidate_edge__edge_2 = head_candidate_edge__edge_2.lgspTypeNext;
-				candidate_edge__edge_2 != head_candidate_edge__edge_2;
-				candidate_edge__edge_2 = candidate_edge__edge_2.lgspTypeNext)
+			int type_id_candidate_edge__edge0 = 5;
+			for(GRGEN_LGSP.LGSPEdge head_candidate_edge__edge0 = graph.edgesByTypeHeads[type_id_candidate_edge__edge0], candidate_edge__edge0 = head_candidate_edge__edge0.lgspTypeNext;
+				candidate_edge__edge0 != head_candidate_edge__edge0;
+				candidate_edge__edge0 = candidate_edge__edge0.lgspTypeNext)
 			{
 				// Saves the old state of the flag bit before setting it, so it can be restored
 				// exactly and not just cleared.
-				uint prev__candidate_edge__edge_2 = candidate_edge__edge_2.lgspFlags & flagmask__candidate_edge__edge_2;
-				candidate_edge__edge_2.lgspFlags |= flagmask__candidate_edge__edge_2;
+				uint prev__candidate_edge__edge0 = candidate_edge__edge0.lgspFlags & flagmask__candidate_edge__edge0;
+				candidate_edge__edge0.lgspFlags |= flagmask__candidate_edge__edge0;
 				// The edge is tried both ways round. The type 9 end becomes the pattern's first
 				// node.
-				for(int search_node__node_2=0; search_node__node_2<2;++search_node__node_2)
+				for(int search_node__node0=0; search_node__node0<2;++search_node__node0)
 				{
-					GRGEN_LGSP.LGSPNode candidate__node_2 = search_node__node_2==0 ? candidate_edge__edge_2.lgspSource : candidate_edge__edge_2.lgspTarget;
-					if(candidate__node_2.lgspType.TypeID!=9) {
+					GRGEN_LGSP.LGSPNode candidate__node0 = search_node__node0==0 ? candidate_edge__edge0.lgspSource : candidate_edge__edge0.lgspTarget;
+					if(candidate__node0.lgspType.TypeID!=9) {
 						continue;
 					}
 					// This uses the same bit value as the edge mask. That is fine, because nodes
 					// and edges carry separate flag fields.
-					uint flagmask__node_2 = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-					uint prev__candidate__node_2 = candidate__node_2.lgspFlags & flagmask__node_2;
-					candidate__node_2.lgspFlags |= flagmask__node_2;
-					GRGEN_LGSP.LGSPNode candidate__node_0 = candidate__node_2==candidate_edge__edge_2.lgspSource ? candidate_edge__edge_2.lgspTarget : candidate_edge__edge_2.lgspSource;
-					if(candidate__node_0.lgspType.TypeID!=6) {
+					uint flagmask__node0 = (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+					uint prev__candidate__node0 = candidate__node0.lgspFlags & flagmask__node0;
+					candidate__node0.lgspFlags |= flagmask__node0;
+					GRGEN_LGSP.LGSPNode candidate_o = candidate__node0==candidate_edge__edge0.lgspSource ? candidate_edge__edge0.lgspTarget : candidate_edge__edge0.lgspSource;
+					if(candidate_o.lgspType.TypeID!=6) {
 						// The flag must be restored on every exit path of this node. If it were
 						// left set, this node could never be bound again in later searches.
-						candidate__node_2.lgspFlags = candidate__node_2.lgspFlags & ~flagmask__node_2 | prev__candidate__node_2;
+						candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~flagmask__node0 | prev__candidate__node0;
 						continue;
 					}
 					// Here the orientation test is on the node joined by the first edge. With
 					// north set, only NORTH passes. With north cleared, only SOUTH passes.
-					if( !(((GRGEN_MODEL.IOrientationNode)candidate__node_0).Direction == GRGEN_MODEL.ENUM_Directions.NORTH && var_north) 
-					    && !(((GRGEN_MODEL.IOrientationNode)candidate__node_0).Direction == GRGEN_MODEL.ENUM_Directions.SOUTH && !var_north) 
+					if( !(((GRGEN_MODEL.IOrientationNode)candidate_o).Direction == GRGEN_MODEL.ENUM_Directions.NORTH && var_north) 
+					    && !(((GRGEN_MODEL.IOrientationNode)candidate_o).Direction == GRGEN_MODEL.ENUM_Directions.SOUTH && !var_north) 
 					) {
-						candidate__node_2.lgspFlags = candidate__node_2.lgspFlags & ~flagmask__node_2 | prev__candidate__node_2;
+						candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~flagmask__node0 | prev__candidate__node0;
 						continue;
 					}
-					for(int search_edge__edge_1=0; search_edge__edge_1<2;++search_edge__edge_1)
+					for(int search_edge__edge1=0; search_edge__edge1<2;++search_edge__edge1)
 					{
-						GRGEN_LGSP.LGSPEdge head_candidate_edge__edge_1 = search_edge__edge_1==0 ? candidate__node_0.lgspInhead : candidate__node_0.lgspOuthead;
-						if(head_candidate_edge__edge_1 != null)
+						GRGEN_LGSP.LGSPEdge head_candidate_edge__edge1 = search_edge__edge1==0 ? candidate_o.lgspInhead : candidate_o.lgspOuthead;
+						if(head_candidate_edge__edge1 != null)
 						{
-							GRGEN_LGSP.LGSPEdge candidate_edge__edge_1 = head_candidate_edge__edge_1;
+							GRGEN_LGSP.LGSPEdge candidate_edge__edge1 = head_candidate_edge__edge1;
 							do
 							{
 								// Inside a do/while, continue still advances the ring through the
 								// while condition.
-								if(candidate_edge__edge_1.lgspType.TypeID!=5) {
+								if(candidate_edge__edge1.lgspType.TypeID!=5) {
 									continue;
 								}
 								// This rejects the edge already bound as the first edge, so both
 								// pattern edges are always different edges, even though both are
 								// type 5.
-								if((candidate_edge__edge_1.lgspFlags & flagmask__candidate_edge__edge_2) != 0) {
+								if((candidate_edge__edge1.lgspFlags & flagmask__candidate_edge__edge0) != 0) {
 									continue;
 								}
-								GRGEN_LGSP.LGSPNode candidate__node_1 = candidate__node_0==candidate_edge__edge_1.lgspSource ? candidate_edge__edge_1.lgspTarget : candidate_edge__edge_1.lgspSource;
-								if(candidate__node_1.lgspType.TypeID!=8 && candidate__node_1.lgspType.TypeID!=9) {
+								GRGEN_LGSP.LGSPNode candidate__node1 = candidate_o==candidate_edge__edge1.lgspSource ? candidate_edge__edge1.lgspTarget : candidate_edge__edge1.lgspSource;
+								if(candidate__node1.lgspType.TypeID!=8 && candidate__node1.lgspType.TypeID!=9) {
 									continue;
 								}
 								// This rejects the node already bound first, so the two end nodes
 								// are always different. A type 9 node could otherwise satisfy
 								// both.
-								if((candidate__node_1.lgspFlags & flagmask__node_2) != 0) {
+								if((candidate__node1.lgspFlags & flagmask__node0) != 0) {
 									continue;
 								}
 								int type_id_candidate_s = 1;
@@ -121,12 +121,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									}
 									// Match found; save it
 									Rule_isPotentialPortico.Match_isPotentialPortico match = matches.GetNextUnfilledPosition();
-									match._node_o = candidate__node_0;
-									match._node__node0 = candidate__node_2;
-									match._node__node1 = candidate__node_1;
+									match._node_o = candidate_o;
+									match._node__node0 = candidate__node0;
+									match._node__node1 = candidate__node1;
 									match._node_s = candidate_s;
-									match._edge__edge0 = candidate_edge__edge_2;
-									match._edge__edge1 = candidate_edge__edge_1;
+									match._edge__edge0 = candidate_edge__edge0;
+									match._edge__edge1 = candidate_edge__edge1;
 									match._var_north = var_north;
 									matches.PositionWasFilledFixIt();
 									// On an early return, the heads move so the next search
@@ -136,27 +136,27 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									if((maxMatches > 0 && matches.Count >= maxMatches))
 									{
 										graph.MoveHeadAfter(candidate_s);
-										if(search_edge__edge_1==0) candidate__node_0.MoveInHeadAfter(candidate_edge__edge_1);
-										else candidate__node_0.MoveOutHeadAfter(candidate_edge__edge_1);
-										graph.MoveHeadAfter(candidate_edge__edge_2);
+										if(search_edge__edge1==0) candidate_o.MoveInHeadAfter(candidate_edge__edge1);
+										else candidate_o.MoveOutHeadAfter(candidate_edge__edge1);
+										graph.MoveHeadAfter(candidate_edge__edge0);
 										// Restores in reverse order of setting: first the inner
 										// node, then the outer edge.
-										candidate__node_2.lgspFlags = candidate__node_2.lgspFlags & ~flagmask__node_2 | prev__candidate__node_2;
-										candidate_edge__edge_2.lgspFlags = candidate_edge__edge_2.lgspFlags & ~flagmask__candidate_edge__edge_2 | prev__candidate_edge__edge_2;
+										candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~flagmask__node0 | prev__candidate__node0;
+										candidate_edge__edge0.lgspFlags = candidate_edge__edge0.lgspFlags & ~flagmask__candidate_edge__edge0 | prev__candidate_edge__edge0;
 										return matches;
 									}
 									continue;
 								}
 								continue;
 							}
-							while( (candidate_edge__edge_1 = search_edge__edge_1==0 ? candidate_edge__edge_1.lgspInNext :  candidate_edge__edge_1.lgspOutNext) != head_candidate_edge__edge_1 );
+							while( (candidate_edge__edge1 = search_edge__edge1==0 ? candidate_edge__edge1.lgspInNext :  candidate_edge__edge1.lgspOutNext) != head_candidate_edge__edge1 );
 						}
 					}
 					// This restores the node flag once the search under this node is finished.
-					candidate__node_2.lgspFlags = candidate__node_2.lgspFlags & ~flagmask__node_2 | prev__candidate__node_2;
+					candidate__node0.lgspFlags = candidate__node0.lgspFlags & ~flagmask__node0 | prev__candidate__node0;
 				}
 				// This restores the edge flag after both orientations of the edge have been tried.
-				candidate_edge__edge_2.lgspFlags = candidate_edge__edge_2.lgspFlags & ~flagmask__candidate_edge__edge_2 | prev__candidate_edge__edge_2;
+				candidate_edge__edge0.lgspFlags = candidate_edge__edge0.lgspFlags & ~flagmask__candidate_edge__edge0 | prev__candidate_edge__edge0;
 			}
 			// If nothing matches, this returns an empty list. Every flag set during the search has
 			// been restored by this point.

@@ -45,36 +45,36 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			{
 				int edgeStartType = (int) 4;
 				GRGEN_LGSP.LGSPEdge edgeHead = graph.edgesByTypeHeads[edgeStartType];
-				for(GRGEN_LGSP.LGSPEdge edge = edgeHead.lgspTypeNext; edge!=edgeHead; edge=edge.lgspTypeNext)
+				for(GRGEN_LGSP.LGSPEdge edge__edge0 = edgeHead.lgspTypeNext; edge__edge0!=edgeHead; edge__edge0=edge__edge0.lgspTypeNext)
 				{
-				GRGEN_LGSP.LGSPNode source = edge.lgspSource;
-				GRGEN_LGSP.LGSPNode target = edge.lgspTarget;
-				// An undirected pattern edge is tried with node_self at both ends, so one graph
+				GRGEN_LGSP.LGSPNode source = edge__edge0.lgspSource;
+				GRGEN_LGSP.LGSPNode target = edge__edge0.lgspTarget;
+				// An undirected pattern edge is tried with node__node0 at both ends, so one graph
 				// edge can yield two matches with the roles swapped.
 				for(int sourceTarget = 0;sourceTarget < 2; ++sourceTarget)
 				{
-					GRGEN_LGSP.LGSPNode node_self = sourceTarget == 0 ? source : target;
-					if((node_self.lgspType.TypeID==8||node_self.lgspType.TypeID==9))
+					GRGEN_LGSP.LGSPNode node__node0 = sourceTarget == 0 ? source : target;
+					if((node__node0.lgspType.TypeID==8||node__node0.lgspType.TypeID==9))
 					{
-						// The IS_MATCHED << negLevel bit marks node_self as already bound in this match
-						// attempt; the old bit is saved in contained_edge so every exit path can
+						// The IS_MATCHED << negLevel bit marks node__node0 as already bound in this match
+						// attempt; the old bit is saved in prev__node__node0 so every exit path can
 						// restore it exactly, including when the node was already marked by an
 						// outer search.
-						uint contained_edge = node_self.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
-						node_self.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
-						GRGEN_LGSP.LGSPNode node_n1 = node_self==edge.lgspSource ? edge.lgspTarget : edge.lgspSource;
+						uint prev__node__node0 = node__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+						node__node0.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+						GRGEN_LGSP.LGSPNode node_n1 = node__node0==edge__edge0.lgspSource ? edge__edge0.lgspTarget : edge__edge0.lgspSource;
 						if(node_n1.lgspType.TypeID!=9) { // dynamic type check
-							// Every early exit must restore node_self's flag to its saved value,
+							// Every early exit must restore node__node0's flag to its saved value,
 							// or later searches would see a stale mark and wrongly reject the node
 							// as already bound.
-							node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
+							node__node0.lgspFlags = (node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__node__node0;
 							continue;
 						}
-						// node_n1 must be a different node from node_self; if it carries the same
-						// mark bit it is node_self itself (a loop edge), so the candidate is
+						// node_n1 must be a different node from node__node0; if it carries the same
+						// mark bit it is node__node0 itself (a loop edge), so the candidate is
 						// dropped.
 						if((node_n1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0){
-							node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
+							node__node0.lgspFlags = (node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__node__node0;
 							continue;
 						}
 						// Pass 0 walks node_n1's incoming edges and pass 1 its outgoing edges,
@@ -82,20 +82,20 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						for(int directionRunCounter = 0; directionRunCounter < 2; ++directionRunCounter)
 						{
 							// Extend IncomingOrOutgoing node_o from node_n1
-							GRGEN_LGSP.LGSPEdge head_candidate_edge__edge1 = directionRunCounter==0 ? node_n1.lgspInhead : node_n1.lgspOuthead;
-							if(head_candidate_edge__edge1 != null)
+							GRGEN_LGSP.LGSPEdge head_candidate_edge_y = directionRunCounter==0 ? node_n1.lgspInhead : node_n1.lgspOuthead;
+							if(head_candidate_edge_y != null)
 							{	
 								GRGEN_LGSP.LGSPEdge 
-									candidate_edge__edge1 = head_candidate_edge__edge1;
+									candidate_edge_y = head_candidate_edge_y;
 								do
 								{
-									if(candidate_edge__edge1.lgspType.TypeID!=5) { // dynamic type check
+									if(candidate_edge_y.lgspType.TypeID!=5) { // dynamic type check
 										// In a do-while, continue jumps to the loop condition, so
 										// the walk still advances to the next edge in the ring
 										// before testing.
 										continue;
 									}
-									GRGEN_LGSP.LGSPNode node_o = node_n1==candidate_edge__edge1.lgspSource ? candidate_edge__edge1.lgspTarget : candidate_edge__edge1.lgspSource;
+									GRGEN_LGSP.LGSPNode node_o = node_n1==candidate_edge_y.lgspSource ? candidate_edge_y.lgspTarget : candidate_edge_y.lgspSource;
 									if(node_o.lgspType.TypeID!=6) { // dynamic type check
 										continue;
 									}
@@ -106,22 +106,22 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									{
 										int nodeStartType = (int) 1;
 										GRGEN_LGSP.LGSPNode nodeHead = graph.nodesByTypeHeads[nodeStartType];
-										for(GRGEN_LGSP.LGSPNode node = nodeHead.lgspTypeNext; node!=nodeHead; node=node.lgspTypeNext)
+										for(GRGEN_LGSP.LGSPNode node_s = nodeHead.lgspTypeNext; node_s!=nodeHead; node_s=node_s.lgspTypeNext)
 										{
 										// node_s is not connected to the other elements, so every
 										// state node in the EXTENSIONS state multiplies the
 										// matches: for example, 3 such nodes and 2 edge matches
 										// give 6 matches.
-										if( !(((GRGEN_MODEL.IStatusNode)(node)).@State == GRGEN_MODEL.ENUM_States.@EXTENSIONS)) continue;
+										if( !(((GRGEN_MODEL.IStatusNode)(node_s)).@State == GRGEN_MODEL.ENUM_States.@EXTENSIONS)) continue;
 										// Store match
 										{
 											Rule_makeIntoLoggia.Match_makeIntoLoggia patternpath_match = matches.GetNextUnfilledPosition();
 											patternpath_match._node_o = node_o;
 											patternpath_match._node_n1 = node_n1;
-											patternpath_match._node__node0 = node_self;
-											patternpath_match._node_s = node;
-											patternpath_match._edge_y = candidate_edge__edge1;
-											patternpath_match._edge__edge0 = edge;
+											patternpath_match._node__node0 = node__node0;
+											patternpath_match._node_s = node_s;
+											patternpath_match._edge_y = candidate_edge_y;
+											patternpath_match._edge__edge0 = edge__edge0;
 											patternpath_match._var_north = var_north;
 											matches.PositionWasFilledFixIt();
 											// A maxMatches of zero or less means no limit; only a
@@ -133,22 +133,22 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												// starts where this one stopped instead of finding
 												// the same match first again. The flag is restored
 												// last, as on every other exit.
-												graph.MoveHeadAfter(node);
+												graph.MoveHeadAfter(node_s);
 												if(directionRunCounter == 0) 
-												{ node_n1.MoveInHeadAfter(candidate_edge__edge1); }
+												{ node_n1.MoveInHeadAfter(candidate_edge_y); }
 												else 
-												{ node_n1.MoveOutHeadAfter(candidate_edge__edge1); }
-												graph.MoveHeadAfter(edge);
-												node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
+												{ node_n1.MoveOutHeadAfter(candidate_edge_y); }
+												graph.MoveHeadAfter(edge__edge0);
+												node__node0.lgspFlags = (node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__node__node0;
 												return matches;
 											}
 										}
 										}
 									}
-								} while( directionRunCounter==0 ? (candidate_edge__edge1 = candidate_edge__edge1.lgspInNext) != head_candidate_edge__edge1 : (candidate_edge__edge1 = candidate_edge__edge1.lgspOutNext) != head_candidate_edge__edge1 );
+								} while( directionRunCounter==0 ? (candidate_edge_y = candidate_edge_y.lgspInNext) != head_candidate_edge_y : (candidate_edge_y = candidate_edge_y.lgspOutNext) != head_candidate_edge_y );
 							}
 						}
-						node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
+						node__node0.lgspFlags = (node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__node__node0;
 					}
 				}
 				}
@@ -336,7 +336,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 	}
 
 	/// <summary>
-	/// Same search as makeIntoLoggia: an edge of type 4 between node_self and node_n1, an edge of
+	/// Same search as makeIntoLoggia: an edge of type 4 between node__node0 and node_n1, an edge of
 	/// type 5 from node_n1 to a node_o on the requested side, and any state node in the EXTENSIONS
 	/// state. Only the rule whose Modify is called differs.
 	/// </summary>
@@ -371,44 +371,44 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			{
 				int edgeStartType = (int) 4;
 				GRGEN_LGSP.LGSPEdge edgeHead = graph.edgesByTypeHeads[edgeStartType];
-				for(GRGEN_LGSP.LGSPEdge edge = edgeHead.lgspTypeNext; edge!=edgeHead; edge=edge.lgspTypeNext)
+				for(GRGEN_LGSP.LGSPEdge edge__edge0 = edgeHead.lgspTypeNext; edge__edge0!=edgeHead; edge__edge0=edge__edge0.lgspTypeNext)
 				{
-				GRGEN_LGSP.LGSPNode source = edge.lgspSource;
-				GRGEN_LGSP.LGSPNode target = edge.lgspTarget;
+				GRGEN_LGSP.LGSPNode source = edge__edge0.lgspSource;
+				GRGEN_LGSP.LGSPNode target = edge__edge0.lgspTarget;
 				for(int sourceTarget = 0;sourceTarget < 2; ++sourceTarget)
 				{
-					GRGEN_LGSP.LGSPNode node_self = sourceTarget == 0 ? source : target;
-					if((node_self.lgspType.TypeID==8||node_self.lgspType.TypeID==9))
+					GRGEN_LGSP.LGSPNode node__node0 = sourceTarget == 0 ? source : target;
+					if((node__node0.lgspType.TypeID==8||node__node0.lgspType.TypeID==9))
 					{
 						// The mark bit is saved and set just as in makeIntoLoggia; every exit
-						// below must restore it from contained_edge.
-						uint contained_edge = node_self.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
-						node_self.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
-						GRGEN_LGSP.LGSPNode node_n1 = node_self==edge.lgspSource ? edge.lgspTarget : edge.lgspSource;
+						// below must restore it from prev__node__node0.
+						uint prev__node__node0 = node__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+						node__node0.lgspFlags |= ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+						GRGEN_LGSP.LGSPNode node_n1 = node__node0==edge__edge0.lgspSource ? edge__edge0.lgspTarget : edge__edge0.lgspSource;
 						if(node_n1.lgspType.TypeID!=9) { // dynamic type check
-							node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
+							node__node0.lgspFlags = (node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__node__node0;
 							continue;
 						}
-						// Rejects the candidate when node_n1 is node_self itself, reached through
+						// Rejects the candidate when node_n1 is node__node0 itself, reached through
 						// a loop edge.
 						if((node_n1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0){
-							node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
+							node__node0.lgspFlags = (node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__node__node0;
 							continue;
 						}
 						for(int directionRunCounter = 0; directionRunCounter < 2; ++directionRunCounter)
 						{
 							// Extend IncomingOrOutgoing node_o from node_n1
-							GRGEN_LGSP.LGSPEdge head_candidate_edge__edge1 = directionRunCounter==0 ? node_n1.lgspInhead : node_n1.lgspOuthead;
-							if(head_candidate_edge__edge1 != null)
+							GRGEN_LGSP.LGSPEdge head_candidate_edge_y = directionRunCounter==0 ? node_n1.lgspInhead : node_n1.lgspOuthead;
+							if(head_candidate_edge_y != null)
 							{	
 								GRGEN_LGSP.LGSPEdge 
-									candidate_edge__edge1 = head_candidate_edge__edge1;
+									candidate_edge_y = head_candidate_edge_y;
 								do
 								{
-									if(candidate_edge__edge1.lgspType.TypeID!=5) { // dynamic type check
+									if(candidate_edge_y.lgspType.TypeID!=5) { // dynamic type check
 										continue;
 									}
-									GRGEN_LGSP.LGSPNode node_o = node_n1==candidate_edge__edge1.lgspSource ? candidate_edge__edge1.lgspTarget : candidate_edge__edge1.lgspSource;
+									GRGEN_LGSP.LGSPNode node_o = node_n1==candidate_edge_y.lgspSource ? candidate_edge_y.lgspTarget : candidate_edge_y.lgspSource;
 									if(node_o.lgspType.TypeID!=6) { // dynamic type check
 										continue;
 									}
@@ -419,20 +419,20 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									{
 										int nodeStartType = (int) 1;
 										GRGEN_LGSP.LGSPNode nodeHead = graph.nodesByTypeHeads[nodeStartType];
-										for(GRGEN_LGSP.LGSPNode node = nodeHead.lgspTypeNext; node!=nodeHead; node=node.lgspTypeNext)
+										for(GRGEN_LGSP.LGSPNode node_s = nodeHead.lgspTypeNext; node_s!=nodeHead; node_s=node_s.lgspTypeNext)
 										{
 										// This unconnected state node multiplies the matches in
 										// the same way as in makeIntoLoggia.
-										if( !(((GRGEN_MODEL.IStatusNode)(node)).@State == GRGEN_MODEL.ENUM_States.@EXTENSIONS)) continue;
+										if( !(((GRGEN_MODEL.IStatusNode)(node_s)).@State == GRGEN_MODEL.ENUM_States.@EXTENSIONS)) continue;
 										// Store match
 										{
 											Rule_isPotentialLoggia.Match_isPotentialLoggia patternpath_match = matches.GetNextUnfilledPosition();
 											patternpath_match._node_o = node_o;
 											patternpath_match._node_n1 = node_n1;
-											patternpath_match._node__node0 = node_self;
-											patternpath_match._node_s = node;
-											patternpath_match._edge_y = candidate_edge__edge1;
-											patternpath_match._edge__edge0 = edge;
+											patternpath_match._node__node0 = node__node0;
+											patternpath_match._node_s = node_s;
+											patternpath_match._edge_y = candidate_edge_y;
+											patternpath_match._edge__edge0 = edge__edge0;
 											patternpath_match._var_north = var_north;
 											matches.PositionWasFilledFixIt();
 											if(maxMatches > 0 && matches.Count >= maxMatches)
@@ -440,22 +440,22 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												// On the early stop, the list heads are moved past
 												// the elements used, so repeated single-match
 												// searches continue from this point.
-												graph.MoveHeadAfter(node);
+												graph.MoveHeadAfter(node_s);
 												if(directionRunCounter == 0) 
-												{ node_n1.MoveInHeadAfter(candidate_edge__edge1); }
+												{ node_n1.MoveInHeadAfter(candidate_edge_y); }
 												else 
-												{ node_n1.MoveOutHeadAfter(candidate_edge__edge1); }
-												graph.MoveHeadAfter(edge);
-												node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
+												{ node_n1.MoveOutHeadAfter(candidate_edge_y); }
+												graph.MoveHeadAfter(edge__edge0);
+												node__node0.lgspFlags = (node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__node__node0;
 												return matches;
 											}
 										}
 										}
 									}
-								} while( directionRunCounter==0 ? (candidate_edge__edge1 = candidate_edge__edge1.lgspInNext) != head_candidate_edge__edge1 : (candidate_edge__edge1 = candidate_edge__edge1.lgspOutNext) != head_candidate_edge__edge1 );
+								} while( directionRunCounter==0 ? (candidate_edge_y = candidate_edge_y.lgspInNext) != head_candidate_edge_y : (candidate_edge_y = candidate_edge_y.lgspOutNext) != head_candidate_edge_y );
 							}
 						}
-						node_self.lgspFlags = (node_self.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | contained_edge;
+						node__node0.lgspFlags = (node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) | prev__node__node0;
 					}
 				}
 				}

@@ -52,26 +52,26 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			bool var_north = missingExternalTrio_var_north;
 			// Walks the ring list of all YDirectionEdge instances. The head is a sentinel, so the
 			// walk starts at head.lgspTypeNext and stops when it returns to the head.
-			int type_id_candidate_edge_i = 5 /*YDirectionEdge*/;
-			for(GRGEN_LGSP.LGSPEdge head_candidate_edge_i = graph.edgesByTypeHeads[type_id_candidate_edge_i], candidate_edge_i = head_candidate_edge_i.lgspTypeNext; candidate_edge_i != head_candidate_edge_i; candidate_edge_i = candidate_edge_i.lgspTypeNext)
+			int type_id_candidate_edge_ey = 5 /*YDirectionEdge*/;
+			for(GRGEN_LGSP.LGSPEdge head_candidate_edge_ey = graph.edgesByTypeHeads[type_id_candidate_edge_ey], candidate_edge_ey = head_candidate_edge_ey.lgspTypeNext; candidate_edge_ey != head_candidate_edge_ey; candidate_edge_ey = candidate_edge_ey.lgspTypeNext)
 			{
 				// Only a wall with no door and no window on axis 0 can start a match.
-				if((((GRGEN_MODEL.IYDirectionEdge)candidate_edge_i).Wall && !((GRGEN_MODEL.IYDirectionEdge)candidate_edge_i).Door && !((GRGEN_MODEL.IYDirectionEdge)candidate_edge_i).Window && ((GRGEN_MODEL.IYDirectionEdge)candidate_edge_i).AxisID == 0))
+				if((((GRGEN_MODEL.IYDirectionEdge)candidate_edge_ey).Wall && !((GRGEN_MODEL.IYDirectionEdge)candidate_edge_ey).Door && !((GRGEN_MODEL.IYDirectionEdge)candidate_edge_ey).Window && ((GRGEN_MODEL.IYDirectionEdge)candidate_edge_ey).AxisID == 0))
 				{
 					// Edges are matched undirected, so each edge is tried twice: once with its
-					// source as _node0 and once with its target.
-					for(int tside_edge_i = 0; tside_edge_i < 2; ++tside_edge_i)
+					// source as _node1 and once with its target.
+					for(int tside_edge_ey = 0; tside_edge_ey < 2; ++tside_edge_ey)
 					{
-						GRGEN_LGSP.LGSPNode candidate_node__node0 = tside_edge_i == 0 ? candidate_edge_i.lgspSource : candidate_edge_i.lgspTarget;
-						if((candidate_node__node0.lgspType.TypeID==8 || candidate_node__node0.lgspType.TypeID==9))
+						GRGEN_LGSP.LGSPNode candidate_node__node1 = tside_edge_ey == 0 ? candidate_edge_ey.lgspSource : candidate_edge_ey.lgspTarget;
+						if((candidate_node__node1.lgspType.TypeID==8 || candidate_node__node1.lgspType.TypeID==9))
 						{
-							uint prev__candidate_node__node0;
+							uint prev__candidate_node__node1;
 							// The previous state of the bit is saved so it can be restored exactly
 							// when backtracking. Clearing the bit outright would wipe a mark set
 							// by an enclosing search in the same isoSpace.
-							prev__candidate_node__node0 = candidate_node__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace);
-							candidate_node__node0.lgspFlags |= (uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace;
-							GRGEN_LGSP.LGSPNode candidate_node_ext = candidate_node__node0 == candidate_edge_i.lgspSource ? candidate_edge_i.lgspTarget : candidate_edge_i.lgspSource;
+							prev__candidate_node__node1 = candidate_node__node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace);
+							candidate_node__node1.lgspFlags |= (uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace;
+							GRGEN_LGSP.LGSPNode candidate_node_ext = candidate_node__node1 == candidate_edge_ey.lgspSource ? candidate_edge_ey.lgspTarget : candidate_edge_ey.lgspSource;
 							// Rejects a self-loop and any node already bound in this isoSpace, so
 							// pattern nodes stay distinct.
 							if((candidate_node_ext.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace)) == 0)
@@ -85,7 +85,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									// continue. Otherwise they would stay marked and block later
 									// candidates.
 									candidate_node_ext.lgspFlags = candidate_node_ext.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node_ext;
-									candidate_node__node0.lgspFlags = candidate_node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node__node0;
+									candidate_node__node1.lgspFlags = candidate_node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node__node1;
 									continue;
 								}
 								// Tries incoming edges first and then outgoing ones, which makes
@@ -102,31 +102,31 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 											{
 												continue;
 											}
-											GRGEN_LGSP.LGSPNode candidate_node__node1 = candidate_node_ext==(GRGEN_LGSP.LGSPNode)candidate_edge_ex.lgspSource ? (GRGEN_LGSP.LGSPNode)candidate_edge_ex.lgspTarget : (GRGEN_LGSP.LGSPNode)candidate_edge_ex.lgspSource;
-											if((candidate_node__node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace)) == 0)
+											GRGEN_LGSP.LGSPNode candidate_node__node0 = candidate_node_ext==(GRGEN_LGSP.LGSPNode)candidate_edge_ex.lgspSource ? (GRGEN_LGSP.LGSPNode)candidate_edge_ex.lgspTarget : (GRGEN_LGSP.LGSPNode)candidate_edge_ex.lgspSource;
+											if((candidate_node__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace)) == 0)
 											{
 												// From here on, the code checks the negative
 												// application condition. If it finds a match, the
 												// candidate is rejected. This is why no binding from
 												// this block reaches the match object.
 												isoSpace++;
-												int type_id_candidate_edge_ey = 5 /*YDirectionEdge*/;
-												for(GRGEN_LGSP.LGSPEdge head_candidate_edge_ey = graph.edgesByTypeHeads[type_id_candidate_edge_ey], candidate_edge_ey = head_candidate_edge_ey.lgspTypeNext; candidate_edge_ey != head_candidate_edge_ey; candidate_edge_ey = candidate_edge_ey.lgspTypeNext)
+												int type_id_candidate_edge_ey2 = 5 /*YDirectionEdge*/;
+												for(GRGEN_LGSP.LGSPEdge head_candidate_edge_ey2 = graph.edgesByTypeHeads[type_id_candidate_edge_ey2], candidate_edge_ey2 = head_candidate_edge_ey2.lgspTypeNext; candidate_edge_ey2 != head_candidate_edge_ey2; candidate_edge_ey2 = candidate_edge_ey2.lgspTypeNext)
 												{
 													// The negative pattern takes any axis-0 Y edge.
 													// Unlike the outer edge, it has no wall, door or
 													// window condition.
-													if(((GRGEN_MODEL.IYDirectionEdge)candidate_edge_ey).AxisID == 0)
+													if(((GRGEN_MODEL.IYDirectionEdge)candidate_edge_ey2).AxisID == 0)
 													{
-														for(int tside_edge_ey = 0; tside_edge_ey < 2; ++tside_edge_ey)
+														for(int tside_edge_ey2 = 0; tside_edge_ey2 < 2; ++tside_edge_ey2)
 														{
-															GRGEN_LGSP.LGSPNode candidate_node__node2 = tside_edge_ey == 0 ? candidate_edge_ey.lgspSource : candidate_edge_ey.lgspTarget;
+															GRGEN_LGSP.LGSPNode candidate_node__node2 = tside_edge_ey2 == 0 ? candidate_edge_ey2.lgspSource : candidate_edge_ey2.lgspTarget;
 															if((candidate_node__node2.lgspType.TypeID==8 || candidate_node__node2.lgspType.TypeID==9))
 															{
 																uint prev__candidate_node__node2;
 																prev__candidate_node__node2 = candidate_node__node2.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace);
 																candidate_node__node2.lgspFlags |= (uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace;
-																GRGEN_LGSP.LGSPNode candidate_node_south = candidate_node__node2 == candidate_edge_ey.lgspSource ? candidate_edge_ey.lgspTarget : candidate_edge_ey.lgspSource;
+																GRGEN_LGSP.LGSPNode candidate_node_south = candidate_node__node2 == candidate_edge_ey2.lgspSource ? candidate_edge_ey2.lgspTarget : candidate_edge_ey2.lgspSource;
 																if((candidate_node_south.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace)) == 0)
 																{
 																	uint prev__candidate_node_south;
@@ -191,15 +191,11 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												--isoSpace;
 
 												Rule_missingExternalTrio.Match_missingExternalTrio match = matches.GetNextUnfilledPosition();
-												// The match slots are crossed: _node0 takes the far
-												// end of ex, and _node1 takes the wall edge's
-												// type-8/9 end. Match indices depend on this
-												// mapping.
-												match._node__node0 = candidate_node__node1;
+												match._node__node0 = candidate_node__node0;
 												match._node_ext = candidate_node_ext;
-												match._node__node1 = candidate_node__node0;
+												match._node__node1 = candidate_node__node1;
 												match._edge_ex = candidate_edge_ex;
-												match._edge_ey = candidate_edge_i;
+												match._edge_ey = candidate_edge_ey;
 												match._var_north = var_north;
 												matches.PositionWasFilledFixIt();
 
@@ -212,12 +208,12 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													// instead of always hitting the first candidate.
 													if(negCSPrevDirection == 0) candidate_node_ext.MoveInHeadAfter(candidate_edge_ex);
 													else candidate_node_ext.MoveOutHeadAfter(candidate_edge_ex);
-													graph.MoveHeadAfter(candidate_edge_i);
+													graph.MoveHeadAfter(candidate_edge_ey);
 													// Marks are cleared even on early return. Otherwise
 													// the next search would see these nodes as already
 													// bound.
 													candidate_node_ext.lgspFlags = candidate_node_ext.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node_ext;
-													candidate_node__node0.lgspFlags = candidate_node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node__node0;
+													candidate_node__node1.lgspFlags = candidate_node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node__node1;
 													return matches;
 												}
 											}
@@ -227,11 +223,11 @@ labelExternalTrio_edge_ex:;
 									}
 								}
 								candidate_node_ext.lgspFlags = candidate_node_ext.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node_ext;
-								candidate_node__node0.lgspFlags = candidate_node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node__node0;
+								candidate_node__node1.lgspFlags = candidate_node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node__node1;
 							}
 							else
 							{
-								candidate_node__node0.lgspFlags = candidate_node__node0.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node__node0;
+								candidate_node__node1.lgspFlags = candidate_node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node__node1;
 							}
 						}
 					}

@@ -95,21 +95,21 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					{
 						uint prev_idpt1_rcn2 = candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
 						candidate_rcn2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-						for(int dir_idpt1_fy2 = 0; dir_idpt1_fy2 < 2; ++dir_idpt1_fy2)
+						for(int dir_idpt1_fyde21 = 0; dir_idpt1_fyde21 < 2; ++dir_idpt1_fyde21)
 						{
-							GRGEN_LGSP.LGSPEdge head_idpt1_fy2 = dir_idpt1_fy2 == 0 ? candidate_rcn2.lgspInhead : candidate_rcn2.lgspOuthead;
-							if(head_idpt1_fy2 == null)
+							GRGEN_LGSP.LGSPEdge head_idpt1_fyde21 = dir_idpt1_fyde21 == 0 ? candidate_rcn2.lgspInhead : candidate_rcn2.lgspOuthead;
+							if(head_idpt1_fyde21 == null)
 								continue;
-							GRGEN_LGSP.LGSPEdge candidate_idpt1_fy2 = head_idpt1_fy2;
+							GRGEN_LGSP.LGSPEdge candidate_idpt1_fyde21 = head_idpt1_fyde21;
 							do
 							{
 								// Inside a do/while, continue jumps to the while condition, so it
 								// still advances to the next edge. Without that advance the ring
 								// walk would never end.
-								if(candidate_idpt1_fy2.lgspType.TypeID != 5)
+								if(candidate_idpt1_fyde21.lgspType.TypeID != 5)
 									continue;
-								uint prev_idpt1_fy2 = candidate_idpt1_fy2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
-								candidate_idpt1_fy2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+								uint prev_idpt1_fyde21 = candidate_idpt1_fyde21.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+								candidate_idpt1_fyde21.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 								// Negative: rcn2 has a y-edge with a smaller axis
 								++isoSpace;
 								uint prev_neg1_rcn2 = candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
@@ -122,7 +122,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 									GRGEN_LGSP.LGSPEdge candidate_neg1 = head_neg1;
 									do
 									{
-										if(candidate_neg1.lgspType.TypeID == 5 && ((GRGEN_MODEL.IYDirectionEdge)candidate_neg1).AxisID < ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt1_fy2).AxisID)
+										if(candidate_neg1.lgspType.TypeID == 5 && ((GRGEN_MODEL.IYDirectionEdge)candidate_neg1).AxisID < ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt1_fyde21).AxisID)
 										{
 											GRGEN_LGSP.LGSPNode other_neg1 = candidate_rcn2 == candidate_neg1.lgspSource ? candidate_neg1.lgspTarget : candidate_neg1.lgspSource;
 											// Only rcn2 is marked at this level, so a self-loop on
@@ -135,8 +135,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												// refused.
 												candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg1_rcn2;
 												--isoSpace;
-												candidate_idpt1_fy2.lgspFlags = candidate_idpt1_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_fy2;
-												goto next_idpt1_fy2;
+												candidate_idpt1_fyde21.lgspFlags = candidate_idpt1_fyde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_fyde21;
+												goto next_idpt1_fyde21;
 											}
 										}
 									}
@@ -144,31 +144,31 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								}
 								candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg1_rcn2;
 								--isoSpace;
-								GRGEN_LGSP.LGSPNode candidate_idpt1_node1 = candidate_rcn2 == candidate_idpt1_fy2.lgspSource ? candidate_idpt1_fy2.lgspTarget : candidate_idpt1_fy2.lgspSource;
+								GRGEN_LGSP.LGSPNode candidate_idpt1_node1 = candidate_rcn2 == candidate_idpt1_fyde21.lgspSource ? candidate_idpt1_fyde21.lgspTarget : candidate_idpt1_fyde21.lgspSource;
 								// node1 must be a node other than rcn1 and rcn2.
 								if((candidate_idpt1_node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0)
 								{
-									candidate_idpt1_fy2.lgspFlags = candidate_idpt1_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_fy2;
+									candidate_idpt1_fyde21.lgspFlags = candidate_idpt1_fyde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_fyde21;
 									continue;
 								}
 								uint prev_idpt1_node1 = candidate_idpt1_node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
 								candidate_idpt1_node1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-								for(int dir_idpt1_fy1 = 0; dir_idpt1_fy1 < 2; ++dir_idpt1_fy1)
+								for(int dir_idpt1_fyde11 = 0; dir_idpt1_fyde11 < 2; ++dir_idpt1_fyde11)
 								{
-									GRGEN_LGSP.LGSPEdge head_idpt1_fy1 = dir_idpt1_fy1 == 0 ? candidate_rcn1.lgspInhead : candidate_rcn1.lgspOuthead;
-									if(head_idpt1_fy1 == null)
+									GRGEN_LGSP.LGSPEdge head_idpt1_fyde11 = dir_idpt1_fyde11 == 0 ? candidate_rcn1.lgspInhead : candidate_rcn1.lgspOuthead;
+									if(head_idpt1_fyde11 == null)
 										continue;
-									GRGEN_LGSP.LGSPEdge candidate_idpt1_fy1 = head_idpt1_fy1;
+									GRGEN_LGSP.LGSPEdge candidate_idpt1_fyde11 = head_idpt1_fyde11;
 									do
 									{
-										// fy1 must be a different edge from fy2, which is marked.
+										// fyde11 must be a different edge from fyde21, which is marked.
 										// It must also carry the same AxisID, so the lowest axes
 										// at both ends agree.
-										if(candidate_idpt1_fy1.lgspType.TypeID == 5
-											&& (candidate_idpt1_fy1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0
-											&& ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt1_fy1).AxisID == ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt1_fy2).AxisID)
+										if(candidate_idpt1_fyde11.lgspType.TypeID == 5
+											&& (candidate_idpt1_fyde11.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0
+											&& ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt1_fyde11).AxisID == ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt1_fyde21).AxisID)
 										{
-											GRGEN_LGSP.LGSPNode candidate_idpt1_node0 = candidate_rcn1 == candidate_idpt1_fy1.lgspSource ? candidate_idpt1_fy1.lgspTarget : candidate_idpt1_fy1.lgspSource;
+											GRGEN_LGSP.LGSPNode candidate_idpt1_node0 = candidate_rcn1 == candidate_idpt1_fyde11.lgspSource ? candidate_idpt1_fyde11.lgspTarget : candidate_idpt1_fyde11.lgspSource;
 											// node0 must differ from every node already bound in
 											// this pattern: rcn1, rcn2 and node1.
 											if((candidate_idpt1_node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
@@ -185,14 +185,14 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													GRGEN_LGSP.LGSPEdge candidate_neg2 = head_neg2;
 													do
 													{
-														if(candidate_neg2.lgspType.TypeID == 5 && ((GRGEN_MODEL.IYDirectionEdge)candidate_neg2).AxisID < ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt1_fy1).AxisID)
+														if(candidate_neg2.lgspType.TypeID == 5 && ((GRGEN_MODEL.IYDirectionEdge)candidate_neg2).AxisID < ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt1_fyde11).AxisID)
 														{
 															GRGEN_LGSP.LGSPNode other_neg2 = candidate_rcn1 == candidate_neg2.lgspSource ? candidate_neg2.lgspTarget : candidate_neg2.lgspSource;
 															if((other_neg2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 															{
 																candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg2_rcn1;
 																--isoSpace;
-																goto next_idpt1_fy1;
+																goto next_idpt1_fyde11;
 															}
 														}
 													}
@@ -208,28 +208,28 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												matched_independent_realignableYCentreEdge_idpt_1._node__node0 = candidate_idpt1_node0;
 												matched_independent_realignableYCentreEdge_idpt_1._node_rcn2 = candidate_rcn2;
 												matched_independent_realignableYCentreEdge_idpt_1._node__node1 = candidate_idpt1_node1;
-												matched_independent_realignableYCentreEdge_idpt_1._edge_fyde11 = candidate_idpt1_fy1;
-												matched_independent_realignableYCentreEdge_idpt_1._edge_fyde21 = candidate_idpt1_fy2;
+												matched_independent_realignableYCentreEdge_idpt_1._edge_fyde11 = candidate_idpt1_fyde11;
+												matched_independent_realignableYCentreEdge_idpt_1._edge_fyde21 = candidate_idpt1_fyde21;
 												// The marks are cleared before jumping out. The goto
 												// skips the normal unwinding further down, so stale
 												// bits would otherwise stay on the graph.
 												candidate_idpt1_node1.lgspFlags = candidate_idpt1_node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_node1;
-												candidate_idpt1_fy2.lgspFlags = candidate_idpt1_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_fy2;
+												candidate_idpt1_fyde21.lgspFlags = candidate_idpt1_fyde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_fyde21;
 												candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_rcn2;
 												candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_rcn1;
 												--isoSpace;
 												goto idpt1_found;
 											}
 										}
-									next_idpt1_fy1: ;
+									next_idpt1_fyde11: ;
 									}
-									while((candidate_idpt1_fy1 = dir_idpt1_fy1 == 0 ? candidate_idpt1_fy1.lgspInNext : candidate_idpt1_fy1.lgspOutNext) != head_idpt1_fy1);
+									while((candidate_idpt1_fyde11 = dir_idpt1_fyde11 == 0 ? candidate_idpt1_fyde11.lgspInNext : candidate_idpt1_fyde11.lgspOutNext) != head_idpt1_fyde11);
 								}
 								candidate_idpt1_node1.lgspFlags = candidate_idpt1_node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_node1;
-								candidate_idpt1_fy2.lgspFlags = candidate_idpt1_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_fy2;
-							next_idpt1_fy2: ;
+								candidate_idpt1_fyde21.lgspFlags = candidate_idpt1_fyde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_fyde21;
+							next_idpt1_fyde21: ;
 							}
-							while((candidate_idpt1_fy2 = dir_idpt1_fy2 == 0 ? candidate_idpt1_fy2.lgspInNext : candidate_idpt1_fy2.lgspOutNext) != head_idpt1_fy2);
+							while((candidate_idpt1_fyde21 = dir_idpt1_fyde21 == 0 ? candidate_idpt1_fyde21.lgspInNext : candidate_idpt1_fyde21.lgspOutNext) != head_idpt1_fyde21);
 						}
 						candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt1_rcn2;
 					}
@@ -249,18 +249,18 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					{
 						uint prev_idpt2_rcn2 = candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
 						candidate_rcn2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-						for(int dir_idpt2_fy2 = 0; dir_idpt2_fy2 < 2; ++dir_idpt2_fy2)
+						for(int dir_idpt2_fyde21 = 0; dir_idpt2_fyde21 < 2; ++dir_idpt2_fyde21)
 						{
-							GRGEN_LGSP.LGSPEdge head_idpt2_fy2 = dir_idpt2_fy2 == 0 ? candidate_rcn2.lgspInhead : candidate_rcn2.lgspOuthead;
-							if(head_idpt2_fy2 == null)
+							GRGEN_LGSP.LGSPEdge head_idpt2_fyde21 = dir_idpt2_fyde21 == 0 ? candidate_rcn2.lgspInhead : candidate_rcn2.lgspOuthead;
+							if(head_idpt2_fyde21 == null)
 								continue;
-							GRGEN_LGSP.LGSPEdge candidate_idpt2_fy2 = head_idpt2_fy2;
+							GRGEN_LGSP.LGSPEdge candidate_idpt2_fyde21 = head_idpt2_fyde21;
 							do
 							{
-								if(candidate_idpt2_fy2.lgspType.TypeID != 5)
+								if(candidate_idpt2_fyde21.lgspType.TypeID != 5)
 									continue;
-								uint prev_idpt2_fy2 = candidate_idpt2_fy2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
-								candidate_idpt2_fy2.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
+								uint prev_idpt2_fyde21 = candidate_idpt2_fyde21.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
+								candidate_idpt2_fyde21.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
 								// Negative: rcn2 has a y-edge with a greater axis
 								++isoSpace;
 								uint prev_neg3_rcn2 = candidate_rcn2.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
@@ -276,15 +276,15 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 										// The comparison uses > here and < in the lowest-edge
 										// test. Swapping them would turn the highest-axis check
 										// back into the lowest-axis one.
-										if(candidate_neg3.lgspType.TypeID == 5 && ((GRGEN_MODEL.IYDirectionEdge)candidate_neg3).AxisID > ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt2_fy2).AxisID)
+										if(candidate_neg3.lgspType.TypeID == 5 && ((GRGEN_MODEL.IYDirectionEdge)candidate_neg3).AxisID > ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt2_fyde21).AxisID)
 										{
 											GRGEN_LGSP.LGSPNode other_neg3 = candidate_rcn2 == candidate_neg3.lgspSource ? candidate_neg3.lgspTarget : candidate_neg3.lgspSource;
 											if((other_neg3.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 											{
 												candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg3_rcn2;
 												--isoSpace;
-												candidate_idpt2_fy2.lgspFlags = candidate_idpt2_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_fy2;
-												goto next_idpt2_fy2;
+												candidate_idpt2_fyde21.lgspFlags = candidate_idpt2_fyde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_fyde21;
+												goto next_idpt2_fyde21;
 											}
 										}
 									}
@@ -292,27 +292,27 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 								}
 								candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg3_rcn2;
 								--isoSpace;
-								GRGEN_LGSP.LGSPNode candidate_idpt2_node1 = candidate_rcn2 == candidate_idpt2_fy2.lgspSource ? candidate_idpt2_fy2.lgspTarget : candidate_idpt2_fy2.lgspSource;
+								GRGEN_LGSP.LGSPNode candidate_idpt2_node1 = candidate_rcn2 == candidate_idpt2_fyde21.lgspSource ? candidate_idpt2_fyde21.lgspTarget : candidate_idpt2_fyde21.lgspSource;
 								if((candidate_idpt2_node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) != 0)
 								{
-									candidate_idpt2_fy2.lgspFlags = candidate_idpt2_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_fy2;
+									candidate_idpt2_fyde21.lgspFlags = candidate_idpt2_fyde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_fyde21;
 									continue;
 								}
 								uint prev_idpt2_node1 = candidate_idpt2_node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace);
 								candidate_idpt2_node1.lgspFlags |= (uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace;
-								for(int dir_idpt2_fy1 = 0; dir_idpt2_fy1 < 2; ++dir_idpt2_fy1)
+								for(int dir_idpt2_fyde11 = 0; dir_idpt2_fyde11 < 2; ++dir_idpt2_fyde11)
 								{
-									GRGEN_LGSP.LGSPEdge head_idpt2_fy1 = dir_idpt2_fy1 == 0 ? candidate_rcn1.lgspInhead : candidate_rcn1.lgspOuthead;
-									if(head_idpt2_fy1 == null)
+									GRGEN_LGSP.LGSPEdge head_idpt2_fyde11 = dir_idpt2_fyde11 == 0 ? candidate_rcn1.lgspInhead : candidate_rcn1.lgspOuthead;
+									if(head_idpt2_fyde11 == null)
 										continue;
-									GRGEN_LGSP.LGSPEdge candidate_idpt2_fy1 = head_idpt2_fy1;
+									GRGEN_LGSP.LGSPEdge candidate_idpt2_fyde11 = head_idpt2_fyde11;
 									do
 									{
-										if(candidate_idpt2_fy1.lgspType.TypeID == 5
-											&& (candidate_idpt2_fy1.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0
-											&& ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt2_fy1).AxisID == ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt2_fy2).AxisID)
+										if(candidate_idpt2_fyde11.lgspType.TypeID == 5
+											&& (candidate_idpt2_fyde11.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0
+											&& ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt2_fyde11).AxisID == ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt2_fyde21).AxisID)
 										{
-											GRGEN_LGSP.LGSPNode candidate_idpt2_node0 = candidate_rcn1 == candidate_idpt2_fy1.lgspSource ? candidate_idpt2_fy1.lgspTarget : candidate_idpt2_fy1.lgspSource;
+											GRGEN_LGSP.LGSPNode candidate_idpt2_node0 = candidate_rcn1 == candidate_idpt2_fyde11.lgspSource ? candidate_idpt2_fyde11.lgspTarget : candidate_idpt2_fyde11.lgspSource;
 											if((candidate_idpt2_node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace)) == 0)
 											{
 												// Negative: rcn1 has a y-edge with a greater axis
@@ -327,7 +327,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													GRGEN_LGSP.LGSPEdge candidate_neg4 = head_neg4;
 													do
 													{
-														if(candidate_neg4.lgspType.TypeID == 5 && ((GRGEN_MODEL.IYDirectionEdge)candidate_neg4).AxisID > ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt2_fy1).AxisID)
+														if(candidate_neg4.lgspType.TypeID == 5 && ((GRGEN_MODEL.IYDirectionEdge)candidate_neg4).AxisID > ((GRGEN_MODEL.IYDirectionEdge)candidate_idpt2_fyde11).AxisID)
 														{
 															GRGEN_LGSP.LGSPNode other_neg4 = candidate_rcn1 == candidate_neg4.lgspSource ? candidate_neg4.lgspTarget : candidate_neg4.lgspSource;
 															// A self-loop on rcn1 is ignored in the same way as
@@ -336,7 +336,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 															{
 																candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_neg4_rcn1;
 																--isoSpace;
-																goto next_idpt2_fy1;
+																goto next_idpt2_fyde11;
 															}
 														}
 													}
@@ -348,25 +348,25 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 												matched_independent_realignableYCentreEdge_idpt_2._node__node0 = candidate_idpt2_node0;
 												matched_independent_realignableYCentreEdge_idpt_2._node_rcn2 = candidate_rcn2;
 												matched_independent_realignableYCentreEdge_idpt_2._node__node1 = candidate_idpt2_node1;
-												matched_independent_realignableYCentreEdge_idpt_2._edge_fyde11 = candidate_idpt2_fy1;
-												matched_independent_realignableYCentreEdge_idpt_2._edge_fyde21 = candidate_idpt2_fy2;
+												matched_independent_realignableYCentreEdge_idpt_2._edge_fyde11 = candidate_idpt2_fyde11;
+												matched_independent_realignableYCentreEdge_idpt_2._edge_fyde21 = candidate_idpt2_fyde21;
 												candidate_idpt2_node1.lgspFlags = candidate_idpt2_node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_node1;
-												candidate_idpt2_fy2.lgspFlags = candidate_idpt2_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_fy2;
+												candidate_idpt2_fyde21.lgspFlags = candidate_idpt2_fyde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_fyde21;
 												candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_rcn2;
 												candidate_rcn1.lgspFlags = candidate_rcn1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_rcn1;
 												--isoSpace;
 												goto idpt2_found;
 											}
 										}
-									next_idpt2_fy1: ;
+									next_idpt2_fyde11: ;
 									}
-									while((candidate_idpt2_fy1 = dir_idpt2_fy1 == 0 ? candidate_idpt2_fy1.lgspInNext : candidate_idpt2_fy1.lgspOutNext) != head_idpt2_fy1);
+									while((candidate_idpt2_fyde11 = dir_idpt2_fyde11 == 0 ? candidate_idpt2_fyde11.lgspInNext : candidate_idpt2_fyde11.lgspOutNext) != head_idpt2_fyde11);
 								}
 								candidate_idpt2_node1.lgspFlags = candidate_idpt2_node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_node1;
-								candidate_idpt2_fy2.lgspFlags = candidate_idpt2_fy2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_fy2;
-							next_idpt2_fy2: ;
+								candidate_idpt2_fyde21.lgspFlags = candidate_idpt2_fyde21.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_fyde21;
+							next_idpt2_fyde21: ;
 							}
-							while((candidate_idpt2_fy2 = dir_idpt2_fy2 == 0 ? candidate_idpt2_fy2.lgspInNext : candidate_idpt2_fy2.lgspOutNext) != head_idpt2_fy2);
+							while((candidate_idpt2_fyde21 = dir_idpt2_fyde21 == 0 ? candidate_idpt2_fyde21.lgspInNext : candidate_idpt2_fyde21.lgspOutNext) != head_idpt2_fyde21);
 						}
 						candidate_rcn2.lgspFlags = candidate_rcn2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << isoSpace) | prev_idpt2_rcn2;
 					}

@@ -333,15 +333,15 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 						
 						{
 							// n is the opposite end of e from s.
-							GRGEN_LGSP.LGSPNode eval_0 = ((node_s==candidate_e.lgspSource) ? candidate_e.lgspTarget : candidate_e.lgspSource);
-							if((eval_0.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) { node_s.lgspFlags = node_s.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_neg_0__node_s; continue; }
+							GRGEN_LGSP.LGSPNode node_n = ((node_s==candidate_e.lgspSource) ? candidate_e.lgspTarget : candidate_e.lgspSource);
+							if((node_n.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) { node_s.lgspFlags = node_s.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_neg_0__node_s; continue; }
 							// n must already be visited for this flood ID, so the flood only grows
 							// from nodes reached before. Without a visited seed, this rule never
 							// matches.
-							if(!graph.IsVisited(eval_0, var_fID)) { node_s.lgspFlags = node_s.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_neg_0__node_s; continue; }
+							if(!graph.IsVisited(node_n, var_fID)) { node_s.lgspFlags = node_s.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev_neg_0__node_s; continue; }
 
 							Rule_floodStep.Match_floodStep match = matches.GetNextUnfilledPosition();
-							match._node_n = eval_0;
+							match._node_n = node_n;
 							match._node_s = node_s;
 							match._edge_e = candidate_e;
 							match._var_fID = var_fID;
