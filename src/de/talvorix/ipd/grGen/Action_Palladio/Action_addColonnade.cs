@@ -111,19 +111,19 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                     }
                                     // Lookup west by node type id 6
                                     int type_id_4 = 6;
-                                    GRGEN_LGSP.LGSPNode head_candidate_w = graph.nodesByTypeHeads[type_id_4];
-                                    for(GRGEN_LGSP.LGSPNode candidate_w = head_candidate_w.lgspTypeNext; candidate_w != head_candidate_w; candidate_w = candidate_w.lgspTypeNext)
+                                    GRGEN_LGSP.LGSPNode head_candidate_west = graph.nodesByTypeHeads[type_id_4];
+                                    for(GRGEN_LGSP.LGSPNode candidate_west = head_candidate_west.lgspTypeNext; candidate_west != head_candidate_west; candidate_west = candidate_west.lgspTypeNext)
                                     {
                                         // A node already bound as east is skipped here, so west
                                         // always differs from east. ro and s are not marked,
                                         // because they come from different type lists.
-                                        if((candidate_w.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
+                                        if((candidate_west.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
                                             continue;
                                         }
-                                        uint prev__candidate_w;
-                                        prev__candidate_w = candidate_w.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
-                                        candidate_w.lgspFlags = candidate_w.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
-                                        if((((Model_Palladio.IOrientationNode)candidate_w).Direction == ENUM_Directions.WEST))
+                                        uint prev__candidate_west;
+                                        prev__candidate_west = candidate_west.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+                                        candidate_west.lgspFlags = candidate_west.lgspFlags | ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel);
+                                        if((((Model_Palladio.IOrientationNode)candidate_west).Direction == ENUM_Directions.WEST))
                                         {
                                             // Lookup south by node type id 6
                                             int type_id_5 = 6;
@@ -142,13 +142,13 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                 {
                                                     // Lookup no by node type id 6
                                                     int type_id_6 = 6;
-                                                    GRGEN_LGSP.LGSPNode head_candidate_n = graph.nodesByTypeHeads[type_id_6];
-                                                    for(GRGEN_LGSP.LGSPNode candidate_n = head_candidate_n.lgspTypeNext; candidate_n != head_candidate_n; candidate_n = candidate_n.lgspTypeNext)
+                                                    GRGEN_LGSP.LGSPNode head_candidate_no = graph.nodesByTypeHeads[type_id_6];
+                                                    for(GRGEN_LGSP.LGSPNode candidate_no = head_candidate_no.lgspTypeNext; candidate_no != head_candidate_no; candidate_no = candidate_no.lgspTypeNext)
                                                     {
                                                         // No must differ from east, west and south. No is
                                                         // never marked itself, because nothing deeper needs
                                                         // to exclude it.
-                                                        if((candidate_n.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
+                                                        if((candidate_no.lgspFlags & ((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel)) != 0) {
                                                             continue;
                                                         }
                                                         {
@@ -157,25 +157,25 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                             // PositionWasFilledFixIt then commits it. Skipping
                                                             // that call would leave the slot to be overwritten
                                                             // by the next match.
-                                                            Rule_addColonnade.Match_addColonnade _pat_match_candidate_n = matches.GetNextUnfilledPosition();
+                                                            Rule_addColonnade.Match_addColonnade _pat_match_candidate_no = matches.GetNextUnfilledPosition();
                                                             // Set pattern element _node_p of matched pattern
-                                                            _pat_match_candidate_n._node_p = node_p;
+                                                            _pat_match_candidate_no._node_p = node_p;
                                                             // Set pattern element _node_no of matched pattern
-                                                            _pat_match_candidate_n._node_no = candidate_n;
+                                                            _pat_match_candidate_no._node_no = candidate_no;
                                                             // Set pattern element _node_south of matched pattern
-                                                            _pat_match_candidate_n._node_south = candidate_south;
+                                                            _pat_match_candidate_no._node_south = candidate_south;
                                                             // Set pattern element _node_east of matched pattern
-                                                            _pat_match_candidate_n._node_east = candidate_east;
+                                                            _pat_match_candidate_no._node_east = candidate_east;
                                                             // Set pattern element _node_west of matched pattern
-                                                            _pat_match_candidate_n._node_west = candidate_w;
+                                                            _pat_match_candidate_no._node_west = candidate_west;
                                                             // Set pattern element _node_ro of matched pattern
-                                                            _pat_match_candidate_n._node_ro = candidate_ro;
+                                                            _pat_match_candidate_no._node_ro = candidate_ro;
                                                             // Set pattern element _node_s of matched pattern
-                                                            _pat_match_candidate_n._node_s = candidate_s;
+                                                            _pat_match_candidate_no._node_s = candidate_s;
                                                             // Set pattern element _edge_xde of matched pattern
-                                                            _pat_match_candidate_n._edge_xde = candidate_xde_2;
+                                                            _pat_match_candidate_no._edge_xde = candidate_xde_2;
                                                             // Set pattern element _var_north of matched pattern
-                                                            _pat_match_candidate_n._var_north = var_0;
+                                                            _pat_match_candidate_no._var_north = var_0;
                                                             matches.PositionWasFilledFixIt();
                                                             // if enough matches were found, we leave
                                                             if(maxMatches > 0 && matches.Count >= maxMatches)
@@ -184,9 +184,9 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                                 // matched, so the next search starts from there. The
                                                                 // order here goes from the innermost loop variable
                                                                 // outward, ending with the edge.
-                                                                graph.MoveHeadAfter(candidate_n);
+                                                                graph.MoveHeadAfter(candidate_no);
                                                                 graph.MoveHeadAfter(candidate_south);
-                                                                graph.MoveHeadAfter(candidate_w);
+                                                                graph.MoveHeadAfter(candidate_west);
                                                                 graph.MoveHeadAfter(candidate_s);
                                                                 graph.MoveHeadAfter(candidate_ro);
                                                                 graph.MoveHeadAfter(candidate_east);
@@ -196,7 +196,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                                 // would stay set on east, west and south, and later
                                                                 // matches would skip those nodes.
                                                                 candidate_south.lgspFlags = candidate_south.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_south;
-                                                                candidate_w.lgspFlags = candidate_w.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_w;
+                                                                candidate_west.lgspFlags = candidate_west.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_west;
                                                                 candidate_east.lgspFlags = candidate_east.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_east;
                                                                 return matches;
                                                             }
@@ -212,11 +212,11 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
                                                     candidate_south.lgspFlags = candidate_south.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_south;
                                                 }
                                             }
-                                            candidate_w.lgspFlags = candidate_w.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_w;
+                                            candidate_west.lgspFlags = candidate_west.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_west;
                                         }
                                         else
                                         {
-                                            candidate_w.lgspFlags = candidate_w.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_w;
+                                            candidate_west.lgspFlags = candidate_west.lgspFlags & ~((uint)GRGEN_LGSP.LGSPElemFlags.IS_MATCHED << negLevel) | prev__candidate_west;
                                         }
                                     }
                                 }

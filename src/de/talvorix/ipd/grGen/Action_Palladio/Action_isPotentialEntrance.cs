@@ -47,11 +47,11 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 					// node.
 					for(int i = 0; i < 2; ++i)
 					{
-						GRGEN_LGSP.LGSPNode node_n = (i == 0) ? cur_edge__edge0.lgspSource : cur_edge__edge0.lgspTarget;
-						if(node_n.lgspType.TypeID != 9) {
+						GRGEN_LGSP.LGSPNode node__node0 = (i == 0) ? cur_edge__edge0.lgspSource : cur_edge__edge0.lgspTarget;
+						if(node__node0.lgspType.TypeID != 9) {
 							continue;
 						}
-						GRGEN_LGSP.LGSPNode node_o = (node_n==cur_edge__edge0.lgspSource) ? cur_edge__edge0.lgspTarget : cur_edge__edge0.lgspSource;
+						GRGEN_LGSP.LGSPNode node_o = (node__node0==cur_edge__edge0.lgspSource) ? cur_edge__edge0.lgspTarget : cur_edge__edge0.lgspSource;
 						if(node_o.lgspType.TypeID != 6) {
 							continue;
 						}
@@ -71,7 +71,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 
 								Rule_isPotentialEntrance.Match_isPotentialEntrance match = matches.GetNextUnfilledPosition();
 								match._node_o = node_o;
-								match._node__node0 = node_n;
+								match._node__node0 = node__node0;
 								match._node_s = cur_node_s;
 								match._edge__edge0 = cur_edge__edge0;
 								match._var_north = var_north;

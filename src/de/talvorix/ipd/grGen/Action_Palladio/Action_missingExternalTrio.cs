@@ -120,33 +120,33 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 													{
 														for(int tside_edge_ey2 = 0; tside_edge_ey2 < 2; ++tside_edge_ey2)
 														{
-															GRGEN_LGSP.LGSPNode candidate_node__node2 = tside_edge_ey2 == 0 ? candidate_edge_ey2.lgspSource : candidate_edge_ey2.lgspTarget;
-															if((candidate_node__node2.lgspType.TypeID==8 || candidate_node__node2.lgspType.TypeID==9))
+															GRGEN_LGSP.LGSPNode candidate_neg_node__node1 = tside_edge_ey2 == 0 ? candidate_edge_ey2.lgspSource : candidate_edge_ey2.lgspTarget;
+															if((candidate_neg_node__node1.lgspType.TypeID==8 || candidate_neg_node__node1.lgspType.TypeID==9))
 															{
-																uint prev__candidate_node__node2;
-																prev__candidate_node__node2 = candidate_node__node2.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace);
-																candidate_node__node2.lgspFlags |= (uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace;
-																GRGEN_LGSP.LGSPNode candidate_node_south = candidate_node__node2 == candidate_edge_ey2.lgspSource ? candidate_edge_ey2.lgspTarget : candidate_edge_ey2.lgspSource;
-																if((candidate_node_south.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace)) == 0)
+																uint prev__candidate_neg_node__node1;
+																prev__candidate_neg_node__node1 = candidate_neg_node__node1.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace);
+																candidate_neg_node__node1.lgspFlags |= (uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace;
+																GRGEN_LGSP.LGSPNode candidate_node_ext2 = candidate_neg_node__node1 == candidate_edge_ey2.lgspSource ? candidate_edge_ey2.lgspTarget : candidate_edge_ey2.lgspSource;
+																if((candidate_node_ext2.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace)) == 0)
 																{
-																	uint prev__candidate_node_south;
-																	prev__candidate_node_south = candidate_node_south.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace);
-																	candidate_node_south.lgspFlags |= (uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace;
-																	if(candidate_node_south.lgspType != GRGEN_MODEL.NodeType_OrientationNode.typeVar && candidate_node_south.lgspType != GRGEN_MODEL.NodeType_PorticoNode.typeVar )
+																	uint prev__candidate_node_ext2;
+																	prev__candidate_node_ext2 = candidate_node_ext2.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace);
+																	candidate_node_ext2.lgspFlags |= (uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace;
+																	if(candidate_node_ext2.lgspType != GRGEN_MODEL.NodeType_OrientationNode.typeVar && candidate_node_ext2.lgspType != GRGEN_MODEL.NodeType_PorticoNode.typeVar )
 																	{
-																		candidate_node_south.lgspFlags = candidate_node_south.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node_south;
-																		candidate_node__node2.lgspFlags = candidate_node__node2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node__node2;
+																		candidate_node_ext2.lgspFlags = candidate_node_ext2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node_ext2;
+																		candidate_neg_node__node1.lgspFlags = candidate_neg_node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_neg_node__node1;
 																		continue;
 																	}
 																	for(int negCSNextDirection = 0; negCSNextDirection < 2; ++negCSNextDirection)
 																	{
-																		GRGEN_LGSP.LGSPEdge head_candidate_edge_south = negCSNextDirection == 0 ? candidate_node_south.lgspInhead : candidate_node_south.lgspOuthead;
-																		if(head_candidate_edge_south != null)
+																		GRGEN_LGSP.LGSPEdge head_candidate_edge_ex2 = negCSNextDirection == 0 ? candidate_node_ext2.lgspInhead : candidate_node_ext2.lgspOuthead;
+																		if(head_candidate_edge_ex2 != null)
 																		{
-																			GRGEN_LGSP.LGSPEdge candidate_edge_south = head_candidate_edge_south;
+																			GRGEN_LGSP.LGSPEdge candidate_edge_ex2 = head_candidate_edge_ex2;
 																			do
 																			{
-																				if(candidate_edge_south.lgspType.TypeID != 4)
+																				if(candidate_edge_ex2.lgspType.TypeID != 4)
 																				{
 																					continue;
 																				}
@@ -154,32 +154,32 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 																				// higher AxisID than ex blocks the match. With north
 																				// false, one on a lower AxisID blocks it. An equal
 																				// AxisID never blocks.
-																				if(((((GRGEN_MODEL.IXDirectionEdge)candidate_edge_south).AxisID > ((GRGEN_MODEL.IXDirectionEdge)candidate_edge_ex).AxisID && var_north != false)) || ((((GRGEN_MODEL.IXDirectionEdge)candidate_edge_south).AxisID < ((GRGEN_MODEL.IXDirectionEdge)candidate_edge_ex).AxisID && var_north == false)))
+																				if(((((GRGEN_MODEL.IXDirectionEdge)candidate_edge_ex2).AxisID > ((GRGEN_MODEL.IXDirectionEdge)candidate_edge_ex).AxisID && var_north != false)) || ((((GRGEN_MODEL.IXDirectionEdge)candidate_edge_ex2).AxisID < ((GRGEN_MODEL.IXDirectionEdge)candidate_edge_ex).AxisID && var_north == false)))
 																				{
-																					GRGEN_LGSP.LGSPNode candidate_node_ns = candidate_node_south==(GRGEN_LGSP.LGSPNode)candidate_edge_south.lgspSource ? (GRGEN_LGSP.LGSPNode)candidate_edge_south.lgspTarget : (GRGEN_LGSP.LGSPNode)candidate_edge_south.lgspSource;
-																					if((candidate_node_ns.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace)) == 0)
+																					GRGEN_LGSP.LGSPNode candidate_neg_node__node0 = candidate_node_ext2==(GRGEN_LGSP.LGSPNode)candidate_edge_ex2.lgspSource ? (GRGEN_LGSP.LGSPNode)candidate_edge_ex2.lgspTarget : (GRGEN_LGSP.LGSPNode)candidate_edge_ex2.lgspSource;
+																					if((candidate_neg_node__node0.lgspFlags & ((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace)) == 0)
 																					{
 																						// The negative pattern was found, so the candidate
 																						// ex is dropped. The inner marks and isoSpace are
 																						// unwound before the jump; skipping that would leave
 																						// stray marks or a wrong bit index for the next
 																						// candidate.
-																						candidate_node_south.lgspFlags = candidate_node_south.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node_south;
-																						candidate_node__node2.lgspFlags = candidate_node__node2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node__node2;
+																						candidate_node_ext2.lgspFlags = candidate_node_ext2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node_ext2;
+																						candidate_neg_node__node1.lgspFlags = candidate_neg_node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_neg_node__node1;
 																						--isoSpace;
 																						goto labelExternalTrio_edge_ex;
 																					}
 																				}
 																			}
-																			while((negCSNextDirection == 0 ? (candidate_edge_south = candidate_edge_south.lgspInNext) : (candidate_edge_south = candidate_edge_south.lgspOutNext)) != head_candidate_edge_south);
+																			while((negCSNextDirection == 0 ? (candidate_edge_ex2 = candidate_edge_ex2.lgspInNext) : (candidate_edge_ex2 = candidate_edge_ex2.lgspOutNext)) != head_candidate_edge_ex2);
 																		}
 																	}
-																	candidate_node_south.lgspFlags = candidate_node_south.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node_south;
-																	candidate_node__node2.lgspFlags = candidate_node__node2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node__node2;
+																	candidate_node_ext2.lgspFlags = candidate_node_ext2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node_ext2;
+																	candidate_neg_node__node1.lgspFlags = candidate_neg_node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_neg_node__node1;
 																}
 																else
 																{
-																	candidate_node__node2.lgspFlags = candidate_node__node2.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_node__node2;
+																	candidate_neg_node__node1.lgspFlags = candidate_neg_node__node1.lgspFlags & ~((uint)GRGEN_LGSP.LGSPNode.IsMatchedBit << isoSpace) | prev__candidate_neg_node__node1;
 																}
 															}
 														}
