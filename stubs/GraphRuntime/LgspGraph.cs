@@ -38,6 +38,8 @@ namespace de.talvorix.ipd.grGen.lgsp
 		}
 
 		public NodeType Type { get { return lgspType; } }
+		/// <summary>False once the node is removed or retyped away, until an undo links it again.</summary>
+		public bool Valid { get { return lgspTypePrev.lgspTypeNext == this; } }
 
 		public IEnumerable<IEdge> Incident
 		{

@@ -3,6 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using de.talvorix.ipd.grGen.Action_Palladio;
+using de.talvorix.ipd.grGen.lgsp;
+using de.talvorix.ipd.grGen.Model_Palladio;
 using Xunit;
 
 namespace ElreRix.Tests
@@ -182,6 +185,21 @@ namespace ElreRix.Tests
             Assert.Equal(Without(rows02, "-1,1>1,1", "-1,3>1,3"), Plan(host));
             Assert.Equal(18, host.Walls.Count);
             AssertLayoutOver(host);
+        }
+
+        /// <summary>Collapsing deletes a room with deleteNode; once deleted, the room no longer matches it.</summary>
+        [Fact]
+        public void ADeletedRoomIsNotDeletedAgain()
+        {
+            Host host = new Host();
+            host.Grid(1, 1);
+            PalladioGraph g = host.Container.getModel();
+            LGSPGraphProcessingEnvironment env = new LGSPGraphProcessingEnvironment(g, new PalladioActions(g));
+            RoomNode room = (RoomNode)g.GetExactNodes(RoomNode.TypeInstance).First();
+
+            Assert.True(Action_deleteNode.Instance.Apply(env, room));
+            Assert.False(Action_deleteNode.Instance.Apply(env, room));
+            Assert.True(Action_deleteNode.Instance.ApplyStar(env, room));
         }
 
         [Fact]

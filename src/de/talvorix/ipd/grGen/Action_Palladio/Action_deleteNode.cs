@@ -29,14 +29,16 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		public static Action_deleteNode Instance { get { return instance; } }
 
 		/// <summary>
-		/// Always yields exactly one match holding the given node, with no type or null check.
-		/// Whether it may be deleted is left to Modify.
+		/// Yields one match holding the given node while it is in the graph, with no type or null
+		/// check. Whether it may be deleted is left to Modify.
 		/// </summary>
 		public GRGEN_LIBGR.IMatchesExact<Rule_deleteNode.IMatch_deleteNode> myMatch(GRGEN_LGSP.LGSPActionExecutionEnvironment actionEnv, int maxMatches, GRGEN_LIBGR.INode deleteNode_node_n)
 		{
 			GRGEN_LIBGR.IGraph graph = actionEnv.graph;
 			matches.Clear();
 			GRGEN_LGSP.LGSPNode Node_n = (GRGEN_LGSP.LGSPNode) deleteNode_node_n;
+			if(!Node_n.Valid)
+				return matches;
 			Rule_deleteNode.Match_deleteNode match = matches.GetNextUnfilledPosition();
 			match._node_n = Node_n;
 			matches.PositionWasFilledFixIt();
@@ -71,7 +73,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 		}
 
 		/// <summary>
-		/// Because matching never fails, this always rewrites once and returns true.
+		/// Rewrites once and returns true, or false when the node is no longer in the graph.
 		/// </summary>
 		public bool Apply(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.INode deleteNode_node_n)
 		{
@@ -86,8 +88,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			throw new Exception();
 		}
 		/// <summary>
-		/// The limit cannot reduce the single match, so the node is rewritten once for any value of
-		/// maxMatches.
+		/// The limit cannot reduce the single match, so a node still in the graph is rewritten once
+		/// for any value of maxMatches.
 		/// </summary>
 		public bool ApplyAll(int maxMatches, GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.INode deleteNode_node_n)
 		{
@@ -103,8 +105,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			throw new Exception();
 		}
 		/// <summary>
-		/// Matching keeps succeeding on the same node even after it is deleted, so this loop never
-		/// ends through an empty match.
+		/// The deleted node no longer matches, so this loop ends after at most one rewrite.
 		/// </summary>
 		public bool ApplyStar(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.INode deleteNode_node_n)
 		{
@@ -121,7 +122,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			throw new Exception();
 		}
 		/// <summary>
-		/// As in ApplyStar, the repeat condition stays true for every call.
+		/// As in ApplyStar, the node is rewritten at most once; false when it was already deleted.
 		/// </summary>
 		public bool ApplyPlus(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, GRGEN_LIBGR.INode deleteNode_node_n)
 		{
@@ -142,8 +143,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			throw new Exception();
 		}
 		/// <summary>
-		/// With max of 1 or more, every round matches, so the loop runs all max rounds and the
-		/// result is true regardless of min.
+		/// The node matches only until its first rewrite deletes it; the loop stops at the first
+		/// round without a match, and is false when that leaves fewer than min rewrites.
 		/// </summary>
 		public bool ApplyMinMax(GRGEN_LIBGR.IActionExecutionEnvironment actionEnv, int min, int max, GRGEN_LIBGR.INode deleteNode_node_n)
 		{
