@@ -258,8 +258,8 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 			GRGEN_LGSP.PatternNode node_west = new GRGEN_LGSP.PatternNode((int) GRGEN_MODEL.NodeTypes.@OrientationNode, "GRGEN_MODEL.IOrientationNode", "addColonnade_node_west", "west", addColonnade_node_west_AllowedTypes, addColonnade_node_west_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
 			GRGEN_LGSP.PatternNode node_ro = new GRGEN_LGSP.PatternNode((int) GRGEN_MODEL.NodeTypes.@ParameterRootNode, "GRGEN_MODEL.IParameterRootNode", "addColonnade_node_ro", "ro", addColonnade_node_ro_AllowedTypes, addColonnade_node_ro_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
 			GRGEN_LGSP.PatternNode node_s = new GRGEN_LGSP.PatternNode((int) GRGEN_MODEL.NodeTypes.@StatusNode, "GRGEN_MODEL.IStatusNode", "addColonnade_node_s", "s", addColonnade_node_s_AllowedTypes, addColonnade_node_s_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
-			// The first argument, false, marks the edge as directed, which is why only a source
-			// node is set above.
+			// The first argument, false, leaves the edge's direction open: the matcher takes the
+			// portico at either end of it.
 			GRGEN_LGSP.PatternEdge edge_xde = new GRGEN_LGSP.PatternEdge(false, (int) GRGEN_MODEL.EdgeTypes.@XDirectionEdge, "GRGEN_MODEL.IXDirectionEdge", "addColonnade_edge_xde", "xde", addColonnade_edge_xde_AllowedTypes, addColonnade_edge_xde_IsAllowedType, 5.5F, -1, false, null, null, null, null, null, false);
 			// Matching needs the status node's State, cast to int, to equal 40. A portico at any
 			// other state value is never selected by this rule.
@@ -315,7 +315,7 @@ namespace de.talvorix.ipd.grGen.Action_Palladio
 				addColonnade_isNodeTotallyHomomorphic,
 				addColonnade_isEdgeTotallyHomomorphic
 			);
-			// The xde edge has to leave the portico. Its target is left open and is not
+			// The xde edge has the portico at one end, either way round. Its other end is not
 			// constrained by this pattern.
 			pat_addColonnade.edgeToSourceNode.Add(edge_xde, node_p);
 
